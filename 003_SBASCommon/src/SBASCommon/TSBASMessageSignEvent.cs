@@ -1,0 +1,6 @@
+using System;
+
+namespace SBASCommon
+{
+    public delegate void TSBASMessageSignEvent(System.Object Sender, TElASMessageSigner Signer);   
+}

@@ -1,0 +1,8 @@
+namespace SBASCommon
+{
+    public enum TSBASSignatureTransferEncoding : int
+    {
+        dteBinary = 0,
+        dteBase64 = 1,
+    }   
+}

@@ -1,0 +1,36 @@
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking.Preview
+{
+	/// <summary>
+	/// Represents the control used as the docked drop target for tool windows.
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public class ToolWindowDockedDropTarget : PreviewControl
+	{
+		// Define the dependency properties
+		///<summary>Identifies the <see cref="IsTabVisible"/> dependency property.</summary>
+		public static readonly DependencyProperty IsTabVisibleProperty = DependencyProperty.Register("IsTabVisible", typeof(bool), typeof(ToolWindowDockedDropTarget), new FrameworkPropertyMetadata(false));
+	
+		/// <summary>
+		/// Initializes the <see cref="ToolWindowDockedDropTarget"/> class.
+		/// </summary>
+		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
+		static ToolWindowDockedDropTarget() {
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(ToolWindowDockedDropTarget), new FrameworkPropertyMetadata(typeof(ToolWindowDockedDropTarget)));
+		}
+
+		/// <summary>
+		/// Gets or sets whether the tab is visible.
+		/// </summary>
+		/// <value>
+		/// <c>true</c> if the tab is visible; otherwise, <c>false</c>.
+		/// </value>
+		public bool IsTabVisible {
+			get { return (bool)this.GetValue(ToolWindowDockedDropTarget.IsTabVisibleProperty); }
+			set { this.SetValue(ToolWindowDockedDropTarget.IsTabVisibleProperty, value); }
+		}
+	}
+}

@@ -1,0 +1,60 @@
+#pragma warning disable 1591
+
+namespace QuaneniaSoftware.Windows.Controls.Docking.Themes
+{
+    using System;
+    using System.Reflection;
+    using System.Resources;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
+    using System.Windows.Ink;
+    using System.Windows.Media.Animation;
+    using QuaneniaSoftware.Windows.Themes;
+    using QuaneniaSoftware.Windows;
+    
+    
+    /// <summary>Represents the Docking Office 2007 Black color scheme.</summary>
+    public sealed class DockingOffice2007BlackDictionary : DockingCommonDictionary
+    {
+        
+        private static DockingOffice2007BlackDictionary instance;
+        
+        /// <summary>
+        /// Gets the singleton instance of the theme.
+        /// </summary>
+        public static new DockingOffice2007BlackDictionary Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new DockingOffice2007BlackDictionary();
+                }
+                return instance;
+            }
+        }
+        
+        /// <summary>
+        /// Returns the URI for the location of the dictionary.
+        /// </summary>
+        public override System.Uri LocationUri
+        {
+            get
+            {
+                return ThemedResourceDictionary.GetLocationUri(Assembly.GetExecutingAssembly(), "Generated/QuaneniaSoftware/Windows/Controls/Docking/Themes/DockingOffice2007BlackDictionary.xaml");
+            }
+        }
+        
+        /// <summary>
+        /// Gets the name of the theme associated with this <see cref="ThemedResourceDictionary"/> instance.
+        /// </summary>
+        public override string Theme
+        {
+            get
+            {
+                return (CommonThemeName.Office2007Black).ToString();
+            }
+        }
+    }
+}
