@@ -1,0 +1,135 @@
+using System;
+using System.Security.Cryptography;
+
+namespace nsoftware.core {
+	/// <summary>
+	/// Decrypting transform over a block cipher: undoes ECB, CBC, CFB or OFB chaining and strips the
+	/// padding from the final block. The subclass runs the cipher over the working block <c>e</c> in
+	/// place in <c>c9()</c>.
+	/// </summary>
+	internal abstract class ibr20co : ICryptoTransform {
+		protected byte[] e;
+		protected CipherMode g;
+		protected bool ef;
+		protected bool eg;
+		byte[] iv;
+		byte[] register;
+		int unit;
+		PaddingMode padding;
+		// While padding is to be stripped, the last block seen is held back until it is known
+		// whether it is the final one.
+		byte[] held;
+
+		internal ibr20co(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) {
+			e = new byte[blockBytes];
+			g = mode;
+			this.iv = iv;
+			register = (byte[])iv?.Clone();
+			// CFB and OFB move on by one feedback segment at a time, the other modes by whole blocks.
+			unit = (mode == CipherMode.CFB || mode == CipherMode.OFB) ? feedbackBytes : blockBytes;
+			this.padding = padding;
+		}
+
+		/// <summary>Runs the block cipher over the working block <c>e</c> in place.</summary>
+		protected abstract void c9();
+
+		/// <summary>Bytes taken in one step.</summary>
+		public int InputBlockSize { get { return unit; } }
+
+		/// <summary>Bytes given out for one step.</summary>
+		public int OutputBlockSize { get { return unit; } }
+
+		/// <summary>Whether several steps may be passed to TransformBlock at once.</summary>
+		public bool CanTransformMultipleBlocks { get { return ef; } }
+
+		/// <summary>Whether the transform starts over after TransformFinalBlock.</summary>
+		public bool CanReuseTransform { get { return eg; } }
+
+		bool Depadding {
+			get { return padding != PaddingMode.None && padding != PaddingMode.Zeros; }
+		}
+
+		/// <summary>
+		/// Decrypts whole steps of input; while padding is on, the last block is held back for
+		/// TransformFinalBlock, so the output lags one block behind.
+		/// </summary>
+		public int TransformBlock(byte[] inputBuffer, int inputOffset, int inputCount, byte[] outputBuffer, int outputOffset) {
+			if (inputCount % unit != 0) {
+				throw new CryptographicException("The input is not a whole number of blocks.");
+			}
+			if (!Depadding) {
+				Decrypt(inputBuffer, inputOffset, inputCount, outputBuffer, outputOffset);
+				return inputCount;
+			}
+			byte[] data = Join(inputBuffer, inputOffset, inputCount);
+			held = data.AsSpan(data.Length - unit).ToArray();
+			Decrypt(data, 0, data.Length - unit, outputBuffer, outputOffset);
+			return data.Length - unit;
+		}
+
+		/// <summary>Decrypts the held-back block and the rest of the input, strips the padding, then starts over from the IV.</summary>
+		public byte[] TransformFinalBlock(byte[] inputBuffer, int inputOffset, int inputCount) {
+			byte[] data = Join(inputBuffer, inputOffset, inputCount);
+			held = null;
+			if (data.Length % unit != 0) {
+				throw new CryptographicException("The input is not a whole number of blocks.");
+			}
+			Decrypt(data, 0, data.Length, data, 0);
+			register = (byte[])iv?.Clone();
+			int pad = 0;
+			if (Depadding && data.Length > 0) {
+				pad = data[data.Length - 1];
+				bool valid = pad >= 1 && pad <= unit;
+				for (int i = data.Length - pad; valid && padding != PaddingMode.ISO10126 && i < data.Length - 1; i++) {
+					valid = data[i] == (padding == PaddingMode.PKCS7 ? pad : 0);
+				}
+				if (!valid) {
+					throw new CryptographicException("Padding is invalid and cannot be removed.");
+				}
+			}
+			return data.AsSpan(0, data.Length - pad).ToArray();
+		}
+
+		byte[] Join(byte[] input, int offset, int count) {
+			byte[] data = new byte[(held == null ? 0 : held.Length) + count];
+			held?.CopyTo(data, 0);
+			Buffer.BlockCopy(input, offset, data, data.Length - count, count);
+			return data;
+		}
+
+		void Decrypt(byte[] input, int inOffset, int count, byte[] output, int outOffset) {
+			for (int n = 0; n < count; n += unit) {
+				int i0 = inOffset + n, o0 = outOffset + n;
+				if (g == CipherMode.ECB || g == CipherMode.CBC) {
+					Buffer.BlockCopy(input, i0, e, 0, e.Length);
+					byte[] cipherText = g == CipherMode.CBC ? (byte[])e.Clone() : null;
+					c9();
+					for (int i = 0; i < e.Length; i++) {
+						output[o0 + i] = g == CipherMode.CBC ? (byte)(e[i] ^ register[i]) : e[i];
+					}
+					if (g == CipherMode.CBC) {
+						register = cipherText;
+					}
+					continue;
+				}
+				// CFB and OFB: the cipher runs forward over the register, its output is XORed into
+				// the segment, and the register shifts on by the ciphertext (CFB) or the cipher
+				// output (OFB).
+				Buffer.BlockCopy(register, 0, e, 0, e.Length);
+				c9();
+				Buffer.BlockCopy(register, unit, register, 0, register.Length - unit);
+				for (int i = 0; i < unit; i++) {
+					byte c = input[i0 + i];
+					output[o0 + i] = (byte)(c ^ e[i]);
+					register[register.Length - unit + i] = g == CipherMode.CFB ? c : e[i];
+				}
+			}
+		}
+
+		/// <summary>Clears the working block and any held-back block.</summary>
+		public void Dispose() {
+			Array.Clear(e);
+			held = null;
+		}
+	}
+}
