@@ -1,0 +1,9 @@
+namespace SBSSLCommon
+{
+    /// <summary>
+    /// The TLS extensions a client sends to the server.
+    /// </summary>
+    public class TElClientSSLExtensions : TElCustomSSLExtensions
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SBSSLCommon
+{
+    /// <summary>
+    /// The TLS extensions one side of an SSL session sends.
+    /// </summary>
+    public class TElCustomSSLExtensions
+    {
+    }
+}

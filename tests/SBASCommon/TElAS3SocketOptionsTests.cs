@@ -1,0 +1,67 @@
+using SBAS3;
+using SBSimpleFTPS;
+using SBSocket;
+using Xunit;
+
+namespace Tests.SBASCommon
+{
+    public class TElAS3SocketOptionsTests
+    {
+        [Fact]
+        public void PropertiesWriteThroughToTheClient()
+        {
+            var client = new TElSimpleFTPSClient();
+            var options = new TElAS3SocketOptions(client);
+            var binding = new TElSocketBinding();
+
+            options.Address = "ftp.example";
+            options.Port = 990;
+            options.Timeout = 5000;
+            options.BufferSize = 4096;
+            options.UseProxyForData = true;
+            options.DataBinding = binding;
+
+            Assert.Equal("ftp.example", client.Address);
+            Assert.Equal(990, client.Port);
+            Assert.Equal(5000, client.SocketTimeout);
+            Assert.Equal(4096, client.FTPBufferSize);
+            Assert.True(client.UseProxySettingsForDataChannel);
+            Assert.Same(binding, client.DataSocketBinding);
+        }
+
+        [Fact]
+        public void DNSSetterFillsTheClientsOwnSettingsObject()
+        {
+            var client = new TElSimpleFTPSClient();
+            var options = new TElAS3SocketOptions(client);
+            var own = options.DNS;
+            var value = new TElDNSSettings { Enabled = true, Servers = new[] { "192.0.2.53" } };
+
+            options.DNS = value;
+            value.Servers[0] = "198.51.100.53";
+
+            Assert.Same(own, client.DNS);
+            Assert.True(own.Enabled);
+            Assert.Equal(new[] { "192.0.2.53" }, own.Servers);
+        }
+
+        [Fact]
+        public void AssignCopiesSettingsButNotDNS()
+        {
+            var source = new TElAS3SocketOptions(new TElSimpleFTPSClient());
+            source.Address = "ftp.example";
+            source.ConcurrentConnections = 4;
+            source.MinSizeForConcurrentDownload = 1L << 33;
+            source.DNS = new TElDNSSettings { Enabled = true };
+            var target = new TElAS3SocketOptions(new TElSimpleFTPSClient());
+
+            target.Assign(source);
+
+            Assert.Equal("ftp.example", target.Address);
+            Assert.Equal(4, target.ConcurrentConnections);
+            Assert.Equal(1L << 33, target.MinSizeForConcurrentDownload);
+            Assert.Same(source.CommandBinding, target.CommandBinding);
+            Assert.False(target.DNS.Enabled);
+        }
+    }
+}
