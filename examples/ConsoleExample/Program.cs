@@ -8,6 +8,7 @@ namespace ConsoleExample
         private static void Main()
         {
             CoreExample.Run();
+            TaskBuilderExample.Run();
         }
     }
 }
