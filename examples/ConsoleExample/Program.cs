@@ -9,6 +9,7 @@ namespace ConsoleExample
         {
             CoreExample.Run();
             SbasExample.Run();
+            TaskBuilderExample.Run();
         }
     }
 }
