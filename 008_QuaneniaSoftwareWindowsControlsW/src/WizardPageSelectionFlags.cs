@@ -8,10 +8,6 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 	[Flags]
 	public enum WizardPageSelectionFlags {
 		/// <summary>
-		/// No particular way.
-		/// </summary>
-		None = 0x0,
-		/// <summary>
 		/// The change moves forward, as by the Next button.
 		/// </summary>
 		Next = 0x1,
