@@ -1,4 +1,5 @@
 using System;
+using System.IO.Packaging;
 using System.Reflection;
 using System.Windows;
 
@@ -21,7 +22,7 @@ namespace QuaneniaSoftware.Windows.Themes {
 			const string component = ";component/";
 			int index = path.IndexOf(component, StringComparison.OrdinalIgnoreCase);
 			if (index >= 0) path = path.Substring(index + component.Length);
-			return new Uri("pack://application:,,,/" + assembly.GetName().Name + component + path.TrimStart('/'), UriKind.Absolute);
+			return new Uri(PackUriHelper.UriSchemePack + "://application:,,,/" + assembly.GetName().Name + component + path.TrimStart('/'), UriKind.Absolute);
 		}
 		
 		/// <summary>
