@@ -1,0 +1,43 @@
+using System.Windows.Automation.Peers;
+using System.Windows.Controls.Primitives;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers
+{
+	/// <summary>
+	/// Provides user interface (UI) automation support for a standard MDI host, a selector of <see cref="DockingWindow"/> items.
+	/// </summary>
+	public class StandardMdiHostAutomationPeer : SelectorAutomationPeer
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="StandardMdiHostAutomationPeer"/> class.
+		/// </summary>
+		/// <param name="owner">The standard MDI host to create the peer for.</param>
+		public StandardMdiHostAutomationPeer(Selector owner) : base(owner) {
+		}
+
+		/// <summary>
+		/// Creates the peer of a window in the host.
+		/// </summary>
+		/// <param name="item">The window.</param>
+		/// <returns>A <see cref="DockingWindowAutomationPeer"/>.</returns>
+		protected override ItemAutomationPeer CreateItemAutomationPeer(object item) {
+			return new DockingWindowAutomationPeer(item, this);
+		}
+
+		/// <summary>
+		/// Gets the control type for the element that is associated with the UI Automation peer.
+		/// </summary>
+		/// <returns>Pane</returns>
+		protected override AutomationControlType GetAutomationControlTypeCore() {
+			return AutomationControlType.Pane;
+		}
+
+		/// <summary>
+		/// Gets the class name for this peer.
+		/// </summary>
+		/// <returns>The class name.</returns>
+		protected override string GetClassNameCore() {
+			return this.Owner.GetType().Name;
+		}
+	}
+}
