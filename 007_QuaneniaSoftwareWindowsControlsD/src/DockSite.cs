@@ -1,0 +1,746 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Media;
+using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
+using QuaneniaSoftware.Windows.Controls.Docking.Switching;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking {
+
+	/// <summary>
+	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at its left side,
+	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as tabs in its workspace.
+	/// </summary>
+	public class DockSite : FrameworkElement {
+
+		/// <summary>
+		/// Identifies the DockSite attached dependency property, which the elements of the site inherit.
+		/// </summary>
+		public static readonly DependencyProperty DockSiteProperty;
+		/// <summary>
+		/// Identifies the <see cref="PrimaryDocumentChanged"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent PrimaryDocumentChangedEvent;
+		/// <summary>
+		/// Identifies the UniqueId read-only attached dependency property.
+		/// </summary>
+		public static readonly DependencyProperty UniqueIdProperty;
+		internal static readonly DependencyPropertyKey UniqueIdPropertyKey;
+		/// <summary>
+		/// Identifies the <see cref="WindowClosing"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent WindowClosingEvent;
+		/// <summary>
+		/// Identifies the <see cref="WindowDragged"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent WindowDraggedEvent;
+		/// <summary>
+		/// Identifies the <see cref="WindowDragging"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent WindowDraggingEvent;
+
+		/// <summary>
+		/// The distance within which the edges of a standard MDI window snap to the edges of its neighbours.
+		/// </summary>
+		private const double SnapDistance = 10.0;
+
+		private AutoHidePopup autoHidePopup;
+		private AutoHideTabStrip autoHideTabStrip;
+		private DockHost dockHost;
+		private TabbedMdiHost documentHost;
+		private DocumentWindowCollection documents = new DocumentWindowCollection();
+		private List<DocumentWindow> documentsInActivationOrder = new List<DocumentWindow>();
+		private DockPanel root;
+		private SwitcherGridListBox switcher;
+		private Popup switcherPopup;
+		private List<DockingWindow> switcherWindows = new List<DockingWindow>();
+		private DockingWindowContainer toolWindowContainer;
+		private ToolWindowCollection toolWindows = new ToolWindowCollection();
+
+		/// <summary>
+		/// The <see cref="DockSite"/> type constructor.
+		/// </summary>
+		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "Required for proper initialization.")]
+		static DockSite() {
+			DockSite.DockSiteProperty = DependencyProperty.RegisterAttached("DockSite", typeof(DockSite), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+			DockSite.UniqueIdPropertyKey = DependencyProperty.RegisterAttachedReadOnly("UniqueId", typeof(Guid), typeof(DockSite), new FrameworkPropertyMetadata(Guid.Empty));
+			DockSite.UniqueIdProperty = DockSite.UniqueIdPropertyKey.DependencyProperty;
+			DockSite.PrimaryDocumentChangedEvent = EventManager.RegisterRoutedEvent("PrimaryDocumentChanged", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowPropertyChangedRoutedEventArgs>), typeof(DockSite));
+			DockSite.WindowClosingEvent = EventManager.RegisterRoutedEvent("WindowClosing", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowEventArgs>), typeof(DockSite));
+			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
+			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
+
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
+			EventManager.RegisterClassHandler(typeof(DockSite), AutoHideTabItem.OpenEvent, new EventHandler<AutoHideTabItemEventArgs>(DockSite.OnAutoHideTabItemOpen));
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="DockSite"/> class.
+		/// </summary>
+		public DockSite() {
+			DockSite.SetDockSite(this, this);
+
+			toolWindowContainer = new DockingWindowContainer();
+			toolWindowContainer.Width = 200;
+			DockPanel.SetDock(toolWindowContainer, Dock.Left);
+			documentHost = new TabbedMdiHost();
+			DockPanel hostPanel = new DockPanel();
+			hostPanel.Children.Add(toolWindowContainer);
+			hostPanel.Children.Add(documentHost);
+
+			dockHost = new DockHost();
+			dockHost.DockSite = this;
+			dockHost.Content = hostPanel;
+			autoHidePopup = new AutoHidePopup();
+			autoHidePopup.Visibility = Visibility.Collapsed;
+			Grid hostArea = new Grid();
+			hostArea.Children.Add(dockHost);
+			hostArea.Children.Add(autoHidePopup);
+
+			autoHideTabStrip = new AutoHideTabStrip();
+			DockPanel.SetDock(autoHideTabStrip, Dock.Left);
+			root = new DockPanel();
+			root.Children.Add(autoHideTabStrip);
+			root.Children.Add(hostArea);
+			this.AddVisualChild(root);
+
+			switcher = new SwitcherGridListBox();
+			switcherPopup = new Popup();
+			switcherPopup.Child = switcher;
+			switcherPopup.PlacementTarget = this;
+			switcherPopup.Placement = PlacementMode.Center;
+
+			toolWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnToolWindowsChanged);
+			documents.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnDocumentsChanged);
+		}
+
+		#region Events
+
+		/// <summary>
+		/// Occurs after the primary document, the most recently activated one, has changed.
+		/// </summary>
+		[Description("Occurs after the primary document has changed.")]
+		public event EventHandler<DockingWindowPropertyChangedRoutedEventArgs> PrimaryDocumentChanged {
+			add { this.AddHandler(DockSite.PrimaryDocumentChangedEvent, value); }
+			remove { this.RemoveHandler(DockSite.PrimaryDocumentChangedEvent, value); }
+		}
+
+		/// <summary>
+		/// Occurs before a window is closed; a handler may cancel the close.
+		/// </summary>
+		[Description("Occurs before a window is closed.")]
+		public event EventHandler<DockingWindowEventArgs> WindowClosing {
+			add { this.AddHandler(DockSite.WindowClosingEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowClosingEvent, value); }
+		}
+
+		/// <summary>
+		/// Occurs after a standard MDI window has been moved by dragging.
+		/// </summary>
+		[Description("Occurs after a standard MDI window has been moved by dragging.")]
+		public event RoutedEventHandler WindowDragged {
+			add { this.AddHandler(DockSite.WindowDraggedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowDraggedEvent, value); }
+		}
+
+		/// <summary>
+		/// Occurs while a standard MDI window is moved by dragging.
+		/// </summary>
+		[Description("Occurs while a standard MDI window is moved by dragging.")]
+		public event RoutedEventHandler WindowDragging {
+			add { this.AddHandler(DockSite.WindowDraggingEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowDraggingEvent, value); }
+		}
+
+		#endregion
+
+		#region Windows
+
+		/// <summary>
+		/// Gets the documents of the site, which are shown as tabs in its workspace.
+		/// </summary>
+		/// <value>The documents of the site.</value>
+		public DocumentWindowCollection Documents {
+			get { return documents; }
+		}
+
+		/// <summary>
+		/// Gets whether the site holds any documents.
+		/// </summary>
+		public bool HasDocuments {
+			get { return documents.Count > 0; }
+		}
+
+		/// <summary>
+		/// Gets whether the workspace holds a document that can take the keyboard focus.
+		/// </summary>
+		public bool HasFocusableWorkspaceContent {
+			get {
+				DocumentWindow document = this.PrimaryDocument;
+				return (document != null) && document.IsEnabled && document.Focusable;
+			}
+		}
+
+		/// <summary>
+		/// Gets the primary document, the most recently activated one.
+		/// </summary>
+		/// <value>The primary document, or <c>null</c> if the site holds no documents.</value>
+		public DocumentWindow PrimaryDocument {
+			get { return (documentsInActivationOrder.Count > 0 ? documentsInActivationOrder[0] : null); }
+		}
+
+		/// <summary>
+		/// Gets the tool windows of the site, which are docked at its left side or auto-hidden.
+		/// </summary>
+		/// <value>The tool windows of the site.</value>
+		public ToolWindowCollection ToolWindows {
+			get { return toolWindows; }
+		}
+
+		/// <summary>
+		/// Activates the next document in activation order, sending the primary document to the end of the order.
+		/// </summary>
+		public void ActivateNextDocument() {
+			if (documentsInActivationOrder.Count < 2)
+				return;
+			DocumentWindow primary = documentsInActivationOrder[0];
+			documentsInActivationOrder.RemoveAt(0);
+			documentsInActivationOrder.Add(primary);
+			this.ActivateDocument(documentsInActivationOrder[0], primary);
+		}
+
+		/// <summary>
+		/// Activates the document that was activated least recently.
+		/// </summary>
+		public void ActivatePreviousDocument() {
+			if (documentsInActivationOrder.Count < 2)
+				return;
+			this.ActivateDocument(documentsInActivationOrder[documentsInActivationOrder.Count - 1], documentsInActivationOrder[0]);
+		}
+
+		/// <summary>
+		/// Activates the primary document, moving the keyboard focus back into the workspace.
+		/// </summary>
+		public void ActivatePrimaryDocument() {
+			DocumentWindow primary = this.PrimaryDocument;
+			if (primary != null)
+				primary.Activate();
+		}
+
+		/// <summary>
+		/// Closes the primary document unless a <see cref="WindowClosing"/> handler cancels it, and activates the next one.
+		/// </summary>
+		public void ClosePrimaryDocument() {
+			DocumentWindow primary = this.PrimaryDocument;
+			if (primary == null)
+				return;
+			DockingWindowEventArgs e = new DockingWindowEventArgs(primary, DockSite.WindowClosingEvent, this);
+			this.RaiseEvent(e);
+			if (e.Cancel)
+				return;
+			documents.Remove(primary);
+			this.ActivatePrimaryDocument();
+		}
+
+		/// <summary>
+		/// Activates a document, making it the primary document.
+		/// </summary>
+		/// <param name="document">The document to activate.</param>
+		/// <param name="oldPrimary">The primary document before the activation.</param>
+		private void ActivateDocument(DocumentWindow document, DocumentWindow oldPrimary) {
+			documentsInActivationOrder.Remove(document);
+			documentsInActivationOrder.Insert(0, document);
+			document.Activate();
+			if (document != oldPrimary)
+				this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, document, this));
+		}
+
+		/// <summary>
+		/// Shows the documents added to the site in the workspace and forgets the removed ones.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnDocumentsChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			DocumentWindow oldPrimary = this.PrimaryDocument;
+			if (e.OldItems != null) {
+				foreach (DocumentWindow document in e.OldItems) {
+					documentHost.Items.Remove(document);
+					documentsInActivationOrder.Remove(document);
+				}
+			}
+			if (e.Action == NotifyCollectionChangedAction.Reset) {
+				documentHost.Items.Clear();
+				documentsInActivationOrder.Clear();
+			}
+			if (e.NewItems != null) {
+				foreach (DocumentWindow document in e.NewItems) {
+					documentHost.Items.Add(document);
+					documentsInActivationOrder.Add(document);
+				}
+			}
+			if (this.PrimaryDocument != oldPrimary)
+				this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, this.PrimaryDocument, this));
+		}
+
+		/// <summary>
+		/// Shows the tool windows added to the site and removes the removed ones from wherever they are shown.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnToolWindowsChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			if (e.OldItems != null) {
+				foreach (ToolWindow toolWindow in e.OldItems)
+					this.RemoveToolWindow(toolWindow);
+			}
+			if (e.Action == NotifyCollectionChangedAction.Reset) {
+				toolWindowContainer.Items.Clear();
+				autoHideTabStrip.Items.Clear();
+				autoHidePopup.Child = null;
+				autoHidePopup.Visibility = Visibility.Collapsed;
+			}
+			if (e.NewItems != null) {
+				foreach (ToolWindow toolWindow in e.NewItems)
+					toolWindowContainer.Items.Add(toolWindow);
+			}
+		}
+
+		/// <summary>
+		/// Removes a tool window from the container or auto-hide tab strip that shows it.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		private void RemoveToolWindow(ToolWindow toolWindow) {
+			toolWindowContainer.Items.Remove(toolWindow);
+			AutoHideTabItem tabItem = this.FindAutoHideTabItem(toolWindow);
+			if (tabItem != null) {
+				autoHideTabStrip.Items.Remove(tabItem);
+				this.CloseAutoHidePopup(toolWindow);
+			}
+		}
+
+		#endregion
+
+		#region Auto-hide
+
+		/// <summary>
+		/// Hides the flyout if it shows the specified tool window.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		private void CloseAutoHidePopup(ToolWindow toolWindow) {
+			ContentPresenter presenter = autoHidePopup.Child as ContentPresenter;
+			if ((presenter != null) && (presenter.Tag == toolWindow)) {
+				presenter.Content = null;
+				autoHidePopup.Child = null;
+				autoHidePopup.Visibility = Visibility.Collapsed;
+			}
+		}
+
+		/// <summary>
+		/// Toggles the auto-hide state of the tool window given as the command parameter, or of the one the command comes from.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedToggleWindowAutoHideState(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = (e.Parameter as ToolWindow) ?? (DockSite.GetWindow(e.OriginalSource as DependencyObject) as ToolWindow);
+			if ((toolWindow == null) || !dockSite.toolWindows.Contains(toolWindow))
+				return;
+
+			AutoHideTabItem tabItem = dockSite.FindAutoHideTabItem(toolWindow);
+			if (tabItem == null) {
+				dockSite.toolWindowContainer.Items.Remove(toolWindow);
+				tabItem = new AutoHideTabItem();
+				tabItem.Window = toolWindow;
+				tabItem.Content = toolWindow.Header;
+				dockSite.autoHideTabStrip.Items.Add(tabItem);
+				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
+			}
+			else {
+				dockSite.autoHideTabStrip.Items.Remove(tabItem);
+				dockSite.CloseAutoHidePopup(toolWindow);
+				dockSite.toolWindowContainer.Items.Add(toolWindow);
+				DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Finds the auto-hide tab of a tool window.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <returns>The <see cref="AutoHideTabItem"/> of the tool window, or <c>null</c> if it is not auto-hidden.</returns>
+		private AutoHideTabItem FindAutoHideTabItem(ToolWindow toolWindow) {
+			foreach (AutoHideTabItem tabItem in autoHideTabStrip.Items) {
+				if (tabItem.Window == toolWindow)
+					return tabItem;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Shows the content of an auto-hidden tool window in the flyout, or hides the flyout if it already shows it.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">An <see cref="AutoHideTabItemEventArgs"/> that contains the event data.</param>
+		private static void OnAutoHideTabItemOpen(object sender, AutoHideTabItemEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = e.Item.Window;
+			ContentPresenter presenter = dockSite.autoHidePopup.Child as ContentPresenter;
+			if ((presenter != null) && (presenter.Tag == toolWindow)) {
+				dockSite.CloseAutoHidePopup(toolWindow);
+			}
+			else {
+				if (presenter != null)
+					presenter.Content = null;
+				presenter = new ContentPresenter();
+				presenter.Tag = toolWindow;
+				presenter.Content = toolWindow.Content;
+				dockSite.autoHidePopup.Child = presenter;
+				dockSite.autoHidePopup.Visibility = Visibility.Visible;
+			}
+			e.Handled = true;
+		}
+
+		#endregion
+
+		#region Keyboard UI
+
+		/// <summary>
+		/// Hides the keyboard-related popups, the window switcher among them.
+		/// </summary>
+		public void HideKeyboardUI() {
+			switcherPopup.IsOpen = false;
+		}
+
+		/// <summary>
+		/// Opens the window switcher on Ctrl+Tab, or moves its selection if it is open.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnPreviewKeyDown(KeyEventArgs e) {
+			base.OnPreviewKeyDown(e);
+			if ((e.Key != Key.Tab) || ((Keyboard.Modifiers & ModifierKeys.Control) == 0))
+				return;
+
+			bool backward = ((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+			if (!switcherPopup.IsOpen) {
+				switcherWindows.Clear();
+				switcherWindows.AddRange(documentsInActivationOrder.ToArray());
+				foreach (ToolWindow toolWindow in toolWindows)
+					switcherWindows.Add(toolWindow);
+				if (switcherWindows.Count == 0)
+					return;
+				List<string> titles = new List<string>();
+				foreach (DockingWindow window in switcherWindows)
+					titles.Add(Convert.ToString(window.Header));
+				switcher.ItemsSource = titles;
+				switcher.SelectedIndex = (backward ? switcherWindows.Count - 1 : Math.Min(1, switcherWindows.Count - 1));
+				switcherPopup.IsOpen = true;
+			}
+			else {
+				int count = switcherWindows.Count;
+				switcher.SelectedIndex = (switcher.SelectedIndex + (backward ? count - 1 : 1)) % count;
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Activates the window selected in the switcher when the Ctrl key is released.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnPreviewKeyUp(KeyEventArgs e) {
+			base.OnPreviewKeyUp(e);
+			if (!switcherPopup.IsOpen || ((e.Key != Key.LeftCtrl) && (e.Key != Key.RightCtrl)))
+				return;
+
+			int index = switcher.SelectedIndex;
+			this.HideKeyboardUI();
+			if ((index >= 0) && (index < switcherWindows.Count)) {
+				DocumentWindow document = switcherWindows[index] as DocumentWindow;
+				if (document != null)
+					this.ActivateDocument(document, this.PrimaryDocument);
+				else
+					switcherWindows[index].Activate();
+			}
+		}
+
+		/// <summary>
+		/// Makes the document that holds the newly focused element the primary document.
+		/// </summary>
+		/// <param name="newFocus">The element that gets the keyboard focus.</param>
+		internal void SetActiveView(IInputElement newFocus) {
+			DocumentWindow document = DockSite.GetWindow(newFocus as DependencyObject) as DocumentWindow;
+			if ((document == null) || !documentsInActivationOrder.Contains(document) || (document == this.PrimaryDocument))
+				return;
+			DocumentWindow oldPrimary = this.PrimaryDocument;
+			documentsInActivationOrder.Remove(document);
+			documentsInActivationOrder.Insert(0, document);
+			this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, document, this));
+		}
+
+		#endregion
+
+		#region Hosts
+
+		/// <summary>
+		/// Updates the state of a window whose dock host has changed to the state of that host.
+		/// </summary>
+		/// <param name="obj">The object whose dock host has changed.</param>
+		/// <param name="state">The state of the new host.</param>
+		internal void OnHostStateChanged(DependencyObject obj, DockingWindowState state) {
+			DockingWindow window = obj as DockingWindow;
+			if ((window != null) && (DockingWindow.GetState(window) != DockingWindowState.AutoHide))
+				DockingWindow.SetState(window, (window is DocumentWindow ? DockingWindowState.Document : state));
+		}
+
+		/// <summary>
+		/// Gets the docking window that holds the specified element, following the logical tree first.
+		/// </summary>
+		/// <param name="obj">The element.</param>
+		/// <returns>The <see cref="DockingWindow"/> that is or holds the element, or <c>null</c>.</returns>
+		private static DockingWindow GetWindow(DependencyObject obj) {
+			while ((obj != null) && !(obj is DockingWindow))
+				obj = LogicalTreeHelper.GetParent(obj) ?? ((obj is Visual) ? VisualTreeHelper.GetParent(obj) : null);
+			return (DockingWindow)obj;
+		}
+
+		#endregion
+
+		#region Attached Properties
+
+		/// <summary>
+		/// Gets the dock site of the specified object.
+		/// </summary>
+		/// <param name="obj">The object to process.</param>
+		/// <returns>The <see cref="DockSite"/> the object belongs to, or <c>null</c>.</returns>
+		public static DockSite GetDockSite(DependencyObject obj) {
+			if (obj == null) throw new ArgumentNullException("obj");
+			return (DockSite)obj.GetValue(DockSite.DockSiteProperty);
+		}
+
+		/// <summary>
+		/// Sets the dock site of the specified object.
+		/// </summary>
+		/// <param name="obj">The object to process.</param>
+		/// <param name="value">The value to set.</param>
+		internal static void SetDockSite(DependencyObject obj, DockSite value) {
+			if (obj == null) throw new ArgumentNullException("obj");
+			obj.SetValue(DockSite.DockSiteProperty, value);
+		}
+
+		/// <summary>
+		/// Gets the unique identifier of the specified object.
+		/// </summary>
+		/// <param name="obj">The object to process.</param>
+		/// <returns>The unique identifier, or <see cref="Guid.Empty"/> if the object has none.</returns>
+		public static Guid GetUniqueId(DependencyObject obj) {
+			if (obj == null) throw new ArgumentNullException("obj");
+			return (Guid)obj.GetValue(DockSite.UniqueIdProperty);
+		}
+
+		/// <summary>
+		/// Records the size a control was given in the dock hierarchy, which is used when it is dragged or restored.
+		/// </summary>
+		/// <param name="control">The control.</param>
+		/// <param name="size">The size of the control.</param>
+		internal static void SetControlSize(UIElement control, Size size) {
+			DockingElement.SetSize(control, size);
+		}
+
+		#endregion
+
+		#region Tree
+
+		/// <summary>
+		/// Gets the elements below a root element that match a predicate, searching the visual and the logical tree.
+		/// </summary>
+		/// <param name="root">The root element, which is not itself included.</param>
+		/// <param name="predicate">The predicate the elements must match.</param>
+		/// <param name="deep">Whether to search the whole tree below the root; otherwise only its direct children are searched.</param>
+		/// <returns>The matching elements, parents before their children.</returns>
+		internal static List<DependencyObject> GetChildren(DependencyObject root, Predicate<DependencyObject> predicate, bool deep) {
+			List<DependencyObject> result = new List<DependencyObject>();
+			List<DependencyObject> visited = new List<DependencyObject>();
+			visited.Add(root);
+			DockSite.AddChildren(root, predicate, deep, result, visited);
+			return result;
+		}
+
+		/// <summary>
+		/// Adds the matching children of an element to a list.
+		/// </summary>
+		/// <param name="parent">The element.</param>
+		/// <param name="predicate">The predicate the elements must match.</param>
+		/// <param name="deep">Whether to search below the children.</param>
+		/// <param name="result">The list of matching elements.</param>
+		/// <param name="visited">The elements already searched, so that an element in both trees is searched once.</param>
+		private static void AddChildren(DependencyObject parent, Predicate<DependencyObject> predicate, bool deep, List<DependencyObject> result, List<DependencyObject> visited) {
+			List<DependencyObject> children = new List<DependencyObject>();
+			if ((parent is Visual) || (parent is System.Windows.Media.Media3D.Visual3D)) {
+				for (int index = 0; index < VisualTreeHelper.GetChildrenCount(parent); index++)
+					children.Add(VisualTreeHelper.GetChild(parent, index));
+			}
+			foreach (object child in LogicalTreeHelper.GetChildren(parent)) {
+				DependencyObject obj = child as DependencyObject;
+				if (obj != null)
+					children.Add(obj);
+			}
+
+			foreach (DependencyObject child in children) {
+				if (visited.Contains(child))
+					continue;
+				visited.Add(child);
+				if (predicate(child))
+					result.Add(child);
+				if (deep)
+					DockSite.AddChildren(child, predicate, true, result, visited);
+			}
+		}
+
+		#endregion
+
+		#region Magnetic Windows
+
+		/// <summary>
+		/// Returns the bounds of a moved standard MDI window, snapped to the edges of its neighbours and its host when they are within the snap distance.
+		/// </summary>
+		/// <param name="window">The window being moved.</param>
+		/// <param name="bounds">The bounds of the window in the coordinates of its host.</param>
+		/// <returns>The snapped bounds.</returns>
+		internal Rect GetMagneticRect(IMagneticWindow window, Rect bounds) {
+			List<double> verticalEdges;
+			List<double> horizontalEdges;
+			DockSite.GetMagneticEdges(window, bounds, out verticalEdges, out horizontalEdges);
+
+			double offsetX = DockSite.GetSnapOffset(bounds.Left, bounds.Right, verticalEdges);
+			double offsetY = DockSite.GetSnapOffset(bounds.Top, bounds.Bottom, horizontalEdges);
+			bounds.Offset(offsetX, offsetY);
+			return bounds;
+		}
+
+		/// <summary>
+		/// Returns the position of an edge of a resized standard MDI window, snapped to the edges of its neighbours and its host when they are within the snap distance.
+		/// </summary>
+		/// <param name="window">The window being resized.</param>
+		/// <param name="bounds">The bounds of the window in the coordinates of its host.</param>
+		/// <param name="value">The position of the edge.</param>
+		/// <param name="side">The side the edge is on.</param>
+		/// <returns>The snapped position of the edge.</returns>
+		internal double GetMagneticValue(IMagneticWindow window, Rect bounds, double value, Sides side) {
+			List<double> verticalEdges;
+			List<double> horizontalEdges;
+			DockSite.GetMagneticEdges(window, bounds, out verticalEdges, out horizontalEdges);
+
+			bool isVertical = ((side & (Sides.Left | Sides.Right)) != 0);
+			return value + DockSite.GetSnapOffset(value, value, (isVertical ? verticalEdges : horizontalEdges));
+		}
+
+		/// <summary>
+		/// Collects the edges a window may snap to: those of its host and of the sibling windows it lines up with.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <param name="bounds">The bounds of the window.</param>
+		/// <param name="verticalEdges">The x positions of the vertical edges.</param>
+		/// <param name="horizontalEdges">The y positions of the horizontal edges.</param>
+		private static void GetMagneticEdges(IMagneticWindow window, Rect bounds, out List<double> verticalEdges, out List<double> horizontalEdges) {
+			verticalEdges = new List<double>();
+			horizontalEdges = new List<double>();
+
+			// The host is the parent of the element the window is templated in, or of the window itself
+			FrameworkElement element = window as FrameworkElement;
+			if (element == null)
+				return;
+			DependencyObject placed = (element.TemplatedParent as Visual) ?? element;
+			FrameworkElement host = VisualTreeHelper.GetParent(placed) as FrameworkElement;
+			if (host == null)
+				return;
+
+			verticalEdges.Add(0);
+			verticalEdges.Add(host.ActualWidth);
+			horizontalEdges.Add(0);
+			horizontalEdges.Add(host.ActualHeight);
+
+			foreach (IMagneticWindow sibling in DockSite.GetChildren(host, delegate(DependencyObject obj) { return obj is IMagneticWindow; }, true)) {
+				if (!window.CanSnapTo(sibling))
+					continue;
+				Rect siblingBounds = new Rect(sibling.Location, sibling.Size);
+				// Edges only attract when the windows overlap, or nearly so, along the other axis
+				if ((bounds.Top <= siblingBounds.Bottom + SnapDistance) && (bounds.Bottom >= siblingBounds.Top - SnapDistance)) {
+					verticalEdges.Add(siblingBounds.Left);
+					verticalEdges.Add(siblingBounds.Right);
+				}
+				if ((bounds.Left <= siblingBounds.Right + SnapDistance) && (bounds.Right >= siblingBounds.Left - SnapDistance)) {
+					horizontalEdges.Add(siblingBounds.Top);
+					horizontalEdges.Add(siblingBounds.Bottom);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Returns the smallest offset that moves either of two edge positions onto an attracting edge within the snap distance.
+		/// </summary>
+		/// <param name="first">The position of the first edge.</param>
+		/// <param name="second">The position of the second edge.</param>
+		/// <param name="edges">The positions of the attracting edges.</param>
+		/// <returns>The offset, or 0 if no edge is within the snap distance.</returns>
+		private static double GetSnapOffset(double first, double second, List<double> edges) {
+			double offset = 0;
+			double distance = SnapDistance + 1;
+			foreach (double edge in edges) {
+				foreach (double position in new double[] { first, second }) {
+					if (Math.Abs(edge - position) < distance) {
+						distance = Math.Abs(edge - position);
+						offset = edge - position;
+					}
+				}
+			}
+			return (distance <= SnapDistance ? offset : 0);
+		}
+
+		#endregion
+
+		#region Layout
+
+		/// <summary>
+		/// Gets the number of visual children.
+		/// </summary>
+		protected override int VisualChildrenCount {
+			get { return 1; }
+		}
+
+		/// <summary>
+		/// Arranges the layout of the site.
+		/// </summary>
+		/// <param name="finalSize">The area the site is given.</param>
+		/// <returns>The size used.</returns>
+		protected override Size ArrangeOverride(Size finalSize) {
+			root.Arrange(new Rect(finalSize));
+			return finalSize;
+		}
+
+		/// <summary>
+		/// Returns the visual child at the specified index.
+		/// </summary>
+		/// <param name="index">The index of the child.</param>
+		/// <returns>The layout root of the site.</returns>
+		protected override Visual GetVisualChild(int index) {
+			return root;
+		}
+
+		/// <summary>
+		/// Measures the layout of the site.
+		/// </summary>
+		/// <param name="availableSize">The available size.</param>
+		/// <returns>The desired size.</returns>
+		protected override Size MeasureOverride(Size availableSize) {
+			root.Measure(availableSize);
+			return root.DesiredSize;
+		}
+
+		#endregion
+	}
+}
