@@ -1,5 +1,4 @@
 using System;
-using QuaneniaSoftware.Collections;
 using System.Windows;
 using QuaneniaSoftware.Windows;
 using System.Windows.Controls;
