@@ -53,7 +53,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private AutoHidePopup autoHidePopup;
 		private AutoHideTabStrip autoHideTabStrip;
 		private DockHost dockHost;
-		private TabbedMdiHost documentHost;
+		private Selector documentHost;
+		private DockPanel hostPanel;
 		private DocumentWindowCollection documents = new DocumentWindowCollection();
 		private List<DocumentWindow> documentsInActivationOrder = new List<DocumentWindow>();
 		private DockPanel root;
@@ -90,7 +91,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			toolWindowContainer.Width = 200;
 			DockPanel.SetDock(toolWindowContainer, Dock.Left);
 			documentHost = new TabbedMdiHost();
-			DockPanel hostPanel = new DockPanel();
+			hostPanel = new DockPanel();
 			hostPanel.Children.Add(toolWindowContainer);
 			hostPanel.Children.Add(documentHost);
 
@@ -201,6 +202,24 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value>The tool windows of the site.</value>
 		public ToolWindowCollection ToolWindows {
 			get { return toolWindows; }
+		}
+
+		/// <summary>
+		/// Gets or sets whether the documents are shown as standard MDI windows, which the user moves and resizes, rather than as tabs.
+		/// </summary>
+		/// <value><c>true</c> for standard MDI; <c>false</c> for tabbed MDI.</value>
+		public bool UseStandardMdi {
+			get { return documentHost is StandardMdiHost; }
+			set {
+				if (value == this.UseStandardMdi)
+					return;
+				documentHost.Items.Clear();
+				hostPanel.Children.Remove(documentHost);
+				documentHost = (value ? (Selector)new StandardMdiHost() : new TabbedMdiHost());
+				foreach (DocumentWindow document in documents)
+					documentHost.Items.Add(document);
+				hostPanel.Children.Add(documentHost);
+			}
 		}
 
 		/// <summary>

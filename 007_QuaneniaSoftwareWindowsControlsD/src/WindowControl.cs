@@ -8,13 +8,13 @@ using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
 namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 	/// <summary>
-	/// Represents a window that the user moves and resizes by dragging the thumbs of its template.
+	/// Represents a window that shows its content and that the user moves and resizes by dragging the thumbs of its template.
 	/// </summary>
 	/// <remarks>
 	/// The thumb named PART_Move moves the window; the thumbs named PART_ followed by a <see cref="ResizeOperation"/> name,
 	/// such as PART_SizeSE, resize it. The window is placed on its <see cref="Canvas"/> through its templated parent, or itself if it has none.
 	/// </remarks>
-	public class WindowControl : Control {
+	public class WindowControl : ContentControl {
 
 		/// <summary>
 		/// Identifies the <see cref="DragMoved"/> routed event.
