@@ -5,6 +5,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization {
     /// Defines the serializable version of a given docking window element.
     /// </summary>
     [XmlType("DockSiteLayout")]
+    [XmlInclude(typeof(XmlAutoHideHost)), XmlInclude(typeof(XmlRaftingHost)), XmlInclude(typeof(XmlToolWindow))]
     public class XmlDockSiteLayout : QuaneniaSoftware.Windows.Serialization.XmlObjectBase {
         /// <summary>
         /// Stays null when the AutoHideHost element is absent from the XML being read.

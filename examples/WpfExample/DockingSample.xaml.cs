@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Xml.Serialization;
+using QuaneniaSoftware.Windows.Controls.Docking;
+using QuaneniaSoftware.Windows.Controls.Docking.Serialization;
+
+namespace WpfExample {
+	
+	/// <summary>
+	/// A dock site with two tool windows and two documents, whose layout is written as XML.
+	/// </summary>
+	public partial class DockingSample : UserControl {
+		
+		/// <summary>
+		/// Initializes a new instance of the DockingSample class.
+		/// </summary>
+		public DockingSample() {
+			InitializeComponent();
+		}
+		
+		/// <summary>
+		/// Shows the documents as standard MDI windows or as tabs.
+		/// </summary>
+		private void OnStandardMdiClick(object sender, RoutedEventArgs e) {
+			Site.UseStandardMdi = (StandardMdi.IsChecked == true);
+		}
+		
+		/// <summary>
+		/// Writes an XmlDockSiteLayout of the site's tool windows with XmlSerializer, then reads it back.
+		/// </summary>
+		private void OnWriteLayoutClick(object sender, RoutedEventArgs e) {
+			XmlDockSiteLayout layout = new XmlDockSiteLayout();
+			layout.AutoHideHost = new XmlAutoHideHost();
+			foreach (ToolWindow toolWindow in Site.ToolWindows) {
+				XmlToolWindow xmlToolWindow = new XmlToolWindow();
+				xmlToolWindow.UniqueId = toolWindow.UniqueId;
+				xmlToolWindow.Title = Convert.ToString(toolWindow.Header);
+				xmlToolWindow.State = DockingWindow.GetState(toolWindow);
+				if (xmlToolWindow.State == DockingWindowState.AutoHide)
+					layout.AutoHideHost.ToolWindows.Add(xmlToolWindow);
+				else
+					layout.ToolWindows.Add(xmlToolWindow);
+			}
+			
+			XmlSerializer serializer = new XmlSerializer(typeof(XmlDockSiteLayout));
+			string xml;
+			using (StringWriter writer = new StringWriter()) {
+				serializer.Serialize(writer, layout);
+				xml = writer.ToString();
+			}
+			
+			XmlDockSiteLayout readBack;
+			using (StringReader reader = new StringReader(xml))
+				readBack = (XmlDockSiteLayout)serializer.Deserialize(reader);
+			LayoutXml.Text = xml + Environment.NewLine + "Read back: " + readBack.ToolWindows.Count + " docked and " + readBack.AutoHideHost.ToolWindows.Count + " auto-hidden tool windows.";
+		}
+
+	}
+
+}
