@@ -77,6 +77,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDockable, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDockable), new CanExecuteRoutedEventHandler(DockSite.CanExecuteMakeDockable)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeFloating, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeFloating)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
 			EventManager.RegisterClassHandler(typeof(DockSite), AutoHideTabItem.OpenEvent, new EventHandler<AutoHideTabItemEventArgs>(DockSite.OnAutoHideTabItemOpen));
 		}
@@ -315,7 +317,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private void OnToolWindowsChanged(object sender, NotifyCollectionChangedEventArgs e) {
 			if (e.OldItems != null) {
 				foreach (ToolWindow toolWindow in e.OldItems)
-					this.RemoveToolWindow(toolWindow);
+					this.DetachToolWindow(toolWindow);
 			}
 			if (e.Action == NotifyCollectionChangedAction.Reset) {
 				toolWindowContainer.Items.Clear();
@@ -330,16 +332,32 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Removes a tool window from the container or auto-hide tab strip that shows it.
+		/// Removes a tool window from the container or auto-hide tab strip that shows it, closing a rafting window it leaves empty.
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
-		private void RemoveToolWindow(ToolWindow toolWindow) {
-			toolWindowContainer.Items.Remove(toolWindow);
+		private void DetachToolWindow(ToolWindow toolWindow) {
+			RaftingHost raftingHost = RaftingHost.GetRaftingHost(toolWindow);
+			ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(toolWindow);
+			if (owner != null)
+				owner.Items.Remove(toolWindow);
 			AutoHideTabItem tabItem = this.FindAutoHideTabItem(toolWindow);
 			if (tabItem != null) {
 				autoHideTabStrip.Items.Remove(tabItem);
 				this.CloseAutoHidePopup(toolWindow);
 			}
+			if ((raftingHost != null) && (raftingHost.RaftingWindow != null) && (DockSite.GetChildren(raftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true).Count == 0))
+				raftingHost.RaftingWindow.Close(DockingWindowCloseReason.RaftingWindowClosed);
+		}
+
+		/// <summary>
+		/// Gets the tool window given as the parameter of a command, or the one the command comes from.
+		/// </summary>
+		/// <param name="parameter">The command parameter.</param>
+		/// <param name="originalSource">The element the command comes from.</param>
+		/// <returns>The <see cref="ToolWindow"/>, or <c>null</c> if it is not one of the site's tool windows.</returns>
+		private ToolWindow GetCommandToolWindow(object parameter, object originalSource) {
+			ToolWindow toolWindow = (parameter as ToolWindow) ?? (DockSite.GetWindow(originalSource as DependencyObject) as ToolWindow);
+			return (((toolWindow != null) && toolWindows.Contains(toolWindow)) ? toolWindow : null);
 		}
 
 		#endregion
@@ -366,13 +384,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
 		private static void ExecutedToggleWindowAutoHideState(object sender, ExecutedRoutedEventArgs e) {
 			DockSite dockSite = (DockSite)sender;
-			ToolWindow toolWindow = (e.Parameter as ToolWindow) ?? (DockSite.GetWindow(e.OriginalSource as DependencyObject) as ToolWindow);
-			if ((toolWindow == null) || !dockSite.toolWindows.Contains(toolWindow))
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if (toolWindow == null)
 				return;
 
 			AutoHideTabItem tabItem = dockSite.FindAutoHideTabItem(toolWindow);
+			dockSite.DetachToolWindow(toolWindow);
 			if (tabItem == null) {
-				dockSite.toolWindowContainer.Items.Remove(toolWindow);
 				tabItem = new AutoHideTabItem();
 				tabItem.Window = toolWindow;
 				tabItem.Content = toolWindow.Header;
@@ -380,10 +398,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
 			}
 			else {
-				dockSite.autoHideTabStrip.Items.Remove(tabItem);
-				dockSite.CloseAutoHidePopup(toolWindow);
 				dockSite.toolWindowContainer.Items.Add(toolWindow);
-				DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
 			}
 			e.Handled = true;
 		}
@@ -423,6 +438,80 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dockSite.autoHidePopup.Visibility = Visibility.Visible;
 			}
 			e.Handled = true;
+		}
+
+		#endregion
+
+		#region Rafting
+
+		/// <summary>
+		/// Determines whether the tool window of the command can be docked again, which its rafting host decides.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="CanExecuteRoutedEventArgs"/> that contains the event data.</param>
+		private static void CanExecuteMakeDockable(object sender, CanExecuteRoutedEventArgs e) {
+			ToolWindow toolWindow = ((DockSite)sender).GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			RaftingHost raftingHost = (toolWindow != null ? RaftingHost.GetRaftingHost(toolWindow) : null);
+			e.CanExecute = (raftingHost != null) && raftingHost.CanDock;
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Docks the tool window of the command at the left side of the site again.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeDockable(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if (toolWindow == null)
+				return;
+			dockSite.DetachToolWindow(toolWindow);
+			dockSite.toolWindowContainer.Items.Add(toolWindow);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Rafts the tool window of the command in a floating window, at the location it last had when it was rafted.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeFloating(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if ((toolWindow == null) || (RaftingHost.GetRaftingHost(toolWindow) != null))
+				return;
+			dockSite.DetachToolWindow(toolWindow);
+
+			DockingWindowContainer container = new DockingWindowContainer();
+			container.Items.Add(toolWindow);
+			RaftingHost raftingHost = new RaftingHost();
+			raftingHost.DockSite = dockSite;
+			raftingHost.Content = container;
+			RaftingWindow raftingWindow = new RaftingWindow(raftingHost);
+			raftingWindow.Owner = Window.GetWindow(dockSite);
+			raftingWindow.Title = Convert.ToString(toolWindow.Header);
+			raftingWindow.Setup(toolWindow.RaftingLocation, new Size(Math.Max(dockSite.toolWindowContainer.ActualWidth, 200), 300));
+			raftingWindow.Closed += new EventHandler(dockSite.OnRaftingWindowClosed);
+			raftingWindow.Show();
+			raftingWindow.SnapToScreen();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Docks the tool windows of a rafting window the user has closed at the left side of the site again.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnRaftingWindowClosed(object sender, EventArgs e) {
+			RaftingWindow raftingWindow = (RaftingWindow)sender;
+			if (raftingWindow.CloseReason == DockingWindowCloseReason.RaftingWindowClosed)
+				return;
+			foreach (ToolWindow toolWindow in DockSite.GetChildren(raftingWindow.RaftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true)) {
+				ItemsControl.ItemsControlFromItemContainer(toolWindow).Items.Remove(toolWindow);
+				if (toolWindows.Contains(toolWindow))
+					toolWindowContainer.Items.Add(toolWindow);
+			}
 		}
 
 		#endregion
@@ -512,7 +601,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="state">The state of the new host.</param>
 		internal void OnHostStateChanged(DependencyObject obj, DockingWindowState state) {
 			DockingWindow window = obj as DockingWindow;
-			if ((window != null) && (DockingWindow.GetState(window) != DockingWindowState.AutoHide))
+			if (window != null)
 				DockingWindow.SetState(window, (window is DocumentWindow ? DockingWindowState.Document : state));
 		}
 
