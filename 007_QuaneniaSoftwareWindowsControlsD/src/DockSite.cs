@@ -8,8 +8,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
 using QuaneniaSoftware.Windows.Controls.Docking.Switching;
+using QuaneniaSoftware.Windows.Media;
 
 namespace QuaneniaSoftware.Windows.Controls.Docking {
 
@@ -51,6 +53,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private const double SnapDistance = 10.0;
 
 		private AutoHidePopup autoHidePopup;
+		private DockGuide dockGuide;
+		private Popup dockGuidePopup;
+		private Point dragStart;
+		private ToolWindow dragToolWindow;
+		private ToolWindowDockedDropTarget dropTarget;
+		private Popup dropTargetPopup;
 		private AutoHideTabStrip autoHideTabStrip;
 		private DockHost dockHost;
 		private Selector documentHost;
@@ -118,6 +126,21 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			switcherPopup.Child = switcher;
 			switcherPopup.PlacementTarget = this;
 			switcherPopup.Placement = PlacementMode.Center;
+
+			dockGuide = new DockGuide();
+			dockGuidePopup = new Popup();
+			dockGuidePopup.AllowsTransparency = true;
+			dockGuidePopup.Child = dockGuide;
+			dockGuidePopup.PlacementTarget = dockHost;
+			dockGuidePopup.Placement = PlacementMode.Center;
+			dropTarget = new ToolWindowDockedDropTarget();
+			dropTarget.UsePreviewValues = true;
+			dropTargetPopup = new Popup();
+			dropTargetPopup.AllowsTransparency = true;
+			dropTargetPopup.IsHitTestVisible = false;
+			dropTargetPopup.Child = dropTarget;
+			dropTargetPopup.PlacementTarget = dockHost;
+			dropTargetPopup.Placement = PlacementMode.Relative;
 
 			toolWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnToolWindowsChanged);
 			documents.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnDocumentsChanged);
@@ -483,19 +506,39 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				return;
 			dockSite.DetachToolWindow(toolWindow);
 
-			DockingWindowContainer container = new DockingWindowContainer();
-			container.Items.Add(toolWindow);
-			RaftingHost raftingHost = new RaftingHost();
-			raftingHost.DockSite = dockSite;
-			raftingHost.Content = container;
-			RaftingWindow raftingWindow = new RaftingWindow(raftingHost);
-			raftingWindow.Owner = Window.GetWindow(dockSite);
-			raftingWindow.Title = Convert.ToString(toolWindow.Header);
-			raftingWindow.Setup(toolWindow.RaftingLocation, new Size(Math.Max(dockSite.toolWindowContainer.ActualWidth, 200), 300));
-			raftingWindow.Closed += new EventHandler(dockSite.OnRaftingWindowClosed);
+			RaftingWindow raftingWindow = dockSite.Float(toolWindow);
 			raftingWindow.Show();
 			raftingWindow.SnapToScreen();
 			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Moves a tool window into a new rafting window, placed at the location the tool window last had when it was rafted,
+		/// or over the container it was docked in.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <returns>The <see cref="RaftingWindow"/>, not shown yet.</returns>
+		private RaftingWindow Float(ToolWindow toolWindow) {
+			Size size = new Size(Math.Max(toolWindowContainer.ActualWidth, 200), Math.Max(toolWindowContainer.ActualHeight, 200));
+			this.DetachToolWindow(toolWindow);
+
+			DockingWindowContainer container = new DockingWindowContainer();
+			container.Items.Add(toolWindow);
+			RaftingHost raftingHost = new RaftingHost();
+			raftingHost.DockSite = this;
+			raftingHost.Content = container;
+			RaftingWindow raftingWindow = new RaftingWindow(raftingHost);
+			raftingWindow.Owner = Window.GetWindow(this);
+			raftingWindow.Title = Convert.ToString(toolWindow.Header);
+			if (toolWindow.RaftingLocation.HasValue || !toolWindowContainer.IsVisible)
+				raftingWindow.Setup(toolWindow.RaftingLocation, size);
+			else
+				raftingWindow.SetupByControl(toolWindowContainer, raftingHost);
+			raftingWindow.Closed += new EventHandler(this.OnRaftingWindowClosed);
+			raftingWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowEnterMove);
+			raftingWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowMoving);
+			raftingWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowExitMove);
+			return raftingWindow;
 		}
 
 		/// <summary>
@@ -512,6 +555,129 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				if (toolWindows.Contains(toolWindow))
 					toolWindowContainer.Items.Add(toolWindow);
 			}
+		}
+
+		#endregion
+
+		#region Drag Preview
+
+		/// <summary>
+		/// Returns the area of the dock host a tool window docked at a side would take.
+		/// </summary>
+		/// <param name="direction">The side.</param>
+		/// <returns>The area, relative to the dock host.</returns>
+		private Rect GetDockRect(Direction direction) {
+			double width = Math.Min(200, dockHost.ActualWidth);
+			double height = Math.Min(200, dockHost.ActualHeight);
+			switch (direction) {
+				case Direction.Right:
+					return new Rect(dockHost.ActualWidth - width, 0, width, dockHost.ActualHeight);
+				case Direction.Top:
+					return new Rect(0, 0, dockHost.ActualWidth, height);
+				case Direction.Bottom:
+					return new Rect(0, dockHost.ActualHeight - height, dockHost.ActualWidth, height);
+				default:
+					return new Rect(0, 0, width, dockHost.ActualHeight);
+			}
+		}
+
+		/// <summary>
+		/// Shows the dock guides when the user starts moving a rafting window.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnRaftingWindowEnterMove(object sender, DockingPreviewEventArgs e) {
+			if (dockHost.AllowOuterDockGuides && dockHost.IsVisible)
+				dockGuidePopup.IsOpen = true;
+		}
+
+		/// <summary>
+		/// Hides the dock guides when the user has dropped a rafting window, and docks its tool windows at the selected side.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnRaftingWindowExitMove(object sender, DockingPreviewEventArgs e) {
+			Direction direction = (dockGuidePopup.IsOpen ? dockGuide.SelectedDirection : Direction.None);
+			dockGuidePopup.IsOpen = false;
+			dropTargetPopup.IsOpen = false;
+			dockGuide.SelectedDirection = Direction.None;
+
+			RaftingHost raftingHost = ((RaftingWindow)sender).RaftingHost;
+			if ((direction == Direction.None) || !raftingHost.CanDock)
+				return;
+			List<DependencyObject> raftedToolWindows = DockSite.GetChildren(raftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true);
+			foreach (ToolWindow toolWindow in raftedToolWindows) {
+				bool canDock = (direction == Direction.Left ? toolWindow.CanDockLeftResolved : direction == Direction.Top ? toolWindow.CanDockTopResolved :
+					direction == Direction.Right ? toolWindow.CanDockRightResolved : toolWindow.CanDockBottomResolved);
+				if (!canDock)
+					return;
+			}
+
+			// Dock once the move loop of the rafting window has ended, since docking the last window closes it
+			this.Dispatcher.BeginInvoke(new Action(delegate {
+				bool isHorizontal = (direction == Direction.Left) || (direction == Direction.Right);
+				DockPanel.SetDock(toolWindowContainer, (Dock)Enum.Parse(typeof(Dock), direction.ToString()));
+				toolWindowContainer.Width = (isHorizontal ? 200 : double.NaN);
+				toolWindowContainer.Height = (isHorizontal ? double.NaN : 200);
+				foreach (ToolWindow toolWindow in raftedToolWindows) {
+					this.DetachToolWindow(toolWindow);
+					toolWindowContainer.Items.Add(toolWindow);
+				}
+			}));
+		}
+
+		/// <summary>
+		/// Selects the dock guide under the mouse while the user moves a rafting window, and previews where the window would dock.
+		/// </summary>
+		/// <param name="sender">The event source.</param>
+		/// <param name="e">The event data.</param>
+		private void OnRaftingWindowMoving(object sender, DockingPreviewEventArgs e) {
+			if (!dockGuidePopup.IsOpen)
+				return;
+			Direction direction = dockGuide.SelectDirection(e.MouseEventArgs.GetPosition(dockGuide));
+			if (direction == Direction.None) {
+				dropTargetPopup.IsOpen = false;
+				return;
+			}
+			Rect rect = this.GetDockRect(direction);
+			dropTarget.Size = rect.Size;
+			dropTargetPopup.HorizontalOffset = rect.X;
+			dropTargetPopup.VerticalOffset = rect.Y;
+			dropTargetPopup.IsOpen = true;
+		}
+
+		/// <summary>
+		/// Notes the docked tool window whose tab the user presses, which a drag then tears off into a rafting window.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnPreviewMouseLeftButtonDown(MouseButtonEventArgs e) {
+			base.OnPreviewMouseLeftButtonDown(e);
+			// Only the tab is a visual descendant of the window; its content is shown by the container
+			ToolWindow toolWindow = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(ToolWindow)) as ToolWindow;
+			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null)) ? toolWindow : null);
+			dragStart = e.GetPosition(this);
+		}
+
+		/// <summary>
+		/// Tears the pressed tool window tab off into a rafting window once the mouse has moved far enough, and lets the user move it.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnPreviewMouseMove(MouseEventArgs e) {
+			base.OnPreviewMouseMove(e);
+			if ((dragToolWindow == null) || (e.LeftButton != MouseButtonState.Pressed)) {
+				dragToolWindow = null;
+				return;
+			}
+			Vector moved = e.GetPosition(this) - dragStart;
+			if ((Math.Abs(moved.X) < SystemParameters.MinimumHorizontalDragDistance) && (Math.Abs(moved.Y) < SystemParameters.MinimumVerticalDragDistance))
+				return;
+
+			ToolWindow toolWindow = dragToolWindow;
+			dragToolWindow = null;
+			Point screen = this.PointToScreen(e.GetPosition(this));
+			RaftingWindow raftingWindow = this.Float(toolWindow);
+			raftingWindow.Setup(new Point(screen.X - 20, screen.Y - 10), new Size(raftingWindow.Width, raftingWindow.Height));
+			raftingWindow.StartPreview();
 		}
 
 		#endregion

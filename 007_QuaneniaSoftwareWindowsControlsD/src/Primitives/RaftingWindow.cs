@@ -1,14 +1,22 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
+using System.Windows.Input;
+using System.Windows.Interop;
+using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 
 namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 
 	/// <summary>
-	/// Represents the floating window that holds a <see cref="RaftingHost"/> and the tool windows rafted in it.
+	/// Represents the floating window that holds a <see cref="RaftingHost"/> and the tool windows rafted in it; while the user moves it,
+	/// it reports the move so that the dock site can show its dock guides.
 	/// </summary>
 	[EditorBrowsable(EditorBrowsableState.Never)]
-	public class RaftingWindow : Window, IRaftingWindow {
+	public class RaftingWindow : Window, IRaftingWindow, IPreviewWindow {
+
+		private const int WM_ENTERSIZEMOVE = 0x0231;
+		private const int WM_EXITSIZEMOVE = 0x0232;
+		private const int WM_MOVING = 0x0216;
 
 		private DockingWindowCloseReason closeReason = DockingWindowCloseReason.Other;
 		private bool isClosing;
@@ -23,6 +31,21 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.Content = raftingHost;
 			RaftingHost.SetRaftingWindow(raftingHost, this);
 		}
+
+		/// <summary>
+		/// Notifies listeners that the user has started to move the window.
+		/// </summary>
+		public event EventHandler<DockingPreviewEventArgs> EnterMove;
+
+		/// <summary>
+		/// Notifies listeners that the user has finished moving the window.
+		/// </summary>
+		public event EventHandler<DockingPreviewEventArgs> ExitMove;
+
+		/// <summary>
+		/// Notifies listeners that the user is moving the window.
+		/// </summary>
+		public event EventHandler<DockingPreviewEventArgs> Moving;
 
 		/// <summary>
 		/// Gets the reason the window was closed for.
@@ -44,6 +67,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// </summary>
 		public bool IsClosing {
 			get { return isClosing; }
+		}
+
+		/// <summary>
+		/// Gets or sets whether the window is active; setting <c>true</c> activates it.
+		/// </summary>
+		bool IPreviewWindow.IsActive {
+			get { return this.IsActive; }
+			set {
+				if (value)
+					this.Activate();
+			}
 		}
 
 		/// <summary>
@@ -84,6 +118,72 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			isClosing = true;
 			base.OnClosing(e);
 			isClosing = !e.Cancel;
+		}
+
+		/// <summary>
+		/// Hooks the messages of the window's move loop once the window has a handle.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnSourceInitialized(EventArgs e) {
+			base.OnSourceInitialized(e);
+			HwndSource.FromHwnd(new WindowInteropHelper(this).Handle).AddHook(new HwndSourceHook(this.WndProc));
+		}
+
+		/// <summary>
+		/// Places the window over a control, at the control's size.
+		/// </summary>
+		/// <param name="control">The control.</param>
+		/// <param name="rootVisual">The root visual of the control, which is shown in the window.</param>
+		public void SetupByControl(FrameworkElement control, FrameworkElement rootVisual) {
+			this.Setup(control.PointToScreen(new Point()), new Size(control.ActualWidth, control.ActualHeight));
+		}
+
+		/// <summary>
+		/// Places the window over another window, at that window's size.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <param name="rootVisual">The root visual of the window, which is shown in this window.</param>
+		public void SetupByWindow(Window window, FrameworkElement rootVisual) {
+			this.Setup(new Point(window.Left, window.Top), new Size(window.ActualWidth, window.ActualHeight));
+		}
+
+		/// <summary>
+		/// Shows the window and lets the user move it while the left mouse button stays pressed.
+		/// </summary>
+		/// <returns><c>true</c> if the window was moved; <c>false</c> if the left mouse button was not pressed.</returns>
+		public bool StartPreview() {
+			this.Show();
+			if (Mouse.LeftButton != MouseButtonState.Pressed)
+				return false;
+			this.DragMove();
+			return true;
+		}
+
+		/// <summary>
+		/// Raises <see cref="EnterMove"/>, <see cref="Moving"/> and <see cref="ExitMove"/> from the messages of the window's move loop.
+		/// </summary>
+		/// <param name="hwnd">The window handle.</param>
+		/// <param name="msg">The message.</param>
+		/// <param name="wParam">The first message parameter.</param>
+		/// <param name="lParam">The second message parameter.</param>
+		/// <param name="handled">Whether the message has been handled.</param>
+		/// <returns>The result of the message, always zero.</returns>
+		private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled) {
+			EventHandler<DockingPreviewEventArgs> handler = null;
+			switch (msg) {
+				case WM_ENTERSIZEMOVE:
+					handler = this.EnterMove;
+					break;
+				case WM_MOVING:
+					handler = this.Moving;
+					break;
+				case WM_EXITSIZEMOVE:
+					handler = this.ExitMove;
+					break;
+			}
+			if (handler != null)
+				handler(this, new DockingPreviewEventArgs(false));
+			return IntPtr.Zero;
 		}
 
 		/// <summary>
