@@ -392,9 +392,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
 		private void CloseAutoHidePopup(ToolWindow toolWindow) {
-			ContentPresenter presenter = autoHidePopup.Child as ContentPresenter;
-			if ((presenter != null) && (presenter.Tag == toolWindow)) {
-				presenter.Content = null;
+			Border flyout = autoHidePopup.Child as Border;
+			if ((flyout != null) && (flyout.Tag == toolWindow)) {
+				((ContentPresenter)flyout.Child).Content = null;
 				autoHidePopup.Child = null;
 				autoHidePopup.Visibility = Visibility.Collapsed;
 			}
@@ -416,7 +416,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (tabItem == null) {
 				tabItem = new AutoHideTabItem();
 				tabItem.Window = toolWindow;
-				tabItem.Content = toolWindow.Header;
+				tabItem.Content = Convert.ToString(toolWindow.Header);
 				dockSite.autoHideTabStrip.Items.Add(tabItem);
 				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
 			}
@@ -447,17 +447,22 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private static void OnAutoHideTabItemOpen(object sender, AutoHideTabItemEventArgs e) {
 			DockSite dockSite = (DockSite)sender;
 			ToolWindow toolWindow = e.Item.Window;
-			ContentPresenter presenter = dockSite.autoHidePopup.Child as ContentPresenter;
-			if ((presenter != null) && (presenter.Tag == toolWindow)) {
+			Border flyout = dockSite.autoHidePopup.Child as Border;
+			if ((flyout != null) && (flyout.Tag == toolWindow)) {
 				dockSite.CloseAutoHidePopup(toolWindow);
 			}
 			else {
-				if (presenter != null)
-					presenter.Content = null;
-				presenter = new ContentPresenter();
-				presenter.Tag = toolWindow;
+				if (flyout != null)
+					((ContentPresenter)flyout.Child).Content = null;
+				ContentPresenter presenter = new ContentPresenter();
 				presenter.Content = toolWindow.Content;
-				dockSite.autoHidePopup.Child = presenter;
+				flyout = new Border();
+				flyout.Tag = toolWindow;
+				flyout.Background = SystemColors.WindowBrush;
+				flyout.BorderBrush = SystemColors.ActiveBorderBrush;
+				flyout.BorderThickness = new Thickness(1);
+				flyout.Child = presenter;
+				dockSite.autoHidePopup.Child = flyout;
 				dockSite.autoHidePopup.Visibility = Visibility.Visible;
 			}
 			e.Handled = true;
