@@ -53,18 +53,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private const double SnapDistance = 10.0;
 
 		private AutoHidePopup autoHidePopup;
+		private AutoHideTabStrip autoHideTabStrip;
 		private DockGuide dockGuide;
 		private Popup dockGuidePopup;
+		private DockHost dockHost;
+		private Selector documentHost;
+		private DocumentWindowCollection documents = new DocumentWindowCollection();
+		private List<DocumentWindow> documentsInActivationOrder = new List<DocumentWindow>();
 		private Point dragStart;
 		private ToolWindow dragToolWindow;
 		private ToolWindowDockedDropTarget dropTarget;
 		private Popup dropTargetPopup;
-		private AutoHideTabStrip autoHideTabStrip;
-		private DockHost dockHost;
-		private Selector documentHost;
 		private DockPanel hostPanel;
-		private DocumentWindowCollection documents = new DocumentWindowCollection();
-		private List<DocumentWindow> documentsInActivationOrder = new List<DocumentWindow>();
 		private DockPanel root;
 		private SwitcherGridListBox switcher;
 		private Popup switcherPopup;
