@@ -142,7 +142,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
                 }
                 if (index < panel.VisibilityIndex)
                 {
-                    panel.VisibilityIndex = index;
+                    // The panel shows its items from one past this index while it can scroll up
+                    panel.VisibilityIndex = System.Math.Max(0, index - 1);
                 }
                 else if (index >= (panel.VisibilityIndex + panel.VisibleItemsCount))
                 {
