@@ -85,6 +85,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedActivateWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.CloseWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Close, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDockable, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDockable), new CanExecuteRoutedEventHandler(DockSite.CanExecuteMakeDockable)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeFloating, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeFloating)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
@@ -282,14 +285,54 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		public void ClosePrimaryDocument() {
 			DocumentWindow primary = this.PrimaryDocument;
-			if (primary == null)
-				return;
-			DockingWindowEventArgs e = new DockingWindowEventArgs(primary, DockSite.WindowClosingEvent, this);
+			if ((primary != null) && this.Close(primary))
+				this.ActivatePrimaryDocument();
+		}
+
+		/// <summary>
+		/// Closes a window, removing it from the site, unless a <see cref="WindowClosing"/> handler cancels it.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <returns><c>true</c> if the window was closed; otherwise, <c>false</c>.</returns>
+		private bool Close(DockingWindow window) {
+			DockingWindowEventArgs e = new DockingWindowEventArgs(window, DockSite.WindowClosingEvent, this);
 			this.RaiseEvent(e);
 			if (e.Cancel)
-				return;
-			documents.Remove(primary);
-			this.ActivatePrimaryDocument();
+				return false;
+			if (window is DocumentWindow)
+				documents.Remove((DocumentWindow)window);
+			else
+				toolWindows.Remove((ToolWindow)window);
+			return true;
+		}
+
+		/// <summary>
+		/// Activates the window given as the command parameter.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedActivateWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DocumentWindow document = e.Parameter as DocumentWindow;
+			if ((document != null) && dockSite.documents.Contains(document))
+				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+			else if ((e.Parameter is ToolWindow) && dockSite.toolWindows.Contains((ToolWindow)e.Parameter))
+				((ToolWindow)e.Parameter).Activate();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Closes the window given as the command parameter, or the one the command comes from.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedCloseWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = (e.Parameter as DockingWindow) ?? DockSite.GetWindow(e.OriginalSource as DependencyObject);
+			if ((window != null) && (dockSite.documents.Contains(window as DocumentWindow) || dockSite.toolWindows.Contains(window as ToolWindow))) {
+				dockSite.Close(window);
+				e.Handled = true;
+			}
 		}
 
 		/// <summary>
