@@ -723,6 +723,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ToolWindow toolWindow = dragToolWindow;
 			dragToolWindow = null;
 			Point screen = this.PointToScreen(e.GetPosition(this));
+			PresentationSource source = PresentationSource.FromVisual(this);
+			if (source != null)
+				screen = source.CompositionTarget.TransformFromDevice.Transform(screen);
 			RaftingWindow raftingWindow = this.Float(toolWindow);
 			raftingWindow.Setup(new Point(screen.X - 20, screen.Y - 10), new Size(raftingWindow.Width, raftingWindow.Height));
 			raftingWindow.StartPreview();

@@ -135,7 +135,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <param name="control">The control.</param>
 		/// <param name="rootVisual">The root visual of the control, which is shown in the window.</param>
 		public void SetupByControl(FrameworkElement control, FrameworkElement rootVisual) {
-			this.Setup(control.PointToScreen(new Point()), new Size(control.ActualWidth, control.ActualHeight));
+			// Screen points are in device pixels, while the window is placed in device-independent units
+			Point location = control.PointToScreen(new Point());
+			PresentationSource source = PresentationSource.FromVisual(control);
+			if (source != null)
+				location = source.CompositionTarget.TransformFromDevice.Transform(location);
+			this.Setup(location, new Size(control.ActualWidth, control.ActualHeight));
 		}
 
 		/// <summary>
