@@ -36,7 +36,7 @@ namespace QuaneniaSoftware.Windows.Themes {
 		/// Setting the theme runs the <see cref="AssemblyThemedResourceDictionaryRegistrar"/> classes of the
 		/// loaded assemblies and of those the program references, takes the dictionaries of the previous theme
 		/// out of the merged dictionaries of <see cref="Application.Resources"/>, and adds a new instance of each
-		/// dictionary type registered for the theme.
+		/// dictionary type registered for the theme, with the XAML file its location URI points at merged into it.
 		/// </remarks>
 		public static string CurrentTheme {
 			get { return currentTheme; }
@@ -51,7 +51,9 @@ namespace QuaneniaSoftware.Windows.Themes {
 				Dictionary<string, Type> themeRegistrations;
 				if (registrations.TryGetValue(value, out themeRegistrations)) {
 					foreach (Type dictionaryType in themeRegistrations.Values) {
-						ResourceDictionary dictionary = (ResourceDictionary)Activator.CreateInstance(dictionaryType, true);
+						ThemedResourceDictionary dictionary = (ThemedResourceDictionary)Activator.CreateInstance(dictionaryType, true);
+						if (dictionary.LocationUri.AbsolutePath.EndsWith(".xaml", StringComparison.OrdinalIgnoreCase))
+							dictionary.MergedDictionaries.Add(new ResourceDictionary() { Source = dictionary.LocationUri });
 						mergedDictionaries.Add(dictionary);
 						appliedDictionaries.Add(dictionary);
 					}
