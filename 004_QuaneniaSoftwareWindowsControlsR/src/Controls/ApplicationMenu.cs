@@ -189,7 +189,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
         return;
       if (this.ApplicationButton.Visibility != Visibility.Visible)
         return;
-      ((QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives.ApplicationButton)this.applicationButtonReference.Target).OnClickFromIcon(e, true);
+      ((QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives.ApplicationButton)this.applicationButtonReference.Target).ProcessMouseLeftButtonDown(e, true);
     }
 
     /// <summary>

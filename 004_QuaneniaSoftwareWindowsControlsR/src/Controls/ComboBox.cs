@@ -162,7 +162,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			// Make sure preview is enabled
 			if (!this.IsPreviewEnabled) return;
 
-			RibbonCommand.DoCommand(this);
+			RibbonCommand.Execute(this);
 
 		}
 
@@ -427,7 +427,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 			// Check the command's availability
 			if (this.Command != null) {
-				this.IsEnabled = RibbonCommand.GetCanExecute(this);
+				this.IsEnabled = RibbonCommand.CanExecute(this);
 			}
 
 			// Don't update while focus is within

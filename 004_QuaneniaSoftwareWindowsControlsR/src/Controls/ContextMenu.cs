@@ -10,7 +10,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 	using QuaneniaSoftware.Windows.Media;
-	using QuaneniaSoftware.Windows.Shapes;
 
 	/// <summary>
 	/// Represents a contextual menu that is displayed below its placement target by default.
@@ -92,7 +91,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		protected override void OnOpened(RoutedEventArgs e) {
 			base.OnOpened(e);
 
-			MiniToolBarService.PositionContextMenu(this);
+			MiniToolBarService.ApplyAutoCloseMiniToolBar(this);
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
-    using QuaneniaSoftware.Properties;
     using QuaneniaSoftware.Windows.Controls.Common;
     using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
     using QuaneniaSoftware.Windows.Controls.Ribbon.Input;

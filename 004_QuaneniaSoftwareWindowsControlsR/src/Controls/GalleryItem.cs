@@ -112,7 +112,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
       // Handle click so that the gallery is notified
       EventManager.RegisterClassHandler(
         typeof(GalleryItem),
-        ButtonBase.ClickEvent,
+        Primitives.ButtonBase.ClickEvent,
         new RoutedEventHandler(OnClick)
       );
       
@@ -138,7 +138,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
       GalleryBase gallery = galleryItem.Gallery;
       if (gallery == null)
         return;
-      gallery.OnGalleryItemClicked(galleryItem, ExecuteReason.Unknown);
+      gallery.CommitItem(galleryItem, ExecuteReason.Unknown);
       e.Handled = true;
     }
 
@@ -213,7 +213,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
       // Check to determine if a zoom in is possible
       GalleryBase gallery = this.Gallery;
       if (gallery != null)
-        gallery.SetCanZoomInOnControl(this);
+        gallery.StartPreview(this);
 
       Rect boundsRect = new Rect(new Point(0, 0), this.RenderSize);
       bool isMouseOverBounds = boundsRect.Contains(e.GetPosition(this));

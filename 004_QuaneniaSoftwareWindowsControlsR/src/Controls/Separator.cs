@@ -44,16 +44,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 
 			switch (this.Context) {
 				case ControlContext.None:
-					Ribbon.SetBinding(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), 
+					Ribbon.ApplyPropertyValue(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), 
 						this.VariantSize == VariantSize.Large ? "RibbonSeparatorStyleKey" : "RibbonCondensedSeparatorStyleKey")));
 					break;
 				case ControlContext.MenuItem:
-					Ribbon.SetBinding(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), 
+					Ribbon.ApplyPropertyValue(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), 
 						this.VariantSize == VariantSize.Large ? "MenuSeparatorStyleKey" : "MenuCondensedSeparatorStyleKey")));
 					break;
 				default:
 					if (this.VariantSize == VariantSize.Large)
-						Ribbon.SetBinding(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), "RibbonLargeSeparatorStyleKey")));
+						Ribbon.ApplyPropertyValue(this, StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), "RibbonLargeSeparatorStyleKey")));
 					else
 						BindingOperations.ClearBinding(this, StyleProperty);
 					break;

@@ -1,5 +1,6 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
     using System;
+    using QuaneniaSoftware.Windows.Themes;
     using System.Reflection;
     using System.Windows;
     using System.Windows.Controls;

@@ -136,7 +136,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
               continue;
             }
 
-            BaseRibbonItem ribbonItem = instance as BaseRibbonItem;
+            RibbonItem ribbonItem = instance as RibbonItem;
             if ((dependencyPropertyDesc.DependencyProperty == FrameworkElement.ContextMenuProperty) && (ribbonItem != null) && (ribbonItem.GetControlFlags().IsSet(RibbonControlService.ControlFlags.ContextMenuNotCloned))) {
               // Ignore contextmenu
               continue;

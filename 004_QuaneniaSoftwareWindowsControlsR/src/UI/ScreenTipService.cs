@@ -119,7 +119,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
         }
 
 		internal static ScreenTip CreateScreenTip(DependencyObject d) {
-			ScreenTip screenTip = new ScreenTip();
+			ScreenTip screenTip = new RibbonControlScreenTip((d is ICommandSource) ? ((ICommandSource)d).Command : null);
 
 			Group parentGroup = PopupControlService.GetParentGroup(d) as Group;
 			if (parentGroup == null) parentGroup = (Group)VisualTreeHelperExtended.GetCurrentOrAncestor(d, typeof(Group));
@@ -218,7 +218,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		private void LoadScreenTip(DependencyObject target) {
 			DependencyObject checkedTarget = target;
 
-			if (IsInContextMenu(target) || MiniToolBarService.IsMiniToolBarTarget(target, false) || !ShowPreviewScreenTip(ref target)) {
+			if (IsInContextMenu(target) || MiniToolBarService.IsMiniToolBarPopup(target, false) || !ShowPreviewScreenTip(ref target)) {
 				this.Close(true);
 				this.LastMouseOverWithScreenTip = null;
 				return;

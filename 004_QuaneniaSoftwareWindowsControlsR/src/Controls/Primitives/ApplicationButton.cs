@@ -152,7 +152,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 			Ribbon ribbon = (Ribbon)VisualTreeHelperExtended.GetAncestor(this, typeof(Ribbon));
 			if (ribbon != null && ribbon.ApplicationMenu != null)
 				Dispatcher.BeginInvoke(DispatcherPriority.Send, new DispatcherOperationCallback(delegate(object param) {
-					ribbon.ApplicationMenu.OnApplicationButtonPopupOpened((ApplicationButton)param);
+					ribbon.ApplicationMenu.OnShown((ApplicationButton)param);
 					return null;
 				}), this);
 		}

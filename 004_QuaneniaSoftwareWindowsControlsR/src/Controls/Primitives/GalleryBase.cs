@@ -352,7 +352,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			this.UpdateCommandParameter(action);
 
 			if (action == ValueCommandParameterAction.Commit) this.RaiseClickEvent(new ExecuteRoutedEventArgs(reason));
-			else if (this.IsPreviewEnabled) RibbonCommand.ExecuteCommand(this);
+			else if (this.IsPreviewEnabled) RibbonCommand.Execute(this);
 		}
 
 		/// <summary>
@@ -401,7 +401,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 			// Update enabled state
 			if (this.Command != null)
-				this.IsEnabled = RibbonCommand.ExtractCanExecute(this);
+				this.IsEnabled = RibbonCommand.CanExecute(this);
 
 			// Exit if not able to update
 			if (this.IsKeyboardFocusWithin) return;
