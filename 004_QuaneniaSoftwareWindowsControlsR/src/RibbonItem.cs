@@ -3,9 +3,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 	
 	/// <summary>
-	/// Represents the base class of the ribbon controls, holding the flags the ribbon services read.
+	/// Represents the base class of the ribbon controls, content controls holding the flags the ribbon services read.
 	/// </summary>
-	public abstract class RibbonItem : Control {
+	public abstract class RibbonItem : ContentControl {
 		
 		private RibbonControlService.ControlFlags controlFlags;
 		

@@ -1,5 +1,6 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Input {
 	using System.Windows;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
 	
 	/// <summary>
 	/// Provides data for a routed event raised when a ribbon control executes.

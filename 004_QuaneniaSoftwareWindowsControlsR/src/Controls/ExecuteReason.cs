@@ -1,4 +1,4 @@
-namespace QuaneniaSoftware.Windows.Controls.Ribbon.Input {
+namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 	
 	/// <summary>
 	/// Specifies why a ribbon control executes its command.
