@@ -68,6 +68,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		private RibbonControlCollection<UIElement> quickAccessToolBarItems;
 		private RibbonControlCollection<UIElement> tabPanelItems;
 		private RibbonControlCollection<Tab> tabs;
+		private Tab groupVariantsTab;
+		private double groupVariantsWidth = double.NaN;
 		private ObservableCollection<Tab> tabStripItems = new ObservableCollection<Tab>();
 		private Window window;
 		
@@ -88,7 +90,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			CommandManager.RegisterClassCommandBinding(typeof(Ribbon), new CommandBinding(RibbonCommands.MinimizeWindow, OnWindowCommandExecuted));
 			CommandManager.RegisterClassCommandBinding(typeof(Ribbon), new CommandBinding(RibbonCommands.RestoreWindow, OnWindowCommandExecuted));
 			
-			EventManager.RegisterClassHandler(typeof(Ribbon), ContextMenuOpeningEvent, new ContextMenuEventHandler(OnContextMenuOpeningThunk));
 			EventManager.RegisterClassHandler(typeof(MiniToolBar), MouseEnterEvent, new MouseEventHandler(OnMiniToolBarMouseEnter));
 			EventManager.RegisterClassHandler(typeof(ContextMenu), PreviewMouseDownEvent, new MouseButtonEventHandler(OnContextMenuPreviewMouseDown));
 		}
@@ -364,10 +365,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		
 		#region Input
 		
-		private static void OnContextMenuOpeningThunk(object sender, ContextMenuEventArgs e) {
-			((Ribbon)sender).OnContextMenuOpening(e);
-		}
-		
 		private static void OnContextMenuPreviewMouseDown(object sender, MouseButtonEventArgs e) {
 			// Pressing the mini toolbar of a context menu keeps the mini toolbar open on its own
 			ContextMenu contextMenu = (ContextMenu)sender;
@@ -398,7 +395,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 				CommandParameter = element,
 				CommandTarget = this,
 			});
+			
+			// The menu is found on the element from now on; this time, as the event has passed the element, it is opened here
 			element.ContextMenu = contextMenu;
+			contextMenu.PlacementTarget = element;
+			contextMenu.IsOpen = true;
+			e.Handled = true;
 			
 			// Clones get a menu of their own
 			RibbonItem ribbonItem = element as RibbonItem;
@@ -478,6 +480,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		private void ApplyGroupVariants(double width) {
 			Tab tab = this.SelectedTab;
 			if ((tab == null) || (double.IsInfinity(width))) return;
+			
+			// Changing the sizes invalidates the measure of the ribbon, so sizes are only worked out again for another width or tab
+			if ((tab == this.groupVariantsTab) && (width == this.groupVariantsWidth)) return;
+			this.groupVariantsTab = tab;
+			this.groupVariantsWidth = width;
 			
 			List<Group> groups = new List<Group>();
 			ArrayList variants = new ArrayList();
