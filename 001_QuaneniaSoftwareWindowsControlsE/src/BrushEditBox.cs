@@ -228,15 +228,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
         }
 
         Color originalColor;
-        BrushHelper.GetColor(EffectiveValue, out originalColor);
+        BrushHelper.TryGetSolidColor(EffectiveValue, out originalColor);
 
         var partsValue = this.IsAlphaComponentEditable
           ? ColorEditableParts.RGBA
           : ColorEditableParts.RGB;
-        var convertedColor = ColorHelper.GetColor(partsValue, originalColor, ColorHelper.ConvertFromString(text));
+        var convertedColor = ColorHelper.MergeEditableParts(partsValue, originalColor, ColorHelper.ParseColor(text));
 
         if (convertedColor != null)
-          return BrushHelper.GetColorBrush(convertedColor.Value);
+          return BrushHelper.Create(convertedColor.Value);
       }
       catch (Exception ex)
       {

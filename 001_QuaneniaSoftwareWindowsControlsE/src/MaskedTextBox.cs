@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// <param name="d">The <see cref="System.Windows.DependencyObject"/> that the value was changed for.</param>
 		/// <param name="e">The <see cref="System.Windows.DependencyPropertyChangedEventArgs"/> that contains information about the operation.</param>
 		private static void IsReadOnlyPropertyOverride_PropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-			TextBox textBox = d as TextBox;
+			MaskedTextBox textBox = d as MaskedTextBox;
 			if (textBox != null) {
 				MaskedTextBoxAutomationPeer peer = UIElementAutomationPeer.FromElement(textBox) as MaskedTextBoxAutomationPeer;	
 				if (peer != null) peer.RaiseIsReadOnlyPropertyChangedEvent((bool)e.OldValue, (bool)e.NewValue);

@@ -108,7 +108,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
       if (string.IsNullOrEmpty(stringValue)) return this.IsNullAllowed;
 
       try {
-        value = ColorHelper.ComposeColor(this.EditableParts, this.EffectiveValue, ColorHelper.ParseColor(stringValue));
+        value = ColorHelper.MergeEditableParts(this.EditableParts, this.EffectiveValue, ColorHelper.ParseColor(stringValue));
       }
       catch (FormatException) {
         return false;

@@ -64,7 +64,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			this.InitializeComponent();
 
 			// Create the solid color binding
-			Binding solidColorBinding = new Binding("SolidColor");
+			Binding solidColorBinding = new Binding("Brush");
 			solidColorBinding.Source = this;
 			solidColorBinding.Mode = BindingMode.TwoWay;
 			DelegateConverter solidColorConverter = new DelegateConverter();

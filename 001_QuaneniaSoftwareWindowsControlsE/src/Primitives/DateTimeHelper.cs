@@ -39,21 +39,21 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				case "Day":
 					DateTimeDayPart dayPart = new DateTimeDayPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, dayPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(dayPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Day });
+					BindingOperations.SetBinding(dayPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Day });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, dayPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return dayPart;
 				
 				case "DayOfWeek":
 					DateTimeDayOfWeekPart dayOfWeekPart = new DateTimeDayOfWeekPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, dayOfWeekPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(dayOfWeekPart, DateTimeDayOfWeekPart.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.DayOfWeek });
+					BindingOperations.SetBinding(dayOfWeekPart, DateTimeDayOfWeekPart.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.DayOfWeek });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, dayOfWeekPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return dayOfWeekPart;
 				
 				case "AM/PM":
 					DateTimeAMPMDesignatorPart ampmDesignatorPart = new DateTimeAMPMDesignatorPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, ampmDesignatorPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(ampmDesignatorPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.AMPMDesignator });
+					BindingOperations.SetBinding(ampmDesignatorPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.AMPMDesignator });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, ampmDesignatorPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return ampmDesignatorPart;
 				
@@ -66,35 +66,35 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				case "Hour":
 					DateTimeHourPart hourPart = new DateTimeHourPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, hourPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(hourPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Hour });
+					BindingOperations.SetBinding(hourPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Hour });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, hourPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return hourPart;
 				
 				case "Minute":
 					DateTimeMinutePart minutePart = new DateTimeMinutePart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, minutePart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(minutePart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Minute });
+					BindingOperations.SetBinding(minutePart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Minute });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, minutePart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return minutePart;
 				
 				case "Month":
 					DateTimeMonthPart monthPart = new DateTimeMonthPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, monthPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(monthPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Month });
+					BindingOperations.SetBinding(monthPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Month });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, monthPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return monthPart;
 				
 				case "Second":
 					DateTimeSecondPart secondPart = new DateTimeSecondPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, secondPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(secondPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Second });
+					BindingOperations.SetBinding(secondPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Second });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, secondPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return secondPart;
 				
 				case "Ticks":
 					DateTimeTicksPart ticksPart = new DateTimeTicksPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, ticksPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(ticksPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Ticks });
+					BindingOperations.SetBinding(ticksPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Ticks });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, ticksPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return ticksPart;
 				
@@ -107,7 +107,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				case "Year":
 					DateTimeYearPart yearPart = new DateTimeYearPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, yearPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
-					BindingOperations.SetBinding(yearPart, Part.IsEditableProperty, new Binding { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Year });
+					BindingOperations.SetBinding(yearPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.Year });
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, yearPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return yearPart;
 				

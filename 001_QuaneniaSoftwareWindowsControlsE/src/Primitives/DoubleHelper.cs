@@ -332,7 +332,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 		///<param name="increment">The increment value.</param>
 		///<param name="behavior">The spin behavior.</param>
 		///<returns>The new value.</returns>
-		public static double SpinDown(double value, double minimum, double maximum, double increment, SpinBehavior behavior)
+		public static double DecrementValue(double value, double minimum, double maximum, double increment, SpinBehavior behavior)
 		{
 			if (minimum == value)
 			{
@@ -343,7 +343,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 			}
 
 			return Math.Max(value - GetPowerOfTenBase(value, increment), minimum);
-		} //SpinDown()
+		} //DecrementValue()
 
 		///<summary>
 		/// Processes the format text into a composite format string and a process mode.
@@ -373,7 +373,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 		///<param name="increment">The increment value.</param>
 		///<param name="behavior">The spin behavior.</param>
 		///<returns>The new value.</returns>
-		public static double SpinUp(double value, double minimum, double maximum, double increment, SpinBehavior behavior)
+		public static double IncrementValue(double value, double minimum, double maximum, double increment, SpinBehavior behavior)
 		{
 			if (maximum == value)
 			{
@@ -384,7 +384,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 			}
 
 			return Math.Min(value + GetPowerOfTenBase(value, increment), maximum);
-		} //SpinUp()
+		} //IncrementValue()
 		
 		/// <summary>
 		/// Determines whether the format text is allowed.

@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// <returns>
 		/// <c>true</c> if the specified exception should never be swallowed; otherwise, <c>false</c>.
 		/// </returns>
-		public static bool ShouldNeverSwallow(Exception ex) {
+		public static bool IsCriticalException(Exception ex) {
 			return(ex is System.Threading.ThreadAbortException) || 
 						(ex is System.AppDomainUnloadedException) || 
 						(ex is System.CannotUnloadAppDomainException) || 

@@ -49,7 +49,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// <param name="parent">The parent.</param>
 		/// <param name="point">The <see cref="Point"/> to check.</param>
 		/// <returns>The closest focusable element or <c>null</c> if none was found.</returns>
-		public static UIElement GetNextFocusable(UIElement parent, Point point) {
+		public static UIElement GetFirstFocusableDescendant(UIElement parent, Point point) {
 			if (parent == null) throw new ArgumentNullException("parent");
 
 			UIElement result = null;

@@ -20,7 +20,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ReadOnlyPropertyChanged(Boolean oldValue, Boolean newValue) {
+		internal void RaiseIsReadOnlyPropertyChangedEvent(Boolean oldValue, Boolean newValue) {
 			if (oldValue != newValue) this.RaisePropertyChangedEvent(ValuePatternIdentifiers.IsReadOnlyProperty, oldValue, newValue);
 		}
 

@@ -20,12 +20,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ReadOnlyPropertyChanged(Boolean oldValue, Boolean newValue) {
+		internal void RaiseIsReadOnlyPropertyChangeEvent(Boolean oldValue, Boolean newValue) {
 			if (oldValue != newValue) this.RaisePropertyChangedEvent(ValuePatternIdentifiers.IsReadOnlyProperty, oldValue, newValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void TextChanged(String oldValue, String newValue) {
+		internal void RaiseValuePropertyChangeEvent(String oldValue, String newValue) {
 			if (oldValue != newValue) this.RaisePropertyChangedEvent(ValuePatternIdentifiers.ValueProperty, oldValue, newValue);
 		}
 

@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
-		internal void ValueChanged(T oldValue, T newValue) {
+		internal void RaiseValueChangedEvent(T oldValue, T newValue) {
 			TypeSpecificPartGroupBase<T> owner = (TypeSpecificPartGroupBase<T>)this.Owner;
 			string oldValueString = null;
 			try {
