@@ -8,7 +8,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
     using System.Windows.Data;
     using System.Windows.Input;
     using Automation.Peers;
-    using Collections.Generic;
     using Primitives;
 
     /// <summary>

@@ -15,7 +15,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System.Windows.Media;
 	using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 	using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
-	using QuaneniaSoftware.Windows.Controls.Editors.Properties;
 	using QuaneniaSoftware.Windows.Data;
 
 	/// <summary>
