@@ -185,6 +185,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
 		}
 		
 		/// <summary>
+		/// Discards the text typed into the <see cref="MaskedTextBox"/> that its source does not hold, showing the source's text again.
+		/// </summary>
+		internal virtual void ClearPendingInput() {
+			if (this.MaskedTextBox == null) return;
+			System.Windows.Data.BindingExpression textExpression = this.MaskedTextBox.GetBindingExpression(MaskedTextBox.TextProperty);
+			if (textExpression != null) textExpression.UpdateTarget();
+		}
+		
+		/// <summary>
 		/// Returns a value indicating whether the specified text is considered valid.
 		/// </summary>
 		/// <param name="text">The text to verify.</param>

@@ -350,6 +350,14 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 			this.IsExclusive = (this.IsSelectable) && (this.ConsolidatedItems.Count == 1);
 		}
 
+		/// <summary>Discards the typed input of the parts that is not committed to their values.</summary>
+		internal void ClearPendingInput() {
+			foreach (object item in this.ConsolidatedItems) {
+				Part part = item as Part;
+				if (part != null) part.ClearPendingInput();
+			}
+		}
+
 		/// <summary>Copies the selection, if supported.</summary>
 		internal virtual bool Copy() => false;
 

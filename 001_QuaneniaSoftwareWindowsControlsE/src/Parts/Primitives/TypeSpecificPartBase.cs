@@ -165,7 +165,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		/// <summary>
 		/// Discards typed changes that are not committed, showing the value again.
 		/// </summary>
-		internal void ClearPendingInput() {
+		internal override void ClearPendingInput() {
 			this.DisplayValue = this.Value;
 		}
 

@@ -1,0 +1,31 @@
+namespace QuaneniaSoftware.Windows.Controls.Editors.Themes
+{
+	using System.Reflection;
+	using QuaneniaSoftware.Windows.Themes;
+
+	/// <summary>Represents the Editors Royale Normal color color scheme.</summary>
+	public sealed class EditorsRoyaleNormalColorDictionary : EditorsCommonDictionary
+	{
+		/// <summary>
+		/// Returns the URI for the location of the dictionary.
+		/// </summary>
+		public override System.Uri LocationUri
+		{
+			get
+			{
+				return ThemedResourceDictionary.GetLocationUri(Assembly.GetExecutingAssembly(), "Generated/QuaneniaSoftware/Windows/Controls/Editors/Themes/EditorsRoyaleNormalColorDictionary.xaml");
+			}
+		}
+
+		/// <summary>
+		/// Gets the name of the theme associated with this <see cref="ThemedResourceDictionary"/> instance.
+		/// </summary>
+		public override string Theme
+		{
+			get
+			{
+				return (CommonThemeName.RoyaleNormalColor).ToString();
+			}
+		}
+	}
+}
