@@ -7,7 +7,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
-using Microsoft.Windows.Controls;
 
 namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.DataGrid.Primitives
 {
