@@ -369,14 +369,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		}
 
 		/// <summary>
-		/// Replaces the selection with typed text.
+		/// Replaces the selection with typed text; text that is not taken is left to the elements above.
 		/// </summary>
 		protected override void OnTextInput(TextCompositionEventArgs e) {
 			base.OnTextInput(e);
 			if ((e.Handled) || (this.IsReadOnly) || (string.IsNullOrEmpty(e.Text)) || (char.IsControl(e.Text[0]))) return;
 
-			this.SetSelectedText(e.Text);
-			e.Handled = true;
+			e.Handled = this.SetSelectedText(e.Text);
 		}
 
 		/// <summary>
