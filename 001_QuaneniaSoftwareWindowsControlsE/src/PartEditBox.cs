@@ -34,7 +34,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// <summary>
 		/// Identifies the <see cref="DropDownContentTemplate"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty DropDownContentTemplateProperty = DependencyProperty.Register("DropDownContentTemplate", typeof(DataTemplate), typeof(PartEditBox), new FrameworkPropertyMetadata(null));
+		public static readonly DependencyProperty DropDownContentTemplateProperty = DependencyProperty.Register("DropDownContentTemplate", typeof(DataTemplate), typeof(PartEditBox), new FrameworkPropertyMetadata(null, OnDropDownContentTemplateChanged));
 
 		/// <summary>
 		/// Identifies the <see cref="IsChecked"/> dependency property.
@@ -81,6 +81,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// </summary>
 		public static readonly DependencyProperty SpinnerVisibilityProperty = DependencyProperty.Register("SpinnerVisibility", typeof(Visibility), typeof(PartEditBox), new FrameworkPropertyMetadata(Visibility.Visible));
 
+		private Border dropDownHost;
 		private ISpinnable lastFocusedSpinnable;
 
 		/// <summary>
@@ -237,14 +238,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 			this.Bind(dropDownButton, DropDownButton.IsTransparencyModeEnabledProperty, IsDropDownButtonTransparencyModeEnabledProperty);
 			defaultItems.Add(dropDownButton);
 
-			ContentPresenter dropDownContent = new ContentPresenter { Content = this };
-			this.Bind(dropDownContent, ContentPresenter.ContentTemplateProperty, DropDownContentTemplateProperty);
-			Border dropDownBorder = new Border { Child = dropDownContent, BorderThickness = new Thickness(1), BorderBrush = SystemColors.ControlDarkDarkBrush, Background = SystemColors.WindowBrush };
-			this.Bind(dropDownBorder, MaxHeightProperty, MaxDropDownHeightProperty);
-			this.Bind(dropDownBorder, MaxWidthProperty, MaxDropDownWidthProperty);
-			this.Bind(dropDownBorder, MinHeightProperty, MinDropDownHeightProperty);
-			this.Bind(dropDownBorder, MinWidthProperty, MinDropDownWidthProperty);
-			Popup popup = new Popup { Child = dropDownBorder, PlacementTarget = this, Placement = PlacementMode.Bottom, StaysOpen = false };
+			this.dropDownHost = new Border { DataContext = this, BorderThickness = new Thickness(1), BorderBrush = SystemColors.ControlDarkDarkBrush, Background = SystemColors.WindowBrush };
+			this.Bind(this.dropDownHost, MaxHeightProperty, MaxDropDownHeightProperty);
+			this.Bind(this.dropDownHost, MaxWidthProperty, MaxDropDownWidthProperty);
+			this.Bind(this.dropDownHost, MinHeightProperty, MinDropDownHeightProperty);
+			this.Bind(this.dropDownHost, MinWidthProperty, MinDropDownWidthProperty);
+			this.UpdateDropDownContent();
+			Popup popup = new Popup { Child = this.dropDownHost, PlacementTarget = this, Placement = PlacementMode.Bottom, StaysOpen = false };
 			SetItemPlacementSlot(popup, ItemPlacementSlot.Right);
 			this.Bind(popup, Popup.IsOpenProperty, IsDropDownOpenProperty);
 			defaultItems.Add(popup);
@@ -342,6 +342,20 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				if (spinnable != null) return spinnable;
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Fills the drop-down with the content of the drop-down template, whose data context is this edit box.
+		/// </summary>
+		private void UpdateDropDownContent() {
+			if (this.dropDownHost == null) return;
+			DataTemplate template = this.DropDownContentTemplate;
+			this.dropDownHost.Child = (template != null ? template.LoadContent() as UIElement : null);
+		}
+
+		private static void OnDropDownContentTemplateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e) {
+			PartEditBox editBox = sender as PartEditBox;
+			if (editBox != null) editBox.UpdateDropDownContent();
 		}
 
 		/// <summary>

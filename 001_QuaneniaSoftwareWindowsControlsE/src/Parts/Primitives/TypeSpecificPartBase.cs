@@ -207,11 +207,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		}
 
 		/// <summary>
-		/// Commits the typed value and shows the committed value again when the focus leaves the part.
+		/// Selects the text when the focus enters the part, so that typing replaces it; commits the typed value and
+		/// shows the committed value again when the focus leaves the part.
 		/// </summary>
 		protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e) {
 			base.OnIsKeyboardFocusWithinChanged(e);
-			if (this.IsKeyboardFocusWithin) return;
+			if (this.IsKeyboardFocusWithin) {
+				if (this.MaskedTextBox != null) this.MaskedTextBox.SelectAll();
+				return;
+			}
 
 			this.Value = this.DisplayValue;
 			this.DisplayValue = this.Value;
