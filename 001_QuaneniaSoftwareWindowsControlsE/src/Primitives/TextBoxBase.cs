@@ -51,13 +51,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		}
 
 		/// <summary>
-		/// Gets the index of the caret.
-		/// </summary>
-		public int CaretIndex {
-			get { return this.caretIndex; }
-		}
-
-		/// <summary>
 		/// Gets or sets whether the text can be changed by the user.
 		/// </summary>
 		public bool IsReadOnly {

@@ -48,13 +48,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		}
 
 		/// <summary>
-		/// Gets the number of cells.
-		/// </summary>
-		protected int CellCount {
-			get { return this.cells.Count; }
-		}
-
-		/// <summary>
 		/// Gets the height of a line.
 		/// </summary>
 		private double LineHeight {
