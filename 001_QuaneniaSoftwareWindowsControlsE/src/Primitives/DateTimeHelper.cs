@@ -26,7 +26,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 
 		public static readonly DateTime DefaultMinDateTime = new DateTime(1753, 1, 1);
 
-		private static Regex formatRegex = new Regex(@"(y{3,4}|y{2}|y|M{4}|M{3}|M{2}|M|d{4}|d{3}|d{2}|d|h{2}|h|H{2}|H|m{2}|m|g{1,2}|F|s|ffffffff|fffffff|ffffff|f{5}|fffff|ffff|fff|ff|f|U{1,2}|w{1,2}|r|R|z|t{1,2}|s|u|Y|D|R|i|t|d|f|F|g|G|m|M|o|O|x|X)", RegexOptions.ExplicitCapture | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant);
+		private static Regex formatRegex = new Regex(@"(?<Era>g{1,2})|(?<Year>y{1,5})|(?<Month>M{1,4})|(?<DayOfWeek>d{3,4})|(?<Day>d{1,2})|(?<Hour>[hH]{1,2})|(?<Minute>m{1,2})|(?<Second>s{1,2})|(?<Ticks>[fF]{1,7})|(?<AMPM>t{1,2})|(?<TimeZone>z{1,3}|K)|(?<Space>/)|(?<Separator>:)|(?<UnknownFormat>'[^']*'|\\.|.)", RegexOptions.ExplicitCapture | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant);
 
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
@@ -49,7 +49,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.ValueProperty, dayOfWeekPart, TypeSpecificPartBase<DateTime?>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 					return dayOfWeekPart;
 				
-				case "AM/PM":
+				case "AMPM":
 					DateTimeAMPMDesignatorPart ampmDesignatorPart = new DateTimeAMPMDesignatorPart { Format = formatSegment };
 					SyncBinding.CreateBinding(group, TypeSpecificPartGroupBase<DateTime?>.InitialValueProperty, ampmDesignatorPart, TypeSpecificPartBase<DateTime?>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 					BindingOperations.SetBinding(ampmDesignatorPart, Part.IsEditableProperty, new Binding("EditableParts") { Source = group, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = DateTimeEditableParts.AMPMDesignator });

@@ -74,15 +74,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 				case DateTimeEditableParts.Day:
 					return new DateTime(value.Year, value.Month, Math.Min(parsed.Day, DateTime.DaysInMonth(value.Year, value.Month))).Add(value.TimeOfDay);
 				case DateTimeEditableParts.Hour:
-					return value.AddHours(parsed.Hour - value.Hour);
+					// A 12-hour field keeps the half of the day
+					int hour = (this.Format.StartsWith("h", StringComparison.Ordinal) ? (parsed.Hour % 12) + ((value.Hour >= 12) ? 12 : 0) : parsed.Hour);
+					return value.AddHours(hour - value.Hour);
 				case DateTimeEditableParts.Minute:
 					return value.AddMinutes(parsed.Minute - value.Minute);
 				case DateTimeEditableParts.Second:
 					return value.AddSeconds(parsed.Second - value.Second);
 				case DateTimeEditableParts.Ticks:
 					return value.AddTicks((parsed.Ticks % TimeSpan.TicksPerSecond) - (value.Ticks % TimeSpan.TicksPerSecond));
-				case DateTimeEditableParts.AMPMDesignator:
-					return value.AddHours(((parsed.Hour >= 12) ? 12 : 0) - ((value.Hour >= 12) ? 12 : 0));
 				default:
 					return value;
 			}
@@ -97,13 +97,21 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 			if (this.Field == DateTimeEditableParts.None) return false;
 
 			DateTime effectiveValue = this.EffectiveValue.Value;
+			DateTimeFormatInfo formatInfo = CultureInfo.CurrentCulture.DateTimeFormat;
 			if (this.Field == DateTimeEditableParts.DayOfWeek) {
 				// A day name alone does not parse, so it is looked up among the culture's names
-				DateTimeFormatInfo formatInfo = CultureInfo.CurrentCulture.DateTimeFormat;
 				int day = Array.FindIndex(formatInfo.DayNames, n => string.Equals(n, stringValue, StringComparison.CurrentCultureIgnoreCase));
 				if (day < 0) day = Array.FindIndex(formatInfo.AbbreviatedDayNames, n => string.Equals(n, stringValue, StringComparison.CurrentCultureIgnoreCase));
 				if (day < 0) return false;
 				value = this.Range(effectiveValue.AddDays(day - (int)effectiveValue.DayOfWeek));
+				return true;
+			}
+			if (this.Field == DateTimeEditableParts.AMPMDesignator) {
+				// A designator alone does not parse either; its first letter is enough
+				bool isAM = formatInfo.AMDesignator.StartsWith(stringValue, StringComparison.CurrentCultureIgnoreCase);
+				bool isPM = formatInfo.PMDesignator.StartsWith(stringValue, StringComparison.CurrentCultureIgnoreCase);
+				if (isAM == isPM) return false;
+				value = this.Range(effectiveValue.AddHours((isPM ? 12 : 0) - ((effectiveValue.Hour >= 12) ? 12 : 0)));
 				return true;
 			}
 
