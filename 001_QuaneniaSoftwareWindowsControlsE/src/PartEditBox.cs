@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// <summary>
 		/// Identifies the <see cref="DropDownButtonVisibility"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty DropDownButtonVisibilityProperty = DependencyProperty.Register("DropDownButtonVisibility", typeof(Visibility), typeof(PartEditBox), new FrameworkPropertyMetadata(Visibility.Collapsed));
+		public static readonly DependencyProperty DropDownButtonVisibilityProperty = DependencyProperty.Register("DropDownButtonVisibility", typeof(Visibility), typeof(PartEditBox), new FrameworkPropertyMetadata(Visibility.Collapsed, null, CoerceDropDownButtonVisibility));
 
 		/// <summary>
 		/// Identifies the <see cref="DropDownContentTemplate"/> dependency property.
@@ -355,7 +355,19 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 
 		private static void OnDropDownContentTemplateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e) {
 			PartEditBox editBox = sender as PartEditBox;
-			if (editBox != null) editBox.UpdateDropDownContent();
+			if (editBox == null) return;
+
+			editBox.UpdateDropDownContent();
+			editBox.UpdateDefaultItemsVisibility();
+		}
+
+		/// <summary>
+		/// Hides the drop-down button while there is no drop-down content to show.
+		/// </summary>
+		private static object CoerceDropDownButtonVisibility(DependencyObject sender, object value) {
+			PartEditBox editBox = sender as PartEditBox;
+			if ((editBox != null) && ((Visibility)value == Visibility.Visible) && (editBox.DropDownContentTemplate == null)) return Visibility.Collapsed;
+			return value;
 		}
 
 		/// <summary>
@@ -363,8 +375,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// </summary>
 		protected virtual void UpdateDefaultItemsVisibility() {
 			this.CoerceValue(DropDownButtonVisibilityProperty);
-			this.CoerceValue(SpinnerVisibilityProperty);
-			this.CoerceValue(CheckBoxVisibilityProperty);
 		}
 	}
 }
