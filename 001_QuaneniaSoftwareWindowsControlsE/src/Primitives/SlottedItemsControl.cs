@@ -5,6 +5,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Markup;
+	using System.Windows.Media;
 
 	/// <summary>
 	/// Represents a control whose items, the default items it generates followed by the items it is given, are laid out
@@ -134,7 +135,24 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// </summary>
 		public override void OnApplyTemplate() {
 			base.OnApplyTemplate();
+
+			// Connect the presenter of the template before derived classes look for it
+			SlottedItemsPresenter presenter = FindPresenter(this);
+			if (presenter != null) presenter.Connect();
+
 			if (this.defaultItems == null) this.RefreshDefaultItems();
+		}
+
+		/// <summary>
+		/// Returns the first items presenter among the descendants of the specified element.
+		/// </summary>
+		private static SlottedItemsPresenter FindPresenter(DependencyObject element) {
+			for (int i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++) {
+				DependencyObject child = VisualTreeHelper.GetChild(element, i);
+				SlottedItemsPresenter presenter = (child as SlottedItemsPresenter) ?? FindPresenter(child);
+				if (presenter != null) return presenter;
+			}
+			return null;
 		}
 
 		/// <summary>

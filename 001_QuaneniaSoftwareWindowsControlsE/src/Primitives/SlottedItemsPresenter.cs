@@ -33,7 +33,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// </summary>
 		protected override void OnVisualParentChanged(DependencyObject oldParent) {
 			base.OnVisualParentChanged(oldParent);
+			this.Connect();
+		}
 
+		/// <summary>
+		/// Connects to the templated parent, whose items this presenter shows, if not already connected.
+		/// </summary>
+		internal void Connect() {
 			SlottedItemsControl newOwner = this.TemplatedParent as SlottedItemsControl;
 			if (newOwner == this.owner) return;
 
