@@ -39,7 +39,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		protected internal override Guid? ConvertFromString(string text) {
 			IStringValueConverter<Guid?> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			return GuidHelper.ParseGuid(text);
+			try {
+				return GuidHelper.ParseGuid(text);
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>

@@ -46,10 +46,16 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			IStringValueConverter<Brush> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
 
-			Color originalColor;
-			BrushHelper.TryGetSolidColor(this.EffectiveValue, out originalColor);
-			Color? color = ColorHelper.MergeEditableParts(this.IsAlphaComponentEditable ? ColorEditableParts.RGBA : ColorEditableParts.RGB, originalColor, ColorHelper.ParseColor(text));
-			return (color != null ? BrushHelper.Create(color.Value) : null);
+			try {
+				Color originalColor;
+				BrushHelper.TryGetSolidColor(this.EffectiveValue, out originalColor);
+				Color? color = ColorHelper.MergeEditableParts(this.IsAlphaComponentEditable ? ColorEditableParts.RGBA : ColorEditableParts.RGB, originalColor, ColorHelper.ParseColor(text));
+				if (color != null) return BrushHelper.Create(color.Value);
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>

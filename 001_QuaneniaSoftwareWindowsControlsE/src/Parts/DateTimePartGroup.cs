@@ -44,7 +44,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		protected internal override DateTime? ConvertFromString(string text) {
 			IStringValueConverter<DateTime?> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			return DateTimeHelper.UpdateDateTime(this.EditableParts, this.EffectiveValue, DateTimeHelper.FromString(text, this.Format));
+			try {
+				return DateTimeHelper.UpdateDateTime(this.EditableParts, this.EffectiveValue, DateTimeHelper.FromString(text, this.Format));
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
+	using System;
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Data;
@@ -39,7 +40,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		protected internal override Point? ConvertFromString(string text) {
 			IStringValueConverter<Point?> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			return PointHelper.PointValue(this.EditableParts, this.EffectiveValue, PointHelper.PointFromString(text, this.Format));
+			try {
+				return PointHelper.PointValue(this.EditableParts, this.EffectiveValue, PointHelper.PointFromString(text, this.Format));
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>

@@ -63,7 +63,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		protected internal override TimeSpan? ConvertFromString(string text) {
 			IStringValueConverter<TimeSpan?> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			return TimeSpanHelper.EnsureEditableParts(this.EditableParts, this.EffectiveValue, TimeSpanHelper.ValueFromString(text, this.ExportFormat ?? this.Format));
+			try {
+				return TimeSpanHelper.EnsureEditableParts(this.EditableParts, this.EffectiveValue, TimeSpanHelper.ValueFromString(text, this.ExportFormat ?? this.Format));
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>

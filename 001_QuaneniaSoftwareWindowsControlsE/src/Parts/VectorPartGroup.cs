@@ -1,4 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
+	using System;
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Data;
@@ -39,7 +40,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		protected internal override Vector? ConvertFromString(string text) {
 			IStringValueConverter<Vector?> converter = this.StringValueConverter;
 			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			return VectorHelper.EnsureEditableParts(this.EditableParts, this.EffectiveValue, VectorHelper.ValueFromString(text, this.Format));
+			try {
+				return VectorHelper.EnsureEditableParts(this.EditableParts, this.EffectiveValue, VectorHelper.ValueFromString(text, this.Format));
+			}
+			catch (Exception ex) {
+				if (ExceptionHelper.IsCriticalException(ex)) throw;
+			}
+			return null;
 		}
 
 		/// <summary>
