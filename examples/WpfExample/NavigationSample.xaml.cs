@@ -45,7 +45,7 @@ namespace WpfExample {
 			XmlNavigationBarLayout layout = new XmlNavigationBarLayout() { MaxLargePaneCount = 3, SelectedPaneName = "Calendar" };
 			layout.Items.Add(new XmlNavigationPane() { Name = "Mail" });
 			layout.Items.Add(new XmlNavigationPane() { Name = "Calendar" });
-			layout.Items.Add(new XmlNavigationPane() { Name = "Tasks", IsVisible = false });
+			layout.Items.Add(new XmlNavigationPane() { Name = "Tasks" });
 			
 			XmlSerializer serializer = new XmlSerializer(typeof(XmlNavigationBarLayout));
 			StringWriter writer = new StringWriter();

@@ -9,19 +9,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization {
 	public class XmlNavigationPane : XmlObjectBase {
 		
 		// Private
-		private bool _isVisible = true;
 		private string _name;
 		
-		/// <summary>
-		/// Gets or sets whether the pane is visible.
-		/// </summary>
-		/// <value>Whether the pane is visible.</value>
-		[XmlAttribute]
-		public bool IsVisible {
-			get { return _isVisible; }
-			set { _isVisible = value; }
-		}
-
 		/// <summary>
 		/// Gets or sets the name of the pane.
 		/// </summary>
