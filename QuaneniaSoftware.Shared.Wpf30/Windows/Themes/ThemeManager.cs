@@ -51,7 +51,7 @@ namespace QuaneniaSoftware.Windows.Themes {
 				Dictionary<string, Type> themeRegistrations;
 				if (registrations.TryGetValue(value, out themeRegistrations)) {
 					foreach (Type dictionaryType in themeRegistrations.Values) {
-						ThemedResourceDictionary dictionary = (ThemedResourceDictionary)Activator.CreateInstance(dictionaryType, true);
+						ThemedResourceDictionary dictionary = (ThemedResourceDictionary)Activator.CreateInstance(dictionaryType);
 						if (dictionary.LocationUri.AbsolutePath.EndsWith(".xaml", StringComparison.OrdinalIgnoreCase))
 							dictionary.MergedDictionaries.Add(new ResourceDictionary() { Source = dictionary.LocationUri });
 						mergedDictionaries.Add(dictionary);

@@ -63,15 +63,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 		}
 		
 		/// <summary>
-		/// Sets the tint group of the specified brush.
-		/// </summary>
-		/// <param name="obj">The brush.</param>
-		/// <param name="value">The name of the group.</param>
-		public static void SetTintGroup(DependencyObject obj, string value) {
-			obj.SetValue(TintGroupProperty, value);
-		}
-		
-		/// <summary>
 		/// Copies the values of a dictionary, those of its merged dictionaries first so that its own win.
 		/// </summary>
 		private void CopyValues(ResourceDictionary source) {
