@@ -17,10 +17,12 @@ namespace nsoftware.core {
 			}
 		}
 
+		/// <summary>Sets the key.</summary>
 		protected void SetKey(byte[] key) {
 			KeyValue = key;
 		}
 
+		/// <summary>Sets the initialization vector.</summary>
 		protected void SetIV(byte[] iv) {
 			IVValue = iv;
 		}

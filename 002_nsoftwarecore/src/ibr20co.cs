@@ -7,43 +7,16 @@ namespace nsoftware.core {
 	/// padding from the final block. The subclass runs the cipher over the working block <c>e</c> in
 	/// place in <c>c9()</c>.
 	/// </summary>
-	internal abstract class ibr20co : ICryptoTransform {
-		protected byte[] e;
-		protected CipherMode g;
-		protected bool ef;
-		protected bool eg;
-		byte[] iv;
-		byte[] register;
-		int unit;
-		PaddingMode padding;
+	internal abstract class ibr20co : CipherTransformBase, ICryptoTransform {
 		// While padding is to be stripped, the last block seen is held back until it is known
 		// whether it is the final one.
 		byte[] held;
 
-		internal ibr20co(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) {
-			e = new byte[blockBytes];
-			g = mode;
-			this.iv = iv;
-			register = (byte[])iv?.Clone();
-			// CFB and OFB move on by one feedback segment at a time, the other modes by whole blocks.
-			unit = (mode == CipherMode.CFB || mode == CipherMode.OFB) ? feedbackBytes : blockBytes;
-			this.padding = padding;
+		internal ibr20co(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) : base(iv, blockBytes, feedbackBytes, mode, padding) {
 		}
 
 		/// <summary>Runs the block cipher over the working block <c>e</c> in place.</summary>
 		protected abstract void c9();
-
-		/// <summary>Bytes taken in one step.</summary>
-		public int InputBlockSize { get { return unit; } }
-
-		/// <summary>Bytes given out for one step.</summary>
-		public int OutputBlockSize { get { return unit; } }
-
-		/// <summary>Whether several steps may be passed to TransformBlock at once.</summary>
-		public bool CanTransformMultipleBlocks { get { return ef; } }
-
-		/// <summary>Whether the transform starts over after TransformFinalBlock.</summary>
-		public bool CanReuseTransform { get { return eg; } }
 
 		bool Depadding {
 			get { return padding != PaddingMode.None && padding != PaddingMode.Zeros; }
@@ -54,9 +27,7 @@ namespace nsoftware.core {
 		/// TransformFinalBlock, so the output lags one block behind.
 		/// </summary>
 		public int TransformBlock(byte[] inputBuffer, int inputOffset, int inputCount, byte[] outputBuffer, int outputOffset) {
-			if (inputCount % unit != 0) {
-				throw new CryptographicException("The input is not a whole number of blocks.");
-			}
+			CheckWhole(inputCount);
 			if (!Depadding) {
 				Decrypt(inputBuffer, inputOffset, inputCount, outputBuffer, outputOffset);
 				return inputCount;
@@ -71,11 +42,9 @@ namespace nsoftware.core {
 		public byte[] TransformFinalBlock(byte[] inputBuffer, int inputOffset, int inputCount) {
 			byte[] data = Join(inputBuffer, inputOffset, inputCount);
 			held = null;
-			if (data.Length % unit != 0) {
-				throw new CryptographicException("The input is not a whole number of blocks.");
-			}
+			CheckWhole(data.Length);
 			Decrypt(data, 0, data.Length, data, 0);
-			register = (byte[])iv?.Clone();
+			Restart();
 			int pad = 0;
 			if (Depadding && data.Length > 0) {
 				pad = data[data.Length - 1];
@@ -112,17 +81,10 @@ namespace nsoftware.core {
 					}
 					continue;
 				}
-				// CFB and OFB: the cipher runs forward over the register, its output is XORed into
-				// the segment, and the register shifts on by the ciphertext (CFB) or the cipher
-				// output (OFB).
+				// CFB and OFB run the cipher forward over the register.
 				Buffer.BlockCopy(register, 0, e, 0, e.Length);
 				c9();
-				Buffer.BlockCopy(register, unit, register, 0, register.Length - unit);
-				for (int i = 0; i < unit; i++) {
-					byte c = input[i0 + i];
-					output[o0 + i] = (byte)(c ^ e[i]);
-					register[register.Length - unit + i] = g == CipherMode.CFB ? c : e[i];
-				}
+				Feedback(input, i0, output, o0, true);
 			}
 		}
 

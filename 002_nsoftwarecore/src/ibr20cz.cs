@@ -1,10 +1,5 @@
 namespace nsoftware.core {
-	/// <summary>One key component value, held as its bytes.</summary>
+	/// <summary>One key component value.</summary>
 	internal class ibr20cz {
-		internal readonly byte[] a;
-
-		internal ibr20cz(byte[] value) {
-			a = value;
-		}
 	}
 }
