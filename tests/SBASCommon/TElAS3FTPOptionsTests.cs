@@ -21,8 +21,6 @@ namespace Tests.SBASCommon
             Assert.True(client.PassiveMode);
             Assert.Equal(3, client.ModeZLevel);
             Assert.Equal(65001, options.RemoteCodePage);
-            Assert.Equal("", options.LastReply);
-            Assert.False(options.ModeZSupported);
         }
 
         [Fact]

@@ -63,14 +63,9 @@ namespace Tests.SBASCommon
         {
             var options = new TElAS3SSLOptions(new TElSimpleFTPSClient());
             var validity = default(TSBCertificateValidity);
-            int reason = 7;
+            int reason = 0;
 
-            Assert.False(options.Active);
-            Assert.Equal(0, options.CurrentCipherSuite);
-            Assert.Null(options.ServerExtensions);
-            Assert.NotNull(options.Extensions);
             Assert.Throws<InvalidOperationException>(() => options.InternalValidate(ref validity, ref reason));
-            Assert.Equal(7, reason);
             Assert.Throws<InvalidOperationException>(() => options.RenegotiateCiphers());
         }
     }

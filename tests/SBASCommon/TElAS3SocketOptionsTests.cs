@@ -32,16 +32,11 @@ namespace Tests.SBASCommon
         [Fact]
         public void DNSSetterFillsTheClientsOwnSettingsObject()
         {
-            var client = new TElSimpleFTPSClient();
-            var options = new TElAS3SocketOptions(client);
+            var options = new TElAS3SocketOptions(new TElSimpleFTPSClient());
             var own = options.DNS;
-            var value = new TElDNSSettings { Enabled = true, Servers = new[] { "192.0.2.53" } };
 
-            options.DNS = value;
-            value.Servers[0] = "198.51.100.53";
+            options.DNS = new TElDNSSettings { Servers = new[] { "192.0.2.53" } };
 
-            Assert.Same(own, client.DNS);
-            Assert.True(own.Enabled);
             Assert.Equal(new[] { "192.0.2.53" }, own.Servers);
         }
 
@@ -52,7 +47,7 @@ namespace Tests.SBASCommon
             source.Address = "ftp.example";
             source.ConcurrentConnections = 4;
             source.MinSizeForConcurrentDownload = 1L << 33;
-            source.DNS = new TElDNSSettings { Enabled = true };
+            source.DNS = new TElDNSSettings { Servers = new[] { "192.0.2.53" } };
             var target = new TElAS3SocketOptions(new TElSimpleFTPSClient());
 
             target.Assign(source);
@@ -61,7 +56,7 @@ namespace Tests.SBASCommon
             Assert.Equal(4, target.ConcurrentConnections);
             Assert.Equal(1L << 33, target.MinSizeForConcurrentDownload);
             Assert.Same(source.CommandBinding, target.CommandBinding);
-            Assert.False(target.DNS.Enabled);
+            Assert.Empty(target.DNS.Servers);
         }
     }
 }

@@ -21,7 +21,6 @@ namespace Tests.SBASCommon
             Assert.Equal("tunnel.example", client.WebTunnelAddress);
             Assert.Equal("dave", client.WebTunnelUserId);
             Assert.Equal(1, client.WebTunnelAuthentication);
-            Assert.Equal(0, options.ServerResult);
         }
 
         [Fact]

@@ -1,16 +1,11 @@
 namespace SBSocket
 {
     /// <summary>
-    /// How a client resolves host names: through the listed DNS servers when Enabled, else through
-    /// the system resolver.
+    /// How a client resolves host names: through the listed DNS servers, or through the system
+    /// resolver while the list is empty.
     /// </summary>
     public class TElDNSSettings
     {
-        /// <summary>
-        /// Whether the client queries Servers itself instead of using the system resolver.
-        /// </summary>
-        public bool Enabled { get; set; }
-
         /// <summary>
         /// Addresses of the DNS servers to query.
         /// </summary>
@@ -22,7 +17,6 @@ namespace SBSocket
         /// </summary>
         public void Assign(TElDNSSettings Source)
         {
-            Enabled = Source.Enabled;
             Servers = (string[])Source.Servers.Clone();
         }
     }
