@@ -12,20 +12,19 @@ namespace ConsoleExample
     {
         public static void Run()
         {
-            Console.WriteLine("== 009 task builder ==");
             string taskFile = Path.Combine(Path.GetTempPath(), "TaskBuilderExample.task");
             IAM8TaskBuilder builder = new TaskBuilderServer();
             builder.AddTaskStep("Create folder C:\\Reports");
             builder.AddTaskStep("Copy *.csv to C:\\Reports");
             builder.SaveTaskFile(taskFile);
-            Console.WriteLine("Task file " + taskFile + ":");
+            Console.WriteLine("Task builder: task file " + taskFile + ":");
             Console.Write(File.ReadAllText(taskFile));
 
             IAM8TaskBuilder reopened = new TaskBuilderServer();
             reopened.OpenTask(taskFile, true);
             string copy = Path.Combine(Path.GetTempPath(), "TaskBuilderExample.copy.task");
             reopened.SaveTaskFile(copy);
-            Console.WriteLine("Reopened, saved again, same steps: " + (File.ReadAllText(copy) == File.ReadAllText(taskFile)));
+            Console.WriteLine("Task builder: reopened and saved again, same steps: " + (File.ReadAllText(copy) == File.ReadAllText(taskFile)));
         }
     }
 }
