@@ -8,12 +8,19 @@ namespace nsoftware.core {
 	/// step by which ECB and CBC move on a whole block and CFB and OFB one feedback segment.
 	/// </summary>
 	internal abstract class CipherTransformBase {
+		/// <summary>The working block the cipher runs over.</summary>
 		protected byte[] e;
+		/// <summary>The chaining mode.</summary>
 		protected CipherMode g;
+		/// <summary>Whether several steps may be passed to TransformBlock at once.</summary>
 		protected bool ef;
+		/// <summary>Whether the transform starts over after TransformFinalBlock.</summary>
 		protected bool eg;
+		/// <summary>The chaining register: the IV, then the last ciphertext block (CBC) or the feedback (CFB, OFB).</summary>
 		protected byte[] register;
+		/// <summary>Bytes of one step: a block, or in CFB and OFB a feedback segment.</summary>
 		protected int unit;
+		/// <summary>The padding of the final block.</summary>
 		protected PaddingMode padding;
 		byte[] iv;
 

@@ -6,6 +6,7 @@ namespace nsoftware.core {
 	/// Java-style input stream over a <see cref="Stream"/>: reads give -1 at the end of the data.
 	/// </summary>
 	internal class ibr20l {
+		/// <summary>The stream read from.</summary>
 		protected Stream dr;
 
 		internal ibr20l() {
