@@ -85,10 +85,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 
-			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedActivateWindow)));
-			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.CloseWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Close, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
-			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDockable, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDockable), new CanExecuteRoutedEventHandler(DockSite.CanExecuteMakeDockable)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeFloating, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeFloating)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
 			EventManager.RegisterClassHandler(typeof(DockSite), AutoHideTabItem.OpenEvent, new EventHandler<AutoHideTabItemEventArgs>(DockSite.OnAutoHideTabItemOpen));
@@ -307,28 +304,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Activates the window given as the command parameter.
-		/// </summary>
-		/// <param name="sender">The source of the event.</param>
-		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
-		private static void ExecutedActivateWindow(object sender, ExecutedRoutedEventArgs e) {
-			DockSite dockSite = (DockSite)sender;
-			DocumentWindow document = e.Parameter as DocumentWindow;
-			if ((document != null) && dockSite.documents.Contains(document))
-				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
-			else if ((e.Parameter is ToolWindow) && dockSite.toolWindows.Contains((ToolWindow)e.Parameter))
-				((ToolWindow)e.Parameter).Activate();
-			e.Handled = true;
-		}
-
-		/// <summary>
-		/// Closes the window given as the command parameter, or the one the command comes from.
+		/// Closes the window the command comes from.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
 		private static void ExecutedCloseWindow(object sender, ExecutedRoutedEventArgs e) {
 			DockSite dockSite = (DockSite)sender;
-			DockingWindow window = (e.Parameter as DockingWindow) ?? DockSite.GetWindow(e.OriginalSource as DependencyObject);
+			DockingWindow window = DockSite.GetWindow(e.OriginalSource as DependencyObject);
 			if ((window != null) && (dockSite.documents.Contains(window as DocumentWindow) || dockSite.toolWindows.Contains(window as ToolWindow))) {
 				dockSite.Close(window);
 				e.Handled = true;
@@ -341,9 +323,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="document">The document to activate.</param>
 		/// <param name="oldPrimary">The primary document before the activation.</param>
 		private void ActivateDocument(DocumentWindow document, DocumentWindow oldPrimary) {
+			this.SetPrimaryDocument(document, oldPrimary);
+			document.Activate();
+		}
+
+		/// <summary>
+		/// Moves a document to the front of the activation order, making it the primary document.
+		/// </summary>
+		/// <param name="document">The document.</param>
+		/// <param name="oldPrimary">The primary document before the change.</param>
+		private void SetPrimaryDocument(DocumentWindow document, DocumentWindow oldPrimary) {
 			documentsInActivationOrder.Remove(document);
 			documentsInActivationOrder.Insert(0, document);
-			document.Activate();
 			if (document != oldPrimary)
 				this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, document, this));
 		}
@@ -516,33 +507,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		#region Rafting
 
 		/// <summary>
-		/// Determines whether the tool window of the command can be docked again, which its rafting host decides.
-		/// </summary>
-		/// <param name="sender">The source of the event.</param>
-		/// <param name="e">A <see cref="CanExecuteRoutedEventArgs"/> that contains the event data.</param>
-		private static void CanExecuteMakeDockable(object sender, CanExecuteRoutedEventArgs e) {
-			ToolWindow toolWindow = ((DockSite)sender).GetCommandToolWindow(e.Parameter, e.OriginalSource);
-			RaftingHost raftingHost = (toolWindow != null ? RaftingHost.GetRaftingHost(toolWindow) : null);
-			e.CanExecute = (raftingHost != null) && raftingHost.CanDock;
-			e.Handled = true;
-		}
-
-		/// <summary>
-		/// Docks the tool window of the command at the left side of the site again.
-		/// </summary>
-		/// <param name="sender">The source of the event.</param>
-		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
-		private static void ExecutedMakeDockable(object sender, ExecutedRoutedEventArgs e) {
-			DockSite dockSite = (DockSite)sender;
-			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
-			if (toolWindow == null)
-				return;
-			dockSite.DetachToolWindow(toolWindow);
-			dockSite.toolWindowContainer.Items.Add(toolWindow);
-			e.Handled = true;
-		}
-
-		/// <summary>
 		/// Rafts the tool window of the command in a floating window, at the location it last had when it was rafted.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
@@ -552,7 +516,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
 			if ((toolWindow == null) || (RaftingHost.GetRaftingHost(toolWindow) != null))
 				return;
-			dockSite.DetachToolWindow(toolWindow);
 
 			RaftingWindow raftingWindow = dockSite.Float(toolWindow);
 			raftingWindow.Show();
@@ -794,17 +757,15 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Makes the document that holds the newly focused element the primary document.
+		/// Selects the document that holds the newly focused element, bringing a standard MDI window to the front, and makes it the primary document.
 		/// </summary>
 		/// <param name="newFocus">The element that gets the keyboard focus.</param>
 		internal void SetActiveView(IInputElement newFocus) {
 			DocumentWindow document = DockSite.GetWindow(newFocus as DependencyObject) as DocumentWindow;
 			if ((document == null) || !documentsInActivationOrder.Contains(document) || (document == this.PrimaryDocument))
 				return;
-			DocumentWindow oldPrimary = this.PrimaryDocument;
-			documentsInActivationOrder.Remove(document);
-			documentsInActivationOrder.Insert(0, document);
-			this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, document, this));
+			document.IsSelected = true;
+			this.SetPrimaryDocument(document, this.PrimaryDocument);
 		}
 
 		#endregion
