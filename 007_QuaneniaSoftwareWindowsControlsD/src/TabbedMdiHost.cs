@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace QuaneniaSoftware.Windows.Controls.Docking {
 
@@ -20,7 +19,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "Required for proper initialization.")]
 		static TabbedMdiHost() {
-			TabbedMdiHost.TabPlacementProperty = DependencyProperty.RegisterAttached("TabPlacement", typeof(TabPlacement), typeof(TabbedMdiHost), new FrameworkPropertyMetadata(TabPlacement.Top, FrameworkPropertyMetadataOptions.Inherits, new PropertyChangedCallback(TabbedMdiHost.OnTabPlacementPropertyChanged)));
+			TabbedMdiHost.TabPlacementProperty = DependencyProperty.RegisterAttached("TabPlacement", typeof(TabPlacement), typeof(TabbedMdiHost), new FrameworkPropertyMetadata(TabPlacement.Top, FrameworkPropertyMetadataOptions.Inherits));
+			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(typeof(TabbedMdiHost)));
 		}
 
 		/// <summary>
@@ -31,27 +31,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public static TabPlacement GetTabPlacement(DependencyObject obj) {
 			if (obj == null) throw new ArgumentNullException("obj");
 			return (TabPlacement)obj.GetValue(TabbedMdiHost.TabPlacementProperty);
-		}
-
-		/// <summary>
-		/// Sets the placement of the tabs for the specified object.
-		/// </summary>
-		/// <param name="obj">The object to process.</param>
-		/// <param name="value">The value to set.</param>
-		public static void SetTabPlacement(DependencyObject obj, TabPlacement value) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			obj.SetValue(TabbedMdiHost.TabPlacementProperty, value);
-		}
-
-		/// <summary>
-		/// Occurs when the <see cref="TabPlacementProperty"/> attached property has changed, moving the tab strip of a host.
-		/// </summary>
-		/// <param name="source">The source of the event.</param>
-		/// <param name="e">A <see cref="DependencyPropertyChangedEventArgs"/> that contains the event data.</param>
-		private static void OnTabPlacementPropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs e) {
-			TabbedMdiHost host = source as TabbedMdiHost;
-			if (host != null)
-				host.TabStripPlacement = ((TabPlacement)e.NewValue == TabPlacement.Bottom ? Dock.Bottom : Dock.Top);
 		}
 	}
 }
