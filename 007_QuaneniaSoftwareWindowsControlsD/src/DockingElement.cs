@@ -18,36 +18,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public static readonly DependencyProperty SizeProperty = DependencyProperty.RegisterAttached("Size", typeof(Size), typeof(DockingElement), new FrameworkPropertyMetadata(new Size()));
 
 		/// <summary>
-		/// Gets the amount by which the cursor is shifted from the origin of the specified element while it is dragged.
-		/// </summary>
-		/// <param name="obj">The object to process.</param>
-		/// <returns>The cursor shift.</returns>
-		public static Point GetCursorShift(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (Point)obj.GetValue(DockingElement.CursorShiftProperty);
-		}
-
-		/// <summary>
-		/// Sets the amount by which the cursor is shifted from the origin of the specified element while it is dragged.
-		/// </summary>
-		/// <param name="obj">The object to process.</param>
-		/// <param name="value">The value to set.</param>
-		public static void SetCursorShift(DependencyObject obj, Point value) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			obj.SetValue(DockingElement.CursorShiftProperty, value);
-		}
-
-		/// <summary>
-		/// Gets the last size the specified element was given in a dock hierarchy.
-		/// </summary>
-		/// <param name="obj">The object to process.</param>
-		/// <returns>The size of the element.</returns>
-		public static Size GetSize(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (Size)obj.GetValue(DockingElement.SizeProperty);
-		}
-
-		/// <summary>
 		/// Sets the size the specified element was given in a dock hierarchy.
 		/// </summary>
 		/// <param name="obj">The object to process.</param>

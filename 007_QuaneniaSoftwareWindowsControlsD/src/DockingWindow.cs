@@ -33,7 +33,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		protected DockingWindow() {
 			this.UniqueId = Guid.NewGuid();
-			DockingWindow.SetHasWindow(this, true);
 		}
 
 		/// <summary>
@@ -52,16 +51,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value>The <see cref="DockSite"/> that holds the window.</value>
 		public DockSite DockSite {
 			get { return DockSite.GetDockSite(this); }
-		}
-
-		/// <summary>
-		/// Gets whether the specified object is or hosts a window.
-		/// </summary>
-		/// <param name="obj">The object to process.</param>
-		/// <returns><c>true</c> if the object is or hosts a window; otherwise, <c>false</c>.</returns>
-		public static bool GetHasWindow(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (bool)obj.GetValue(DockingWindow.HasWindowProperty);
 		}
 
 		/// <summary>

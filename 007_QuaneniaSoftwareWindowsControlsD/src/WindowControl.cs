@@ -17,11 +17,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	public class WindowControl : ContentControl {
 
 		/// <summary>
-		/// Identifies the <see cref="DragMoved"/> routed event.
+		/// Identifies the DragMoved routed event, raised after the window has been moved by dragging.
 		/// </summary>
 		public static readonly RoutedEvent DragMovedEvent;
 		/// <summary>
-		/// Identifies the <see cref="DragMoving"/> routed event.
+		/// Identifies the DragMoving routed event, raised before the window is moved by dragging; a handler may cancel the move.
 		/// </summary>
 		public static readonly RoutedEvent DragMovingEvent;
 		/// <summary>
@@ -55,22 +55,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public WindowControl() {
 			this.AddHandler(Thumb.DragDeltaEvent, new DragDeltaEventHandler(this.OnThumbDragDelta));
 			this.AddHandler(Thumb.DragCompletedEvent, new DragCompletedEventHandler(this.OnThumbDragCompleted));
-		}
-
-		/// <summary>
-		/// Occurs after the window has been moved by dragging.
-		/// </summary>
-		public event RoutedEventHandler DragMoved {
-			add { this.AddHandler(WindowControl.DragMovedEvent, value); }
-			remove { this.RemoveHandler(WindowControl.DragMovedEvent, value); }
-		}
-
-		/// <summary>
-		/// Occurs before the window is moved by dragging; a handler may cancel the move.
-		/// </summary>
-		public event EventHandler<CancelRoutedEventArgs> DragMoving {
-			add { this.AddHandler(WindowControl.DragMovingEvent, value); }
-			remove { this.RemoveHandler(WindowControl.DragMovingEvent, value); }
 		}
 
 		/// <summary>
@@ -128,7 +112,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Raises the <see cref="DragMoved"/> event when a move by dragging has finished.
+		/// Calls <see cref="OnDragMoved"/> when a move by dragging has finished.
 		/// </summary>
 		/// <param name="sender">The event source.</param>
 		/// <param name="e">The event data.</param>
