@@ -134,12 +134,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
         {
             base.OnSelectionChanged(e);
             int index = this.SelectedIndex;
+            if (index < 0)
+            {
+                return;
+            }
             foreach (SwitcherGridListBoxPanel panel in DockSite.GetChildren(this, delegate(DependencyObject obj) { return obj is SwitcherGridListBoxPanel; }, true))
             {
-                if (index < 0)
-                {
-                    continue;
-                }
                 if (index < panel.VisibilityIndex)
                 {
                     // The panel shows its items from one past this index while it can scroll up

@@ -8,6 +8,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
     using QuaneniaSoftware.Windows.Controls;
     using QuaneniaSoftware.Windows.Controls.Docking;
     using QuaneniaSoftware.Windows.Controls.Docking.Switching;
+    using QuaneniaSoftware.Windows.Data;
     using QuaneniaSoftware.Windows.Media;
     using QuaneniaSoftware.Windows;
     

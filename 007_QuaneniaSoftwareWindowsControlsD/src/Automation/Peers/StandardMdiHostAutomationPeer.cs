@@ -1,18 +1,17 @@
 using System.Windows.Automation.Peers;
-using System.Windows.Controls.Primitives;
 
 namespace QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers
 {
 	/// <summary>
-	/// Provides user interface (UI) automation support for a standard MDI host, a selector of <see cref="DockingWindow"/> items.
+	/// Provides user interface (UI) automation support for the <see cref="StandardMdiHost"/> class.
 	/// </summary>
 	public class StandardMdiHostAutomationPeer : SelectorAutomationPeer
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="StandardMdiHostAutomationPeer"/> class.
 		/// </summary>
-		/// <param name="owner">The standard MDI host to create the peer for.</param>
-		public StandardMdiHostAutomationPeer(Selector owner) : base(owner) {
+		/// <param name="owner">A <see cref="StandardMdiHost"/> to create the peer for.</param>
+		public StandardMdiHostAutomationPeer(StandardMdiHost owner) : base(owner) {
 		}
 
 		/// <summary>
