@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -33,13 +34,27 @@ namespace WpfExample {
 		private void OnWriteLayoutClick(object sender, RoutedEventArgs e) {
 			XmlDockSiteLayout layout = new XmlDockSiteLayout();
 			layout.AutoHideHost = new XmlAutoHideHost();
+			Dictionary<RaftingHost, XmlRaftingHost> xmlRaftingHosts = new Dictionary<RaftingHost, XmlRaftingHost>();
 			foreach (ToolWindow toolWindow in Site.ToolWindows) {
 				XmlToolWindow xmlToolWindow = new XmlToolWindow();
 				xmlToolWindow.UniqueId = toolWindow.UniqueId;
 				xmlToolWindow.Title = Convert.ToString(toolWindow.Header);
 				xmlToolWindow.State = DockingWindow.GetState(toolWindow);
+				RaftingHost raftingHost = RaftingHost.GetRaftingHost(toolWindow);
 				if (xmlToolWindow.State == DockingWindowState.AutoHide)
 					layout.AutoHideHost.ToolWindows.Add(xmlToolWindow);
+				else if (raftingHost != null) {
+					XmlRaftingHost xmlRaftingHost;
+					if (!xmlRaftingHosts.TryGetValue(raftingHost, out xmlRaftingHost)) {
+						xmlRaftingHost = new XmlRaftingHost();
+						Point location = raftingHost.Location.GetValueOrDefault();
+						xmlRaftingHost.Left = location.X;
+						xmlRaftingHost.Top = location.Y;
+						xmlRaftingHosts.Add(raftingHost, xmlRaftingHost);
+						layout.RaftingHosts.Add(xmlRaftingHost);
+					}
+					xmlRaftingHost.ToolWindows.Add(xmlToolWindow);
+				}
 				else
 					layout.ToolWindows.Add(xmlToolWindow);
 			}
@@ -54,7 +69,7 @@ namespace WpfExample {
 			XmlDockSiteLayout readBack;
 			using (StringReader reader = new StringReader(xml))
 				readBack = (XmlDockSiteLayout)serializer.Deserialize(reader);
-			LayoutXml.Text = xml + Environment.NewLine + "Read back: " + readBack.ToolWindows.Count + " docked and " + readBack.AutoHideHost.ToolWindows.Count + " auto-hidden tool windows.";
+			LayoutXml.Text = xml + Environment.NewLine + "Read back: " + readBack.ToolWindows.Count + " docked and " + readBack.AutoHideHost.ToolWindows.Count + " auto-hidden tool windows, " + readBack.RaftingHosts.Count + " rafting hosts.";
 		}
 
 	}
