@@ -4,6 +4,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 	using System.Windows.Input;
 	using System.Windows.Media;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 	
 	/// <summary>
@@ -110,13 +111,43 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		}
 		
 		/// <summary>
-		/// Coerces the label and images of a command source again, after its command has changed.
+		/// Moves the handler of a command source from the <see cref="ICommand.CanExecuteChanged"/> event of its old command to that of its new one,
+		/// coerces the command parameter, label and images again, and calls the handler.
 		/// </summary>
 		/// <param name="d">The command source.</param>
-		internal static void CoerceCommandUIValues(DependencyObject d) {
+		/// <param name="e">The event data of the change of its command.</param>
+		/// <param name="canExecuteChangedHandler">The handler, held by the command source, as routed commands only keep a weak reference to it.</param>
+		internal static void OnCommandChanged(DependencyObject d, DependencyPropertyChangedEventArgs e, EventHandler canExecuteChangedHandler) {
+			if (e.OldValue != null) ((ICommand)e.OldValue).CanExecuteChanged -= canExecuteChangedHandler;
+			if (e.NewValue != null) ((ICommand)e.NewValue).CanExecuteChanged += canExecuteChangedHandler;
+			d.CoerceValue(ButtonBase.CommandParameterProperty);
 			d.CoerceValue(LabelProperty);
 			d.CoerceValue(ImageSourceLargeProperty);
 			d.CoerceValue(ImageSourceSmallProperty);
+			canExecuteChangedHandler(d, EventArgs.Empty);
+		}
+		
+		/// <summary>
+		/// Raises the Click event of a command source, then executes its command.
+		/// </summary>
+		/// <param name="control">The command source.</param>
+		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the event data.</param>
+		internal static void RaiseClick(UIElement control, ExecuteRoutedEventArgs e) {
+			e.RoutedEvent = ButtonBase.ClickEvent;
+			e.Source = control;
+			control.RaiseEvent(e);
+			RibbonCommand.Execute((ICommandSource)control);
+		}
+		
+		/// <summary>
+		/// Raises the PreviewClick event of a control that is enabled.
+		/// </summary>
+		/// <param name="control">The control.</param>
+		/// <returns><c>true</c> if the control is enabled, and goes on to its click; otherwise, <c>false</c>.</returns>
+		internal static bool RaisePreviewClick(UIElement control) {
+			if (!control.IsEnabled) return false;
+			control.RaiseEvent(new RoutedEventArgs(ControlBase.PreviewClickEvent, control));
+			return true;
 		}
 		
 		/// <summary>

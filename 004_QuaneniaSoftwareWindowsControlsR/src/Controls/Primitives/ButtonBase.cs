@@ -68,21 +68,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		
 		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			ButtonBase control = (ButtonBase)d;
-			ICommand oldCommand = (ICommand)e.OldValue;
-			ICommand newCommand = (ICommand)e.NewValue;
-			if (oldCommand != null) oldCommand.CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (newCommand != null) {
-				// The handler is held in a field, as routed commands only keep a weak reference to it
-				if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
-				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
-			}
-			control.CoerceValue(CommandParameterProperty);
-			RibbonControlService.CoerceCommandUIValues(control);
-			control.UpdateCanExecute();
-		}
-		
-		private void OnCanExecuteChanged(object sender, EventArgs e) {
-			this.UpdateCanExecute();
+			if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = delegate { control.UpdateCanExecute(); };
+			RibbonControlService.OnCommandChanged(control, e, control.canExecuteChangedHandler);
 		}
 		
 		/// <summary>
@@ -156,10 +143,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			CheckableCommandParameter checkableParameter = this.CommandParameter as CheckableCommandParameter;
 			if (checkableParameter != null) checkableParameter.IsChecked = this.IsChecked;
 			
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
+			RibbonControlService.RaiseClick(this, e);
 		}
 		
 		/// <summary>
@@ -202,9 +186,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the reason of the click.</param>
 		protected internal void RaiseClickEvent(ExecuteRoutedEventArgs e) {
-			if (!this.IsEnabled) return;
-			this.RaiseEvent(new RoutedEventArgs(PreviewClickEvent, this));
-			this.OnClick(e);
+			if (RibbonControlService.RaisePreviewClick(this)) this.OnClick(e);
 		}
 		
 		/// <summary>

@@ -1,6 +1,6 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 	using System;
-			using System.ComponentModel;
+	using System.ComponentModel;
 	using System.Windows;
 	using System.Windows.Automation.Peers;
 	using System.Windows.Controls;
@@ -71,15 +71,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		
 		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			ComboBoxBase control = (ComboBoxBase)d;
-			if (e.OldValue != null) ((ICommand)e.OldValue).CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (e.NewValue != null) {
-				// The handler is held in a field, as routed commands only keep a weak reference to it
-				if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = delegate { control.UpdateCanExecute(); };
-				((ICommand)e.NewValue).CanExecuteChanged += control.canExecuteChangedHandler;
-			}
-			control.CoerceValue(CommandParameterProperty);
-			RibbonControlService.CoerceCommandUIValues(control);
-			control.UpdateCanExecute();
+			if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = delegate { control.UpdateCanExecute(); };
+			RibbonControlService.OnCommandChanged(control, e, control.canExecuteChangedHandler);
 		}
 		
 		/// <summary>
@@ -161,10 +154,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the event data.</param>
 		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
+			RibbonControlService.RaiseClick(this, e);
 		}
 		
 		/// <summary>
@@ -180,9 +170,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the reason of the execution.</param>
 		protected internal void RaiseClickEvent(ExecuteRoutedEventArgs e) {
-			if (!this.IsEnabled) return;
-			this.RaiseEvent(new RoutedEventArgs(ControlBase.PreviewClickEvent, this));
-			this.OnClick(e);
+			if (RibbonControlService.RaisePreviewClick(this)) this.OnClick(e);
 		}
 		
 		/// <summary>
@@ -194,10 +182,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Updates the enabled state of the control from its command.
+		/// Updates the state of the control from its command.
 		/// </summary>
-		protected virtual void UpdateCanExecute() {
-			if (this.Command != null) this.IsEnabled = RibbonCommand.CanExecute(this);
-		}
+		protected abstract void UpdateCanExecute();
 	}
 }
