@@ -1,17 +1,13 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
-	using System.Windows.Controls.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 	
 	/// <summary>
 	/// Represents a button that executes its command when its main part is clicked, and opens a popup from its arrow part.
 	/// </summary>
-	[TemplatePart(Name = PART_Popup, Type = typeof(Popup))]
-	public class SplitButton : Button, IPopupHost {
-		
-		private const string PART_Popup = "PART_Popup";
+	public class SplitButton : Button {
 		
 		/// <summary>
 		/// Identifies the <see cref="IsPopupOpen"/> dependency property.
@@ -54,10 +50,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		public object PopupContent {
 			get { return this.GetValue(PopupContentProperty); }
 			set { this.SetValue(PopupContentProperty, value); }
-		}
-		
-		Popup IPopupHost.GetPopup() {
-			return this.GetTemplateChild(PART_Popup) as Popup;
 		}
 	}
 }

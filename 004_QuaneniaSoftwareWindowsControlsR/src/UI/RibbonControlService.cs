@@ -218,22 +218,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		#region Attached property accessors
 		
 		/// <summary>
-		/// Gets the context a control is displayed in.
-		/// </summary>
-		public static ControlContext GetContext(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (ControlContext)obj.GetValue(ContextProperty);
-		}
-		
-		/// <summary>
-		/// Sets the context a control is displayed in.
-		/// </summary>
-		public static void SetContext(DependencyObject obj, ControlContext value) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			obj.SetValue(ContextProperty, value);
-		}
-		
-		/// <summary>
 		/// Gets the identifier of a control, used to match it with its clones and saved paths.
 		/// </summary>
 		public static string GetId(DependencyObject obj) {
@@ -247,22 +231,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		public static void SetId(DependencyObject obj, string value) {
 			if (obj == null) throw new ArgumentNullException("obj");
 			obj.SetValue(IdProperty, value);
-		}
-		
-		/// <summary>
-		/// Gets the large image of a control.
-		/// </summary>
-		public static ImageSource GetImageSourceLarge(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (ImageSource)obj.GetValue(ImageSourceLargeProperty);
-		}
-		
-		/// <summary>
-		/// Sets the large image of a control.
-		/// </summary>
-		public static void SetImageSourceLarge(DependencyObject obj, ImageSource value) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			obj.SetValue(ImageSourceLargeProperty, value);
 		}
 		
 		/// <summary>
@@ -319,22 +287,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		public static void SetLabel(DependencyObject obj, string value) {
 			if (obj == null) throw new ArgumentNullException("obj");
 			obj.SetValue(LabelProperty, value);
-		}
-		
-		/// <summary>
-		/// Gets the size variant of a control.
-		/// </summary>
-		public static VariantSize GetVariantSize(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			return (VariantSize)obj.GetValue(VariantSizeProperty);
-		}
-		
-		/// <summary>
-		/// Sets the size variant of a control.
-		/// </summary>
-		public static void SetVariantSize(DependencyObject obj, VariantSize value) {
-			if (obj == null) throw new ArgumentNullException("obj");
-			obj.SetValue(VariantSizeProperty, value);
 		}
 		
 		#endregion

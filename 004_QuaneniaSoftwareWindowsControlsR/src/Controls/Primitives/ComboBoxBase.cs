@@ -40,11 +40,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		public static readonly DependencyProperty ContextProperty = RibbonControlService.ContextProperty.AddOwner(typeof(ComboBoxBase));
 		
 		/// <summary>
-		/// Identifies the <see cref="KeyTipAccessText"/> dependency property.
-		/// </summary>
-		public static readonly DependencyProperty KeyTipAccessTextProperty = KeyTipService.KeyTipAccessTextProperty.AddOwner(typeof(ComboBoxBase));
-		
-		/// <summary>
 		/// Identifies the <see cref="Label"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ComboBoxBase));
@@ -109,15 +104,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		public ControlContext Context {
 			get { return (ControlContext)this.GetValue(ContextProperty); }
 			set { this.SetValue(ContextProperty, value); }
-		}
-		
-		/// <summary>
-		/// Gets or sets the text of the key tip that accesses the control.
-		/// </summary>
-		/// <value>The key tip text.</value>
-		public string KeyTipAccessText {
-			get { return (string)this.GetValue(KeyTipAccessTextProperty); }
-			set { this.SetValue(KeyTipAccessTextProperty, value); }
 		}
 		
 		/// <summary>
