@@ -5,13 +5,17 @@ namespace QuaneniaSoftware.Windows.DocumentManagement {
 	
 	/// <summary>
 	/// Manages a list of recently used documents, and the filtered list shown to the user: the pinned documents first, then
-	/// the most recent others up to <see cref="MaxFilteredDocumentCount"/>.
+	/// the most recent others up to nine documents.
 	/// </summary>
 	public class RecentDocumentManager {
 		
 		private ObservableCollection<IDocumentReference> documents = new ObservableCollection<IDocumentReference>();
 		private ObservableCollection<IDocumentReference> filteredDocuments = new ObservableCollection<IDocumentReference>();
-		private int maxFilteredDocumentCount = 9;
+		
+		/// <summary>
+		/// How many documents <see cref="FilteredDocuments"/> holds at most; pinned documents are always kept.
+		/// </summary>
+		private const int MaxFilteredDocumentCount = 9;
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="RecentDocumentManager"/> class.
@@ -34,17 +38,6 @@ namespace QuaneniaSoftware.Windows.DocumentManagement {
 			get { return filteredDocuments; }
 		}
 		
-		/// <summary>
-		/// Gets or sets how many documents <see cref="FilteredDocuments"/> holds at most; pinned documents are always kept.
-		/// </summary>
-		public int MaxFilteredDocumentCount {
-			get { return maxFilteredDocumentCount; }
-			set {
-				maxFilteredDocumentCount = value;
-				RebindFilteredDocuments();
-			}
-		}
-		
 		private void OnDocumentsChanged(object sender, NotifyCollectionChangedEventArgs e) {
 			RebindFilteredDocuments();
 		}
@@ -58,7 +51,7 @@ namespace QuaneniaSoftware.Windows.DocumentManagement {
 				if (document.IsPinnedRecentDocument) filteredDocuments.Add(document);
 			}
 			foreach (IDocumentReference document in documents) {
-				if (filteredDocuments.Count >= maxFilteredDocumentCount) break;
+				if (filteredDocuments.Count >= MaxFilteredDocumentCount) break;
 				if (!document.IsPinnedRecentDocument) filteredDocuments.Add(document);
 			}
 		}
