@@ -3,7 +3,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 	using System.ComponentModel;
 	using System.Windows;
 	using System.Windows.Automation.Peers;
-	using System.Windows.Controls;
 	using System.Windows.Input;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Input;

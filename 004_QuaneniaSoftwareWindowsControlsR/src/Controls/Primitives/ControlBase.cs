@@ -2,7 +2,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
 	using System.Windows.Media;
-	using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 	
 	/// <summary>
