@@ -1,9 +1,8 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 	using System;
-			using System.ComponentModel;
+	using System.ComponentModel;
 	using System.Windows;
 	using System.Windows.Automation.Peers;
-	using System.Windows.Controls;
 	using System.Windows.Input;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
@@ -40,11 +39,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		public static readonly DependencyProperty ContextProperty = RibbonControlService.ContextProperty.AddOwner(typeof(ComboBoxBase));
 		
 		/// <summary>
-		/// Identifies the <see cref="KeyTipAccessText"/> dependency property.
-		/// </summary>
-		public static readonly DependencyProperty KeyTipAccessTextProperty = KeyTipService.KeyTipAccessTextProperty.AddOwner(typeof(ComboBoxBase));
-		
-		/// <summary>
 		/// Identifies the <see cref="Label"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ComboBoxBase));
@@ -71,15 +65,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		
 		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			ComboBoxBase control = (ComboBoxBase)d;
-			if (e.OldValue != null) ((ICommand)e.OldValue).CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (e.NewValue != null) {
-				// The handler is held in a field, as routed commands only keep a weak reference to it
-				if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = delegate { control.UpdateCanExecute(); };
-				((ICommand)e.NewValue).CanExecuteChanged += control.canExecuteChangedHandler;
-			}
-			control.CoerceValue(CommandParameterProperty);
-			RibbonControlService.CoerceCommandUIValues(control);
-			control.UpdateCanExecute();
+			if (control.canExecuteChangedHandler == null) control.canExecuteChangedHandler = delegate { control.UpdateCanExecute(); };
+			RibbonControlService.OnCommandChanged(control, e, control.canExecuteChangedHandler);
 		}
 		
 		/// <summary>
@@ -119,15 +106,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Gets or sets the text of the key tip that accesses the control.
-		/// </summary>
-		/// <value>The key tip text.</value>
-		public string KeyTipAccessText {
-			get { return (string)this.GetValue(KeyTipAccessTextProperty); }
-			set { this.SetValue(KeyTipAccessTextProperty, value); }
-		}
-		
-		/// <summary>
 		/// Gets or sets the label of the control.
 		/// </summary>
 		/// <value>The label; by default the label of the command.</value>
@@ -161,10 +139,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the event data.</param>
 		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
+			RibbonControlService.RaiseClick(this, e);
 		}
 		
 		/// <summary>
@@ -180,9 +155,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the reason of the execution.</param>
 		protected internal void RaiseClickEvent(ExecuteRoutedEventArgs e) {
-			if (!this.IsEnabled) return;
-			this.RaiseEvent(new RoutedEventArgs(ControlBase.PreviewClickEvent, this));
-			this.OnClick(e);
+			if (RibbonControlService.RaisePreviewClick(this)) this.OnClick(e);
 		}
 		
 		/// <summary>
@@ -194,10 +167,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Updates the enabled state of the control from its command.
+		/// Updates the state of the control from its command.
 		/// </summary>
-		protected virtual void UpdateCanExecute() {
-			if (this.Command != null) this.IsEnabled = RibbonCommand.CanExecute(this);
-		}
+		protected abstract void UpdateCanExecute();
 	}
 }
