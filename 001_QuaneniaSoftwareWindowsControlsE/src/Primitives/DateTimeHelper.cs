@@ -26,7 +26,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 
 		public static readonly DateTime DefaultMinDateTime = new DateTime(1753, 1, 1);
 
-		private static Regex formatRegex = new Regex(@"(?<Era>g{1,2})|(?<Year>y{1,5})|(?<Month>M{1,4})|(?<DayOfWeek>d{3,4})|(?<Day>d{1,2})|(?<Hour>[hH]{1,2})|(?<Minute>m{1,2})|(?<Second>s{1,2})|(?<Ticks>[fF]{1,7})|(?<AMPM>t{1,2})|(?<TimeZone>z{1,3}|K)|(?<Space>/)|(?<Separator>:)|(?<UnknownFormat>'[^']*'|\\.|.)", RegexOptions.ExplicitCapture | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant);
+		private static Regex formatRegex = new Regex(@"(?<Era>g{1,2})|(?<Year>y{1,5})|(?<Month>M{1,4})|(?<DayOfWeek>d{3,4})|(?<Day>d{1,2})|(?<Hour>[hH]{1,2})|(?<Minute>m{1,2})|(?<Second>s{1,2})|(?<Ticks>[fF]{1,7})|(?<AMPM>t{1,2})|(?<TimeZone>z{1,3}|K)|(?<Space>/)|(?<Separator>:)|'(?<UnknownFormat>[^']*)'|\\(?<UnknownFormat>.)|(?<UnknownFormat>.)", RegexOptions.ExplicitCapture | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant);
 
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]

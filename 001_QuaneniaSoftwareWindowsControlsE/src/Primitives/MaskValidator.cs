@@ -4,21 +4,22 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using QuaneniaSoftware.Windows.Controls.Editors.Primitives.RegularExpressions;
 
 	/// <summary>
-	/// Validates regular expression masks.
+	/// Validates regular expression and wildcard masks.
 	/// </summary>
 	internal static class MaskValidator {
 
 		/// <summary>
-		/// Throws if the specified mask is not a valid regular expression.
+		/// Throws if the specified mask is not a valid regular expression, unless it holds a <c>*</c> or <c>?</c>
+		/// and so may be a wildcard mask.
 		/// </summary>
 		/// <param name="mask">The mask.</param>
-		/// <exception cref="InvalidRegexPatternException">The mask is not a valid regular expression.</exception>
+		/// <exception cref="InvalidRegexPatternException">The mask is neither a valid regular expression nor a wildcard mask.</exception>
 		public static void Validate(string mask) {
 			try {
 				new Regex(mask);
 			}
 			catch (ArgumentException ex) {
-				throw new InvalidRegexPatternException(ex.Message, ex);
+				if (mask.IndexOfAny(new[] { '*', '?' }) < 0) throw new InvalidRegexPatternException(ex.Message, ex);
 			}
 		}
 	}
