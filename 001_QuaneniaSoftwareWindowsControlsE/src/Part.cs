@@ -185,12 +185,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
 		}
 		
 		/// <summary>
-		/// Discards the text typed into the <see cref="MaskedTextBox"/> that its source does not hold, showing the source's text again.
+		/// Discards the typed input that is not committed to the value.
 		/// </summary>
 		internal virtual void ClearPendingInput() {
-			if (this.MaskedTextBox == null) return;
-			System.Windows.Data.BindingExpression textExpression = this.MaskedTextBox.GetBindingExpression(MaskedTextBox.TextProperty);
-			if (textExpression != null) textExpression.UpdateTarget();
 		}
 		
 		/// <summary>

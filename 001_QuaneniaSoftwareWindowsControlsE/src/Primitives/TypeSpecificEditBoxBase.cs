@@ -93,24 +93,14 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		}
 
 		/// <summary>
-		/// Converts the specified text to a value through the <see cref="StringValueConverter"/>.
+		/// Converts the specified text to a value, through the <see cref="StringValueConverter"/> if it can.
 		/// </summary>
-		/// <exception cref="NotSupportedException">No converter can convert the text.</exception>
-		protected internal virtual T ConvertFromString(string text) {
-			IStringValueConverter<T> converter = this.StringValueConverter;
-			if ((converter != null) && (converter.CanConvertFromString(text))) return converter.ConvertFromString(text);
-			throw new NotSupportedException();
-		}
+		protected internal abstract T ConvertFromString(string text);
 
 		/// <summary>
-		/// Converts the specified value to text through the <see cref="StringValueConverter"/>.
+		/// Converts the specified value to text, through the <see cref="StringValueConverter"/> if it can.
 		/// </summary>
-		/// <exception cref="NotSupportedException">No converter can convert the value.</exception>
-		protected internal virtual string ConvertToString(T value) {
-			IStringValueConverter<T> converter = this.StringValueConverter;
-			if ((converter != null) && (converter.CanConvertToString(value))) return converter.ConvertToString(value);
-			throw new NotSupportedException();
-		}
+		protected internal abstract string ConvertToString(T value);
 
 		/// <summary>
 		/// Creates the automation peer of this edit box.
