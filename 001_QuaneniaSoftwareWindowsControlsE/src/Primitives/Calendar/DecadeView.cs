@@ -3,7 +3,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives.Calendar {
 	using System.Globalization;
 
 	/// <summary>
-	/// Represents the title of a decade, such as "2020-2029", shown for its date.
+	/// Represents the view of a decade in a <see cref="MonthCalendar"/>, and writes the text of a decade, such as "2020-2029".
 	/// </summary>
 	public class DecadeView : ViewContentControlBase {
 
@@ -16,14 +16,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives.Calendar {
 		public static string GetDecadeStringFromDate(DateTime date, bool useTwoLines) {
 			int firstYear = date.Year - (date.Year % 10);
 			return string.Format(CultureInfo.CurrentCulture, (useTwoLines ? "{0}-\n{1}" : "{0}-{1}"), firstYear, Math.Min(firstYear + 9, DateTime.MaxValue.Year));
-		}
-
-		/// <summary>
-		/// Shows the decade of the new date.
-		/// </summary>
-		protected override void OnDateChanged(DateTime oldValue, DateTime newValue) {
-			base.OnDateChanged(oldValue, newValue);
-			this.Content = GetDecadeStringFromDate(newValue, false);
 		}
 	}
 }
