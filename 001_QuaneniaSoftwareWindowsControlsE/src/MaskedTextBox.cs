@@ -294,6 +294,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 
 		/// <summary>Applies the specified text to the current mask and updates IsMatched and IsMatchedTerminally.</summary>
 		private void UpdateMaskedText(string newText) {
+			if (maskedText == null) return;
 			MaskedText newMaskedText = maskedText.Apply(newText, this.IsCaseSensitive);
 			if ((newMaskedText == null) || (MaskMatchResult.None == newMaskedText.GetMatchResult()))
 				newMaskedText = maskedText.Apply(string.Empty, this.IsCaseSensitive);
