@@ -1,5 +1,4 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors {
-	using System;
 	using System.Collections.Specialized;
 	using System.Windows;
 	using System.Windows.Automation.Peers;

@@ -1,7 +1,6 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System;
 	using System.Collections.ObjectModel;
-	using System.Collections.Specialized;
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Markup;

@@ -6,7 +6,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System.Windows;
 	using System.Windows.Automation.Peers;
 	using System.Windows.Controls;
-	using System.Windows.Controls.Primitives;
 	using System.Windows.Media;
 	using QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers;
 

@@ -1,5 +1,4 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
-	using System;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
 	using System.Windows.Automation.Peers;

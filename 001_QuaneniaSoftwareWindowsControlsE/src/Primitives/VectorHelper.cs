@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System;
-	using System.Globalization;
 	using System.Windows;
 
 	/// <summary>

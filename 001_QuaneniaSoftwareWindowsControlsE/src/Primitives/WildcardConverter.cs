@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System.Text;
-	using System.Text.RegularExpressions;
 
 	/// <summary>
 	/// Converts wildcard masks to regular expression masks.
