@@ -59,7 +59,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		internal Boolean UpdatingSelection { get; set; }
 
 		/// <summary>
-		/// Makes the specified item the only selected item, the end of the one selected trail from the root.
+		/// Makes the specified item the only selected item and expands the trail from the root down to it.
 		/// </summary>
 		/// <param name="item">The <see cref="BreadcrumbItem"/> whose selection changed.</param>
 		/// <param name="value">Whether the item is now selected.</param>
@@ -74,6 +74,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 						oldContainer.OnContainsSelectionChanged(false);
 					}
 					selectedContainer = item;
+					// Expand the trail from the root down to the item
+					for (BreadcrumbItem child = item, parent = item.ParentBreadcrumbItem; parent != null; child = parent, parent = parent.ParentBreadcrumbItem)
+						if (!ReferenceEquals(parent.ExpandedContainer, child)) parent.ExpandedItem = child.Data;
 					item.OnContainsSelectionChanged(true);
 					// Index the tail of items following the selected item
 					BreadcrumbItem root = RootContainer;
