@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 			if (parentItem != null) {
 
 				// Create the parent item's menu
-				ContextMenu contextMenu = new ContextMenu();
+				ContextMenu contextMenu = new ContextMenu() { HorizontalOffset = parentItem.MenuHorizontalOffset, VerticalOffset = parentItem.MenuVerticalOffset };
 
 				// Create menu items for the overflowed expanded containers
 				BreadcrumbItem container = parentItem;

@@ -42,7 +42,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 			if (parentBreadcrumb != null) {
 
 				// Create the parent breadcrumb's menu items for the overflowed containers
-				ContextMenu contextMenu = new ContextMenu();
+				ContextMenu contextMenu = new ContextMenu() { HorizontalOffset = parentBreadcrumb.MenuHorizontalOffset, VerticalOffset = parentBreadcrumb.MenuVerticalOffset };
 				IBreadcrumbCommon parent = parentBreadcrumb;
 				BreadcrumbItem item = parentBreadcrumb.RootContainer;
 				while ((item != null) && (item.IsOverflowed)) {
