@@ -116,9 +116,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Gets or sets whether a menu holding the control stays open when it is clicked.
+		/// Gets or sets whether a menu or popup holding the control stays open when it is clicked.
 		/// </summary>
-		/// <value><c>true</c> if the menu stays open; otherwise, <c>false</c>.</value>
+		/// <value><c>true</c> if the menu or popup stays open; otherwise, <c>false</c>.</value>
 		public bool StaysOpenOnClick {
 			get { return (bool)this.GetValue(StaysOpenOnClickProperty); }
 			set { this.SetValue(StaysOpenOnClickProperty, value); }
@@ -135,7 +135,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Called when the control is clicked: raises the <see cref="Click"/> event and executes the command.
+		/// Called when the control is clicked: raises the <see cref="Click"/> event, executes the command and closes the popups holding the control.
 		/// </summary>
 		/// <param name="e">An <see cref="ExecuteRoutedEventArgs"/> that contains the event data.</param>
 		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
@@ -144,6 +144,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			if (checkableParameter != null) checkableParameter.IsChecked = this.IsChecked;
 			
 			RibbonControlService.RaiseClick(this, e);
+			
+			// Close the popups that hold the control, such as a collapsed group or the application menu
+			if (!this.StaysOpenOnClick) Ribbon.CollapseRibbon(this, false);
 		}
 		
 		/// <summary>
