@@ -86,12 +86,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 		
 		/// <summary>
-		/// Invoked when a <see cref="KeyTip"/> belonging to the control is accessed: opens the popup.
+		/// Invoked when a <see cref="KeyTip"/> belonging to the control is accessed: clicks the control, which opens the popup.
 		/// </summary>
 		/// <param name="keyTipAccessText">The access text for the accessed key tip.</param>
 		/// <returns>Always <c>true</c>.</returns>
 		protected override bool OnKeyTipAccessed(string keyTipAccessText) {
-			this.IsPopupOpen = true;
+			this.RaiseClickEvent(new ExecuteRoutedEventArgs(ExecuteReason.KeyTip));
 			return true;
 		}
 		
