@@ -111,6 +111,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 		
 		/// <summary>
+		/// Selects the tab when it gets the keyboard focus, e.g. from its key tip.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyboardFocusChangedEventArgs"/> that contains the event data.</param>
+		protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
+			base.OnGotKeyboardFocus(e);
+			Selector selector = ItemsControl.ItemsControlFromItemContainer(this) as Selector;
+			if ((e.NewFocus == this) && (selector != null)) selector.SelectedItem = selector.ItemContainerGenerator.ItemFromContainer(this);
+		}
+		
+		/// <summary>
 		/// Selects the tab when it is pressed.
 		/// </summary>
 		/// <param name="e">A <see cref="MouseButtonEventArgs"/> that contains the event data.</param>
