@@ -82,6 +82,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 		
 		/// <summary>
+		/// Keeps the group and its controls enabled whatever the state of the group's command, which only the dialog launcher executes and follows.
+		/// </summary>
+		protected override void UpdateCanExecute() {
+		}
+		
+		/// <summary>
 		/// Gives the controls of the group the group's size, unless the group is collapsed.
 		/// </summary>
 		/// <param name="oldVariantSize">The previous value.</param>
