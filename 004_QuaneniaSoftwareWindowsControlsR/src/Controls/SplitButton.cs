@@ -2,12 +2,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 	
 	/// <summary>
 	/// Represents a button that executes its command when its main part is clicked, and opens a popup from its arrow part.
 	/// </summary>
-	public class SplitButton : Button {
+	public class SplitButton : ButtonBase {
 		
 		/// <summary>
 		/// Identifies the <see cref="IsPopupOpen"/> dependency property.
@@ -25,6 +26,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static SplitButton() {
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(SplitButton), new FrameworkPropertyMetadata(typeof(SplitButton)));
+			CloneService.CanCloneToQuickAccessToolBarProperty.OverrideMetadata(typeof(SplitButton), new FrameworkPropertyMetadata(true));
 		}
 		
 		private static void OnIsPopupOpenPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
@@ -41,6 +43,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		public bool IsPopupOpen {
 			get { return (bool)this.GetValue(IsPopupOpenProperty); }
 			set { this.SetValue(IsPopupOpenProperty, value); }
+		}
+		
+		/// <summary>
+		/// Invoked when a <see cref="KeyTip"/> belonging to the control is accessed: clicks the main part.
+		/// </summary>
+		/// <param name="keyTipAccessText">The access text for the accessed key tip.</param>
+		/// <returns>Always <c>true</c>.</returns>
+		protected override bool OnKeyTipAccessed(string keyTipAccessText) {
+			this.RaiseClickEvent(new ExecuteRoutedEventArgs(ExecuteReason.KeyTip));
+			return true;
 		}
 		
 		/// <summary>
