@@ -46,14 +46,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the <see cref="DockSite"/> that holds the window.
-		/// </summary>
-		/// <value>The <see cref="DockSite"/> that holds the window.</value>
-		public DockSite DockSite {
-			get { return DockSite.GetDockSite(this); }
-		}
-
-		/// <summary>
 		/// Sets whether the specified object is or hosts a window.
 		/// </summary>
 		/// <param name="obj">The object to process.</param>
