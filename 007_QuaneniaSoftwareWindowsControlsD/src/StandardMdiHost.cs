@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers;
 
 namespace QuaneniaSoftware.Windows.Controls.Docking {
@@ -37,6 +38,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <returns>A <see cref="StandardMdiHostAutomationPeer"/>.</returns>
 		protected override AutomationPeer OnCreateAutomationPeer() {
 			return new StandardMdiHostAutomationPeer(this);
+		}
+
+		/// <summary>
+		/// Activates the window the user presses, whose title bar and borders take no keyboard focus themselves.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnPreviewMouseLeftButtonDown(MouseButtonEventArgs e) {
+			base.OnPreviewMouseLeftButtonDown(e);
+			DockingWindow window = ItemsControl.ContainerFromElement(this, e.OriginalSource as DependencyObject) as DockingWindow;
+			if ((window != null) && !window.IsKeyboardFocusWithin)
+				window.Activate();
 		}
 
 		/// <summary>
