@@ -4,6 +4,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	using System.Windows.Controls;
 	using System.Windows.Input;
 	using System.Windows.Media;
+	using QuaneniaSoftware.Windows.Media;
 
 	/// <summary>
 	/// Provides the base class of single-line editing controls: it keeps the caret and selection, edits through the
@@ -77,6 +78,16 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// </summary>
 		public int SelectionLength {
 			get { return Math.Abs(this.caretIndex - this.anchorIndex); }
+		}
+
+		/// <summary>
+		/// Gets the part group around this control while the group is selected as a whole, or <c>null</c>.
+		/// </summary>
+		private PartGroup SelectedPartGroup {
+			get {
+				PartGroup partGroup = VisualTreeHelperExtended.GetAncestor(this, typeof(PartGroup)) as PartGroup;
+				return (((partGroup != null) && partGroup.IsSelected) ? partGroup : null);
+			}
 		}
 
 		/// <summary>
@@ -193,6 +204,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 		/// Sets the selection anchor and the caret.
 		/// </summary>
 		private void Select(int anchor, int caret) {
+			PartGroup partGroup = this.SelectedPartGroup;
+			if (partGroup != null) partGroup.IsSelected = false;
+
 			int minimum = (this.textView != null ? this.textView.CaretMinimum : 0);
 			int maximum = (this.textView != null ? this.textView.CaretMaximum : Math.Max(anchor, caret));
 			this.anchorIndex = Math.Max(minimum, Math.Min(anchor, maximum));
@@ -245,8 +259,10 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				e.CanExecute = ((this.caretIndex > minimum) || ((this.SelectionLength != 0) && (e.Command == EditCommands.MoveLeft)));
 			else if ((e.Command == EditCommands.MoveRight) || (e.Command == EditCommands.SelectRight) || (e.Command == EditCommands.MoveToLineEnd) || (e.Command == EditCommands.SelectToLineEnd))
 				e.CanExecute = ((this.caretIndex < maximum) || ((this.SelectionLength != 0) && (e.Command == EditCommands.MoveRight)));
+			else if (this.SelectedPartGroup != null)
+				return; // a selected part group edits and copies its whole value
 			else if (e.Command == EditCommands.SelectAll)
-				e.CanExecute = (maximum > minimum);
+				e.CanExecute = (this.SelectionLength < maximum - minimum);
 			else if (e.Command == EditCommands.Backspace)
 				e.CanExecute = (!this.IsReadOnly) && ((this.SelectionLength != 0) || (this.caretIndex > minimum));
 			else if (e.Command == ApplicationCommands.Delete)
