@@ -98,6 +98,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			finally { this.isUpdating = false; }
 
 			if (this.updatedBoundPropertyCallback != null) this.updatedBoundPropertyCallback(this.source, this.sourceProperty);
+
+			// Show the value the source took, should it have coerced the one written
+			this.UpdateTarget();
 		}
 
 		/// <summary>
