@@ -293,6 +293,18 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		}
 
 		/// <summary>
+		/// Passes the focus on to the first part when the edit box itself takes it, as a data grid cell gives it when
+		/// editing starts.
+		/// </summary>
+		protected override void OnIsKeyboardFocusedChanged(DependencyPropertyChangedEventArgs e) {
+			base.OnIsKeyboardFocusedChanged(e);
+			if (!(bool)e.NewValue) return;
+
+			UIElement firstFocusable = QuaneniaSoftware.Windows.Media.VisualTreeHelperExtended.GetFirstFocusableDescendant(this);
+			if (firstFocusable != null) firstFocusable.Focus();
+		}
+
+		/// <summary>
 		/// Remembers the part that takes the focus, as the one the spinner and the arrow keys spin.
 		/// </summary>
 		protected override void OnPreviewGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
