@@ -259,8 +259,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				e.CanExecute = ((this.caretIndex > minimum) || ((this.SelectionLength != 0) && (e.Command == EditCommands.MoveLeft)));
 			else if ((e.Command == EditCommands.MoveRight) || (e.Command == EditCommands.SelectRight) || (e.Command == EditCommands.MoveToLineEnd) || (e.Command == EditCommands.SelectToLineEnd))
 				e.CanExecute = ((this.caretIndex < maximum) || ((this.SelectionLength != 0) && (e.Command == EditCommands.MoveRight)));
+			// Leave the editing and clipboard commands to a selected part group, which acts on its whole value
 			else if (this.SelectedPartGroup != null)
-				return; // a selected part group edits and copies its whole value
+				return;
 			else if (e.Command == EditCommands.SelectAll)
 				e.CanExecute = (this.SelectionLength < maximum - minimum);
 			else if (e.Command == EditCommands.Backspace)
