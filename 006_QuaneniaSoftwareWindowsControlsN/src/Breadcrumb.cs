@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		/// <summary>
 		/// Identifies the <see cref="MenuHorizontalOffset"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuHorizontalOffsetProperty = DependencyProperty.Register("MenuHorizontalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0));
+		public static readonly DependencyProperty MenuHorizontalOffsetProperty = DependencyProperty.Register("MenuHorizontalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerExpandedStyle"/> dependency property.
@@ -237,7 +237,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		/// <summary>
 		/// Identifies the <see cref="MenuVerticalOffset"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuVerticalOffsetProperty = DependencyProperty.Register("MenuVerticalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0));
+		public static readonly DependencyProperty MenuVerticalOffsetProperty = DependencyProperty.Register("MenuVerticalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="RootContainer"/> dependency property.
