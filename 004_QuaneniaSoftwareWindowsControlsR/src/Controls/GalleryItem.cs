@@ -213,7 +213,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
       // Check to determine if a zoom in is possible
       GalleryBase gallery = this.Gallery;
       if (gallery != null)
-        gallery.StartPreview(this);
+        gallery.SetCanZoomInOnControl(this);
 
       Rect boundsRect = new Rect(new Point(0, 0), this.RenderSize);
       bool isMouseOverBounds = boundsRect.Contains(e.GetPosition(this));

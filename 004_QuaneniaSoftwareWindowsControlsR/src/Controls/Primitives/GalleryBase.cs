@@ -159,6 +159,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			this.OnItemClick(new ObjectItemRoutedEventArgs(container.DataContext));
 		}
 
+		/// <summary>Sets whether a gallery item can zoom in and starts previewing its data item.</summary>
+		/// <param name="container">The gallery item that the mouse is over.</param>
+		internal void SetCanZoomInOnControl(GalleryItem container) {
+			container.CanZoomIn = this.CanZoomIn;
+			this.StartPreview(container);
+		}
+
 		/// <summary>Start previewing a gallery data item.</summary>
 		/// <param name="container">The gallery item that has the data item to begin previewing.</param>
 		internal void StartPreview(GalleryItem container) {
