@@ -65,6 +65,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 		
 		/// <summary>
+		/// Gets the tab strip of the ribbon that shows the tab, whether the tab belongs to the ribbon or to a <see cref="ContextualTabGroup"/>.
+		/// </summary>
+		private Selector ParentTabStrip {
+			get { return ItemsControl.GetItemsOwner(VisualTreeHelper.GetParent(this)) as Selector; }
+		}
+		
+		/// <summary>
 		/// Gets or sets the space on each side of the label.
 		/// </summary>
 		public double LabelMargin {
@@ -116,7 +123,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// <param name="e">A <see cref="KeyboardFocusChangedEventArgs"/> that contains the event data.</param>
 		protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
 			base.OnGotKeyboardFocus(e);
-			Selector selector = ItemsControl.ItemsControlFromItemContainer(this) as Selector;
+			Selector selector = this.ParentTabStrip;
 			if ((e.NewFocus == this) && (selector != null)) selector.SelectedItem = selector.ItemContainerGenerator.ItemFromContainer(this);
 		}
 		
@@ -126,7 +133,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// <param name="e">A <see cref="MouseButtonEventArgs"/> that contains the event data.</param>
 		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e) {
 			base.OnMouseLeftButtonDown(e);
-			Selector selector = ItemsControl.ItemsControlFromItemContainer(this) as Selector;
+			Selector selector = this.ParentTabStrip;
 			if ((e.Handled) || (selector == null)) return;
 			e.Handled = true;
 			if (e.ClickCount == 2) {
