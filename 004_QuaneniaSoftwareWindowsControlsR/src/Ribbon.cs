@@ -538,6 +538,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// Rebuilds the tabs shown in the tab strip after the tabs or contextual tab groups changed.
 		/// </summary>
 		internal void UpdateTabStripItems() {
+			// Clearing the items clears the tab strip's selection, and with it the selected tab, so it is kept here
+			Tab selectedTab = this.SelectedTab;
 			this.tabStripItems.Clear();
 			foreach (Tab tab in this.Tabs) this.tabStripItems.Add(tab);
 			foreach (ContextualTabGroup contextualTabGroup in this.ContextualTabGroups) {
@@ -547,8 +549,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 					if (tab != null) this.tabStripItems.Add(tab);
 				}
 			}
-			if ((this.SelectedTab == null) || (!this.tabStripItems.Contains(this.SelectedTab)))
-				this.SelectedTab = (this.tabStripItems.Count > 0) ? this.tabStripItems[0] : null;
+			if ((selectedTab == null) || (!this.tabStripItems.Contains(selectedTab)))
+				selectedTab = (this.tabStripItems.Count > 0) ? this.tabStripItems[0] : null;
+			this.SelectedTab = selectedTab;
 		}
 		
 		#endregion
