@@ -377,7 +377,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		}
 		
 		/// <summary>
-		/// Gives a ribbon control without a context menu the menu that adds it to, or removes it from, the quick access toolbar.
+		/// Gives a ribbon control without a context menu the menu that adds it to the quick access toolbar, and a control of the toolbar the menu that removes it.
 		/// </summary>
 		/// <param name="e">The event data.</param>
 		protected override void OnContextMenuOpening(ContextMenuEventArgs e) {
@@ -385,9 +385,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			FrameworkElement element = e.OriginalSource as FrameworkElement;
 			while ((element != null) && (element != this) && (!this.QuickAccessToolBarItems.Contains(element)) && (!CloneService.GetCanCloneToQuickAccessToolBar(element)))
 				element = GetParent(element) as FrameworkElement;
-			if ((element == null) || (element == this) || (element.ContextMenu != null)) return;
+			if ((element == null) || (element == this)) return;
 			
+			// A control of the quick access toolbar gets the menu that removes it, even over a menu its clone copied from the source
 			bool isQuickAccessToolBarItem = this.QuickAccessToolBarItems.Contains(element);
+			if ((element.ContextMenu != null) && (!isQuickAccessToolBarItem)) return;
 			ContextMenu contextMenu = new ContextMenu();
 			contextMenu.Items.Add(new System.Windows.Controls.MenuItem() {
 				Header = isQuickAccessToolBarItem ? UIResources.RemoveFromQuickAccessToolBarText : UIResources.AddToQuickAccessToolBarText,
