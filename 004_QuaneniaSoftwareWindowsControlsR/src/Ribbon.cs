@@ -65,6 +65,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		
 		private ContextualTabGroupCollection contextualTabGroups;
 		private RibbonControlCollection<UIElement> quickAccessToolBarCommonItems;
+		private ObservableCollection<Controls.MenuItem> quickAccessToolBarCommonItemEntries = new ObservableCollection<Controls.MenuItem>();
 		private RibbonControlCollection<UIElement> quickAccessToolBarItems;
 		private RibbonControlCollection<UIElement> tabPanelItems;
 		private RibbonControlCollection<Tab> tabs;
@@ -100,6 +101,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		public Ribbon() {
 			this.Tabs.CollectionChanged += delegate { this.UpdateTabStripItems(); };
 			this.ContextualTabGroups.CollectionChanged += delegate { this.UpdateTabStripItems(); };
+			this.QuickAccessToolBarCommonItems.CollectionChanged += delegate { this.UpdateQuickAccessToolBarCommonItemEntries(); };
+			this.QuickAccessToolBarItems.CollectionChanged += delegate { this.UpdateQuickAccessToolBarCommonItemEntriesChecked(); };
 			this.Loaded += this.OnLoaded;
 			this.Unloaded += this.OnUnloaded;
 		}
@@ -170,6 +173,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 				if (this.quickAccessToolBarCommonItems == null) this.quickAccessToolBarCommonItems = new RibbonControlCollection<UIElement>(this, ControlContext.MenuItem);
 				return this.quickAccessToolBarCommonItems;
 			}
+		}
+		
+		/// <summary>
+		/// Gets the entries of the quick access toolbar's customize menu, one for each of the <see cref="QuickAccessToolBarCommonItems"/>, checked while its clone is in the toolbar.
+		/// </summary>
+		public ObservableCollection<Controls.MenuItem> QuickAccessToolBarCommonItemEntries {
+			get { return this.quickAccessToolBarCommonItemEntries; }
 		}
 		
 		/// <summary>
@@ -554,6 +564,35 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			if ((selectedTab == null) || (!this.tabStripItems.Contains(selectedTab)))
 				selectedTab = (this.tabStripItems.Count > 0) ? this.tabStripItems[0] : null;
 			this.SelectedTab = selectedTab;
+		}
+		
+		/// <summary>
+		/// Rebuilds the entries of the quick access toolbar's customize menu after the common items changed.
+		/// </summary>
+		private void UpdateQuickAccessToolBarCommonItemEntries() {
+			this.quickAccessToolBarCommonItemEntries.Clear();
+			foreach (UIElement item in this.QuickAccessToolBarCommonItems) {
+				this.quickAccessToolBarCommonItemEntries.Add(new Controls.MenuItem() {
+					Label = RibbonControlService.GetLabel(item),
+					ImageSourceSmall = RibbonControlService.GetImageSourceSmall(item),
+					CommandTarget = this,
+				});
+			}
+			this.UpdateQuickAccessToolBarCommonItemEntriesChecked();
+		}
+		
+		/// <summary>
+		/// Checks the entry of each common item whose clone is in the quick access toolbar, so that a click removes the clone; an unchecked entry adds a clone.
+		/// </summary>
+		private void UpdateQuickAccessToolBarCommonItemEntriesChecked() {
+			for (int index = 0; index < this.quickAccessToolBarCommonItemEntries.Count; index++) {
+				UIElement item = this.QuickAccessToolBarCommonItems[index];
+				UIElement clone = CloneService.GetExistingCloneForSourceElement(this, item);
+				Controls.MenuItem entry = this.quickAccessToolBarCommonItemEntries[index];
+				entry.IsChecked = (clone != null);
+				entry.CommandParameter = (clone != null) ? clone : item;
+				entry.Command = (clone != null) ? RibbonCommands.RemoveFromQuickAccessToolBar : RibbonCommands.AddToQuickAccessToolBar;
+			}
 		}
 		
 		#endregion
