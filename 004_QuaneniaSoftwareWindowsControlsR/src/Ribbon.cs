@@ -65,6 +65,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		
 		private ContextualTabGroupCollection contextualTabGroups;
 		private RibbonControlCollection<UIElement> quickAccessToolBarCommonItems;
+		private ObservableCollection<Controls.MenuItem> quickAccessToolBarCommonItemEntries = new ObservableCollection<Controls.MenuItem>();
 		private RibbonControlCollection<UIElement> quickAccessToolBarItems;
 		private RibbonControlCollection<UIElement> tabPanelItems;
 		private RibbonControlCollection<Tab> tabs;
@@ -100,6 +101,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		public Ribbon() {
 			this.Tabs.CollectionChanged += delegate { this.UpdateTabStripItems(); };
 			this.ContextualTabGroups.CollectionChanged += delegate { this.UpdateTabStripItems(); };
+			this.QuickAccessToolBarCommonItems.CollectionChanged += delegate { this.UpdateQuickAccessToolBarCommonItemEntries(); };
+			this.QuickAccessToolBarItems.CollectionChanged += delegate { this.UpdateQuickAccessToolBarCommonItemEntriesChecked(); };
 			this.Loaded += this.OnLoaded;
 			this.Unloaded += this.OnUnloaded;
 		}
@@ -170,6 +173,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 				if (this.quickAccessToolBarCommonItems == null) this.quickAccessToolBarCommonItems = new RibbonControlCollection<UIElement>(this, ControlContext.MenuItem);
 				return this.quickAccessToolBarCommonItems;
 			}
+		}
+		
+		/// <summary>
+		/// Gets the entries of the quick access toolbar's customize menu, one for each of the <see cref="QuickAccessToolBarCommonItems"/>, checked while its clone is in the toolbar.
+		/// </summary>
+		public ObservableCollection<Controls.MenuItem> QuickAccessToolBarCommonItemEntries {
+			get { return this.quickAccessToolBarCommonItemEntries; }
 		}
 		
 		/// <summary>
@@ -377,7 +387,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		}
 		
 		/// <summary>
-		/// Gives a ribbon control without a context menu the menu that adds it to, or removes it from, the quick access toolbar.
+		/// Gives a ribbon control without a context menu the menu that adds it to the quick access toolbar, and a control of the toolbar the menu that removes it.
 		/// </summary>
 		/// <param name="e">The event data.</param>
 		protected override void OnContextMenuOpening(ContextMenuEventArgs e) {
@@ -385,9 +395,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			FrameworkElement element = e.OriginalSource as FrameworkElement;
 			while ((element != null) && (element != this) && (!this.QuickAccessToolBarItems.Contains(element)) && (!CloneService.GetCanCloneToQuickAccessToolBar(element)))
 				element = GetParent(element) as FrameworkElement;
-			if ((element == null) || (element == this) || (element.ContextMenu != null)) return;
+			if ((element == null) || (element == this)) return;
 			
+			// A control of the quick access toolbar gets the menu that removes it, even over a menu its clone copied from the source
 			bool isQuickAccessToolBarItem = this.QuickAccessToolBarItems.Contains(element);
+			if ((element.ContextMenu != null) && (!isQuickAccessToolBarItem)) return;
 			ContextMenu contextMenu = new ContextMenu();
 			contextMenu.Items.Add(new System.Windows.Controls.MenuItem() {
 				Header = isQuickAccessToolBarItem ? UIResources.RemoveFromQuickAccessToolBarText : UIResources.AddToQuickAccessToolBarText,
@@ -538,6 +550,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// Rebuilds the tabs shown in the tab strip after the tabs or contextual tab groups changed.
 		/// </summary>
 		internal void UpdateTabStripItems() {
+			// Clearing the items clears the tab strip's selection, and with it the selected tab, so it is kept here
+			Tab selectedTab = this.SelectedTab;
 			this.tabStripItems.Clear();
 			foreach (Tab tab in this.Tabs) this.tabStripItems.Add(tab);
 			foreach (ContextualTabGroup contextualTabGroup in this.ContextualTabGroups) {
@@ -547,8 +561,38 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 					if (tab != null) this.tabStripItems.Add(tab);
 				}
 			}
-			if ((this.SelectedTab == null) || (!this.tabStripItems.Contains(this.SelectedTab)))
-				this.SelectedTab = (this.tabStripItems.Count > 0) ? this.tabStripItems[0] : null;
+			if ((selectedTab == null) || (!this.tabStripItems.Contains(selectedTab)))
+				selectedTab = (this.tabStripItems.Count > 0) ? this.tabStripItems[0] : null;
+			this.SelectedTab = selectedTab;
+		}
+		
+		/// <summary>
+		/// Rebuilds the entries of the quick access toolbar's customize menu after the common items changed.
+		/// </summary>
+		private void UpdateQuickAccessToolBarCommonItemEntries() {
+			this.quickAccessToolBarCommonItemEntries.Clear();
+			foreach (UIElement item in this.QuickAccessToolBarCommonItems) {
+				this.quickAccessToolBarCommonItemEntries.Add(new Controls.MenuItem() {
+					Label = RibbonControlService.GetLabel(item),
+					ImageSourceSmall = RibbonControlService.GetImageSourceSmall(item),
+					CommandTarget = this,
+				});
+			}
+			this.UpdateQuickAccessToolBarCommonItemEntriesChecked();
+		}
+		
+		/// <summary>
+		/// Checks the entry of each common item whose clone is in the quick access toolbar, so that a click removes the clone; an unchecked entry adds a clone.
+		/// </summary>
+		private void UpdateQuickAccessToolBarCommonItemEntriesChecked() {
+			for (int index = 0; index < this.quickAccessToolBarCommonItemEntries.Count; index++) {
+				UIElement item = this.QuickAccessToolBarCommonItems[index];
+				UIElement clone = CloneService.GetExistingCloneForSourceElement(this, item);
+				Controls.MenuItem entry = this.quickAccessToolBarCommonItemEntries[index];
+				entry.IsChecked = (clone != null);
+				entry.CommandParameter = (clone != null) ? clone : item;
+				entry.Command = (clone != null) ? RibbonCommands.RemoveFromQuickAccessToolBar : RibbonCommands.AddToQuickAccessToolBar;
+			}
 		}
 		
 		#endregion
