@@ -275,8 +275,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			else if ((e.Command == ApplicationCommands.Paste) || (e.Command == EditCommands.PasteFromClipboard))
 				e.CanExecute = (!this.IsReadOnly) && Clipboard.ContainsText();
 
-			// Leave a command that cannot run here to the elements above, such as a part group moving between parts
-			if (e.CanExecute) e.Handled = true;
+			// Leave only a move or Select All that cannot run here to the elements above: a part group moves between parts or selects itself
+			if (e.CanExecute || ((e.Command != EditCommands.MoveLeft) && (e.Command != EditCommands.MoveRight) && (e.Command != EditCommands.SelectAll))) e.Handled = true;
 		}
 
 		/// <summary>
