@@ -115,8 +115,10 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 				return true;
 			}
 
+			// A two-digit day, month, hour, minute or second also takes one digit, as its one-letter format does
+			string[] formats = { this.CustomFormat, Regex.Replace(this.CustomFormat, "^([dMhHms])\\1$", "%$1") };
 			DateTime parsed;
-			if (!DateTime.TryParseExact(stringValue, this.CustomFormat, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out parsed)) return false;
+			if (!DateTime.TryParseExact(stringValue, formats, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out parsed)) return false;
 			try {
 				value = this.Range(this.Merge(effectiveValue, parsed));
 			}
