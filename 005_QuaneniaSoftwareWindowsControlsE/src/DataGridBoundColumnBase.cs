@@ -12,13 +12,28 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.DataGrid.Primitives
 	{
 		/// <summary>
 		/// Applies the column's standard values to the element of a cell: its style, the editing element style
-		/// while the cell is being edited and the element style otherwise.
+		/// while the cell is being edited and the element style otherwise, once the element is in its cell.
 		/// </summary>
 		/// <param name="targetElement">The element of a cell.</param>
 		protected virtual void ApplyStandardValues(FrameworkElement targetElement)
 		{
 			DataGridCell cell = targetElement.Parent as DataGridCell;
-			targetElement.Style = (((cell != null) && cell.IsEditing) ? this.EditingElementStyle : this.ElementStyle);
+			if (cell != null)
+				targetElement.Style = (cell.IsEditing ? this.EditingElementStyle : this.ElementStyle);
+		}
+
+		/// <summary>
+		/// Applies the column's standard values to an element generated for a cell, which is not in its cell yet,
+		/// and gives it the editing element style or the element style.
+		/// </summary>
+		/// <param name="targetElement">The generated element.</param>
+		/// <param name="isEditing">Whether the element is generated for editing.</param>
+		/// <returns>The element.</returns>
+		protected FrameworkElement ApplyStandardValues(FrameworkElement targetElement, bool isEditing)
+		{
+			this.ApplyStandardValues(targetElement);
+			targetElement.Style = (isEditing ? this.EditingElementStyle : this.ElementStyle);
+			return targetElement;
 		}
 
 		/// <summary>

@@ -223,7 +223,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.DataGrid.Primitives
 		/// <param name="dataItem">The source item for the row.</param>
 		/// <returns>A new editable element that is bound to the column's property value.</returns>
 		protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem) {
-			return GenerateEditBox(true, cell);
+			return ApplyStandardValues(GenerateEditBox(true, cell), true);
 		}
 
 		/// <summary>
@@ -233,7 +233,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.DataGrid.Primitives
 		/// <param name="dataItem">Row item bound to the row containing the cell.</param>
 		/// <returns>A new element that is bound to the column's property value.</returns>
 		protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem) {
-			return GenerateEditBox(false, cell);
+			return ApplyStandardValues(GenerateEditBox(false, cell), false);
 		}
 		
 		/// <summary>
