@@ -1,9 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Controls;
 using QuaneniaSoftware.Windows;
 
 namespace WpfExample {
 	/// <summary>
-	/// Shows the editors: a masked text box, a password box, a time span edit box and a brush edit box.
+	/// Shows the editors: a masked text box, a password box, a time span edit box, a brush edit box and a data grid
+	/// whose duration column edits in a time span edit box.
 	/// </summary>
 	public partial class EditorsSample : UserControl {
 
@@ -12,6 +15,11 @@ namespace WpfExample {
 		/// </summary>
 		public EditorsSample() {
 			this.InitializeComponent();
+			this.TaskGrid.ItemsSource = new List<TaskItem> {
+				new TaskItem { Name = "Design", Duration = new TimeSpan(2, 30, 0) },
+				new TaskItem { Name = "Build", Duration = new TimeSpan(1, 15, 0) },
+				new TaskItem { Name = "Test", Duration = new TimeSpan(0, 45, 0) }
+			};
 		}
 
 		private void OnPhoneIsMatchedChanged(object sender, BooleanPropertyChangedRoutedEventArgs e) {
@@ -20,6 +28,14 @@ namespace WpfExample {
 
 		private void OnPasswordChanged(object sender, SecureStringPropertyChangedRoutedEventArgs e) {
 			this.PasswordState.Text = this.PasswordInput.SecurePassword.Length + " characters";
+		}
+
+		/// <summary>
+		/// A row of the data grid: a task and how long it takes.
+		/// </summary>
+		public sealed class TaskItem {
+			public string Name { get; set; }
+			public TimeSpan Duration { get; set; }
 		}
 	}
 }
