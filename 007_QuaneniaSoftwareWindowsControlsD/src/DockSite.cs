@@ -17,7 +17,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 	/// <summary>
 	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at its left side,
-	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as tabs in its workspace.
+	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as standard MDI windows in its workspace, or as tabs
+	/// when <see cref="UseStandardMdi"/> is set to <c>false</c>.
 	/// </summary>
 	public class DockSite : FrameworkElement {
 
@@ -100,7 +101,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			toolWindowContainer = new DockingWindowContainer();
 			toolWindowContainer.Width = 200;
 			DockPanel.SetDock(toolWindowContainer, Dock.Left);
-			documentHost = new TabbedMdiHost();
+			documentHost = new StandardMdiHost();
 			hostPanel = new DockPanel();
 			hostPanel.Children.Add(toolWindowContainer);
 			hostPanel.Children.Add(documentHost);
@@ -232,7 +233,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Gets or sets whether the documents are shown as standard MDI windows, which the user moves and resizes, rather than as tabs.
 		/// </summary>
-		/// <value><c>true</c> for standard MDI; <c>false</c> for tabbed MDI.</value>
+		/// <value><c>true</c> for standard MDI, the default; <c>false</c> for tabbed MDI.</value>
 		public bool UseStandardMdi {
 			get { return documentHost is StandardMdiHost; }
 			set {

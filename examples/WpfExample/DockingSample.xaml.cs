@@ -22,13 +22,6 @@ namespace WpfExample {
 		}
 		
 		/// <summary>
-		/// Shows the documents as standard MDI windows or as tabs.
-		/// </summary>
-		private void OnStandardMdiClick(object sender, RoutedEventArgs e) {
-			Site.UseStandardMdi = (StandardMdi.IsChecked == true);
-		}
-		
-		/// <summary>
 		/// Writes an XmlDockSiteLayout of the site's tool windows with XmlSerializer, then reads it back.
 		/// </summary>
 		private void OnWriteLayoutClick(object sender, RoutedEventArgs e) {
