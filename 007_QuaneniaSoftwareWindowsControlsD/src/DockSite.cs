@@ -16,7 +16,7 @@ using QuaneniaSoftware.Windows.Media;
 namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 	/// <summary>
-	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at its left side,
+	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at the sides they are docked at,
 	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as standard MDI windows in its workspace, or as tabs
 	/// when <see cref="UseStandardMdi"/> is set to <c>false</c>.
 	/// </summary>
@@ -70,7 +70,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private SwitcherGridListBox switcher;
 		private Popup switcherPopup;
 		private List<DockingWindow> switcherWindows = new List<DockingWindow>();
-		private DockingWindowContainer toolWindowContainer;
+		private List<DockingWindowContainer> toolWindowContainers = new List<DockingWindowContainer>();
 		private ToolWindowCollection toolWindows = new ToolWindowCollection();
 
 		/// <summary>
@@ -98,12 +98,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public DockSite() {
 			DockSite.SetDockSite(this, this);
 
-			toolWindowContainer = new DockingWindowContainer();
-			toolWindowContainer.Width = 200;
-			DockPanel.SetDock(toolWindowContainer, Dock.Left);
 			documentHost = new StandardMdiHost();
 			hostPanel = new DockPanel();
-			hostPanel.Children.Add(toolWindowContainer);
 			hostPanel.Children.Add(documentHost);
 
 			dockHost = new DockHost();
@@ -223,8 +219,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the tool windows of the site, which are docked at its left side or auto-hidden.
+		/// Gets the tool windows of the site, which are docked at its sides, auto-hidden or rafted.
 		/// </summary>
+		/// <remarks>
+		/// A tool window is docked at the side its <see cref="DockPanel.DockProperty"/> names, the left one by default.
+		/// </remarks>
 		/// <value>The tool windows of the site.</value>
 		public ToolWindowCollection ToolWindows {
 			get { return toolWindows; }
@@ -378,19 +377,34 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					this.DetachToolWindow(toolWindow);
 			}
 			if (e.Action == NotifyCollectionChangedAction.Reset) {
-				toolWindowContainer.Items.Clear();
+				foreach (DockingWindowContainer container in toolWindowContainers)
+					container.Items.Clear();
+				toolWindowContainers.Clear();
+				hostPanel.Children.RemoveRange(0, hostPanel.Children.Count - 1);
 				autoHideTabStrip.Items.Clear();
 				autoHidePopup.Child = null;
 				autoHidePopup.Visibility = Visibility.Collapsed;
 			}
-			if (e.NewItems != null) {
+			// Tool windows read from XAML join the collection before their side is set, so they are docked once the site is initialized
+			if ((e.NewItems != null) && this.IsInitialized) {
 				foreach (ToolWindow toolWindow in e.NewItems)
-					toolWindowContainer.Items.Add(toolWindow);
+					this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 		}
 
 		/// <summary>
-		/// Removes a tool window from the container or auto-hide tab strip that shows it, closing a rafting window it leaves empty.
+		/// Docks the tool windows added before the site was initialized at their sides.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnInitialized(EventArgs e) {
+			base.OnInitialized(e);
+			foreach (ToolWindow toolWindow in toolWindows)
+				this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
+		}
+
+		/// <summary>
+		/// Removes a tool window from the container or auto-hide tab strip that shows it, removing a docked container
+		/// and closing a rafting window it leaves empty.
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
 		private void DetachToolWindow(ToolWindow toolWindow) {
@@ -398,6 +412,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(toolWindow);
 			if (owner != null)
 				owner.Items.Remove(toolWindow);
+			int index = toolWindowContainers.IndexOf(owner as DockingWindowContainer);
+			if ((index >= 0) && (owner.Items.Count == 0)) {
+				toolWindowContainers.RemoveAt(index);
+				hostPanel.Children.RemoveRange(2 * index, 2);
+			}
 			AutoHideTabItem tabItem = this.FindAutoHideTabItem(toolWindow);
 			if (tabItem != null) {
 				autoHideTabStrip.Items.Remove(tabItem);
@@ -416,6 +435,94 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private ToolWindow GetCommandToolWindow(object parameter, object originalSource) {
 			ToolWindow toolWindow = (parameter as ToolWindow) ?? (DockSite.GetWindow(originalSource as DependencyObject) as ToolWindow);
 			return (((toolWindow != null) && toolWindows.Contains(toolWindow)) ? toolWindow : null);
+		}
+
+		#endregion
+
+		#region Containers
+
+		/// <summary>
+		/// Adds an empty container for tool windows docked at a side, with the splitter that resizes it, at an index of the docked containers.
+		/// </summary>
+		/// <param name="index">The index of the container among the docked containers; those after it lie nearer the workspace.</param>
+		/// <param name="side">The side the container is docked at.</param>
+		/// <returns>The <see cref="DockingWindowContainer"/>.</returns>
+		private DockingWindowContainer AddToolWindowContainer(int index, Dock side) {
+			bool isHorizontal = (side == Dock.Left) || (side == Dock.Right);
+			DockingWindowContainer container = new DockingWindowContainer();
+			if (isHorizontal)
+				container.Width = 200;
+			else
+				container.Height = 200;
+			DockPanel.SetDock(container, side);
+			Splitter splitter = new Splitter(isHorizontal ? Orientation.Horizontal : Orientation.Vertical);
+			if (isHorizontal)
+				splitter.Width = 4;
+			else
+				splitter.Height = 4;
+			DockPanel.SetDock(splitter, side);
+			splitter.DragCompleted += new DragCompletedEventHandler(this.OnSplitterDragCompleted);
+
+			// Each container is followed by its splitter, and the workspace comes last
+			toolWindowContainers.Insert(index, container);
+			hostPanel.Children.Insert(2 * index, splitter);
+			hostPanel.Children.Insert(2 * index, container);
+			return container;
+		}
+
+		/// <summary>
+		/// Docks a tool window at a side of the site, in the first container docked at that side, which is created if there is none.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <param name="side">The side.</param>
+		private void DockToolWindow(ToolWindow toolWindow, Dock side) {
+			foreach (DockingWindowContainer container in toolWindowContainers) {
+				if (DockPanel.GetDock(container) == side) {
+					this.MoveToContainer(toolWindow, container);
+					return;
+				}
+			}
+			this.MoveToContainer(toolWindow, this.AddToolWindowContainer(toolWindowContainers.Count, side));
+		}
+
+		/// <summary>
+		/// Moves a tool window into a docked container, as its selected tab, and notes the side of the container on the window.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <param name="container">The docked container.</param>
+		private void MoveToContainer(ToolWindow toolWindow, DockingWindowContainer container) {
+			if (ItemsControl.ItemsControlFromItemContainer(toolWindow) == container)
+				return;
+			this.DetachToolWindow(toolWindow);
+			DockPanel.SetDock(toolWindow, DockPanel.GetDock(container));
+			container.Items.Add(toolWindow);
+			container.SelectedItem = toolWindow;
+			DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
+		}
+
+		/// <summary>
+		/// Resizes the docked container before a splitter by the distance the splitter was dragged toward or away from the workspace.
+		/// </summary>
+		/// <param name="sender">The splitter.</param>
+		/// <param name="e">The event data.</param>
+		private void OnSplitterDragCompleted(object sender, DragCompletedEventArgs e) {
+			if (e.Canceled)
+				return;
+			FrameworkElement container = (FrameworkElement)hostPanel.Children[hostPanel.Children.IndexOf((UIElement)sender) - 1];
+			switch (DockPanel.GetDock(container)) {
+				case Dock.Left:
+					container.Width = Math.Max(container.MinWidth, container.ActualWidth + e.HorizontalChange);
+					break;
+				case Dock.Right:
+					container.Width = Math.Max(container.MinWidth, container.ActualWidth - e.HorizontalChange);
+					break;
+				case Dock.Top:
+					container.Height = Math.Max(container.MinHeight, container.ActualHeight + e.VerticalChange);
+					break;
+				default:
+					container.Height = Math.Max(container.MinHeight, container.ActualHeight - e.VerticalChange);
+					break;
+			}
 		}
 
 		#endregion
@@ -456,7 +563,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
 			}
 			else {
-				dockSite.toolWindowContainer.Items.Add(toolWindow);
+				dockSite.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 			e.Handled = true;
 		}
@@ -526,26 +633,28 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		/// <summary>
 		/// Moves a tool window into a new rafting window, placed at the location the tool window last had when it was rafted,
-		/// or over the container it was docked in.
+		/// or over the container that showed it.
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
 		/// <returns>The <see cref="RaftingWindow"/>, not shown yet.</returns>
 		private RaftingWindow Float(ToolWindow toolWindow) {
-			Size size = new Size(Math.Max(toolWindowContainer.ActualWidth, 200), Math.Max(toolWindowContainer.ActualHeight, 200));
-			this.DetachToolWindow(toolWindow);
+			FrameworkElement owner = ItemsControl.ItemsControlFromItemContainer(toolWindow) as FrameworkElement;
+			Size size = (owner != null ? new Size(Math.Max(owner.ActualWidth, 200), Math.Max(owner.ActualHeight, 200)) : new Size(200, 200));
 
 			DockingWindowContainer container = new DockingWindowContainer();
-			container.Items.Add(toolWindow);
 			RaftingHost raftingHost = new RaftingHost();
 			raftingHost.DockSite = this;
 			raftingHost.Content = container;
 			RaftingWindow raftingWindow = new RaftingWindow(raftingHost);
 			raftingWindow.Owner = Window.GetWindow(this);
 			raftingWindow.Title = Convert.ToString(toolWindow.Header);
-			if (toolWindow.RaftingLocation.HasValue || !toolWindowContainer.IsVisible)
+			if (toolWindow.RaftingLocation.HasValue || (owner == null) || !owner.IsVisible)
 				raftingWindow.Setup(toolWindow.RaftingLocation, size);
 			else
-				raftingWindow.SetupByControl(toolWindowContainer, raftingHost);
+				raftingWindow.SetupByControl(owner, raftingHost);
+			// Placed before the tool window leaves its container, which goes when it is left empty
+			this.DetachToolWindow(toolWindow);
+			container.Items.Add(toolWindow);
 			raftingWindow.Closed += new EventHandler(this.OnRaftingWindowClosed);
 			raftingWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowEnterMove);
 			raftingWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowMoving);
@@ -554,7 +663,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Docks the tool windows of a rafting window the user has closed at the left side of the site again.
+		/// Docks the tool windows of a rafting window the user has closed at their sides of the site again.
 		/// </summary>
 		/// <param name="sender">The event source.</param>
 		/// <param name="e">The event data.</param>
@@ -565,7 +674,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			foreach (ToolWindow toolWindow in DockSite.GetChildren(raftingWindow.RaftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true)) {
 				ItemsControl.ItemsControlFromItemContainer(toolWindow).Items.Remove(toolWindow);
 				if (toolWindows.Contains(toolWindow))
-					toolWindowContainer.Items.Add(toolWindow);
+					this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 		}
 
@@ -627,14 +736,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			// Dock once the move loop of the rafting window has ended, since docking the last window closes it
 			this.Dispatcher.BeginInvoke(new Action(delegate {
-				bool isHorizontal = (direction == Direction.Left) || (direction == Direction.Right);
-				DockPanel.SetDock(toolWindowContainer, (Dock)Enum.Parse(typeof(Dock), direction.ToString()));
-				toolWindowContainer.Width = (isHorizontal ? 200 : double.NaN);
-				toolWindowContainer.Height = (isHorizontal ? double.NaN : 200);
-				foreach (ToolWindow toolWindow in raftedToolWindows) {
-					this.DetachToolWindow(toolWindow);
-					toolWindowContainer.Items.Add(toolWindow);
-				}
+				foreach (ToolWindow toolWindow in raftedToolWindows)
+					this.DockToolWindow(toolWindow, (Dock)Enum.Parse(typeof(Dock), direction.ToString()));
 			}));
 		}
 
