@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using QuaneniaSoftware.Windows.Controls.Docking.Preview;
@@ -40,6 +41,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		public static readonly RoutedEvent WindowClosingEvent;
 		/// <summary>
+		/// Identifies the <see cref="WindowContextMenuOpening"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent WindowContextMenuOpeningEvent;
+		/// <summary>
 		/// Identifies the <see cref="WindowDragged"/> routed event.
 		/// </summary>
 		public static readonly RoutedEvent WindowDraggedEvent;
@@ -66,6 +71,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private ToolWindowDockedDropTarget dropTarget;
 		private Popup dropTargetPopup;
 		private DockPanel hostPanel;
+		private Dictionary<StandardMdiWindowControl, Rect> restoreBounds = new Dictionary<StandardMdiWindowControl, Rect>();
 		private DockPanel root;
 		private SwitcherGridListBox switcher;
 		private Popup switcherPopup;
@@ -83,11 +89,27 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite.UniqueIdProperty = DockSite.UniqueIdPropertyKey.DependencyProperty;
 			DockSite.PrimaryDocumentChangedEvent = EventManager.RegisterRoutedEvent("PrimaryDocumentChanged", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowPropertyChangedRoutedEventArgs>), typeof(DockSite));
 			DockSite.WindowClosingEvent = EventManager.RegisterRoutedEvent("WindowClosing", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowEventArgs>), typeof(DockSite));
+			DockSite.WindowContextMenuOpeningEvent = EventManager.RegisterRoutedEvent("WindowContextMenuOpening", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowContextMenuEventArgs>), typeof(DockSite));
 			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Close, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Maximize, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Minimize, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Restore, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedActivateWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.CloseWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.DestroyWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedDestroyWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDockable, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDockable)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDocument, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDocument)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeFloating, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeFloating)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNextContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNextContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToPreviousContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNextContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewHorizontalContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNewContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewVerticalContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNewContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenDocumentsMenu, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenDocumentsMenu)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenOptionsMenu, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenOptionsMenu)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
 			EventManager.RegisterClassHandler(typeof(DockSite), AutoHideTabItem.OpenEvent, new EventHandler<AutoHideTabItemEventArgs>(DockSite.OnAutoHideTabItemOpen));
 		}
@@ -161,6 +183,15 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public event EventHandler<DockingWindowEventArgs> WindowClosing {
 			add { this.AddHandler(DockSite.WindowClosingEvent, value); }
 			remove { this.RemoveHandler(DockSite.WindowClosingEvent, value); }
+		}
+
+		/// <summary>
+		/// Occurs before the documents menu or the options menu of a window opens; a handler may change or replace the menu, or cancel it.
+		/// </summary>
+		[Description("Occurs before the documents menu or the options menu of a window opens.")]
+		public event EventHandler<DockingWindowContextMenuEventArgs> WindowContextMenuOpening {
+			add { this.AddHandler(DockSite.WindowContextMenuOpeningEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowContextMenuOpeningEvent, value); }
 		}
 
 		/// <summary>
@@ -238,11 +269,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			set {
 				if (value == this.UseStandardMdi)
 					return;
+				object[] windows = new object[documentHost.Items.Count];
+				documentHost.Items.CopyTo(windows, 0);
 				documentHost.Items.Clear();
 				hostPanel.Children.Remove(documentHost);
 				documentHost = (value ? (Selector)new StandardMdiHost() : new TabbedMdiHost());
-				foreach (DocumentWindow document in documents)
-					documentHost.Items.Add(document);
+				foreach (object window in windows)
+					documentHost.Items.Add(window);
 				hostPanel.Children.Add(documentHost);
 			}
 		}
@@ -287,7 +320,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Closes a window, removing it from the site, unless a <see cref="WindowClosing"/> handler cancels it.
+		/// Closes a window unless a <see cref="WindowClosing"/> handler cancels it; the window stays in the site's collections,
+		/// hidden until it is opened again.
 		/// </summary>
 		/// <param name="window">The window.</param>
 		/// <returns><c>true</c> if the window was closed; otherwise, <c>false</c>.</returns>
@@ -296,25 +330,100 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.RaiseEvent(e);
 			if (e.Cancel)
 				return false;
-			if (window is DocumentWindow)
-				documents.Remove((DocumentWindow)window);
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null) {
+				DocumentWindow oldPrimary = this.PrimaryDocument;
+				documentHost.Items.Remove(document);
+				documentsInActivationOrder.Remove(document);
+				if (this.PrimaryDocument != oldPrimary)
+					this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, this.PrimaryDocument, this));
+			}
 			else
-				toolWindows.Remove((ToolWindow)window);
+				this.DetachToolWindow((ToolWindow)window);
 			return true;
 		}
 
 		/// <summary>
-		/// Closes the window the command comes from.
+		/// Activates the window given as the command parameter, or the one the command comes from, opening its flyout if it is auto-hidden.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedActivateWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || !dockSite.IsOpen(window))
+				return;
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null)
+				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+			else
+				window.Activate();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Closes the window given as the command parameter, or the one the command comes from.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
 		private static void ExecutedCloseWindow(object sender, ExecutedRoutedEventArgs e) {
 			DockSite dockSite = (DockSite)sender;
-			DockingWindow window = DockSite.GetWindow(e.OriginalSource as DependencyObject);
-			if ((window != null) && (dockSite.documents.Contains(window as DocumentWindow) || dockSite.toolWindows.Contains(window as ToolWindow))) {
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window != null) && dockSite.IsOpen(window)) {
 				dockSite.Close(window);
 				e.Handled = true;
 			}
+		}
+
+		/// <summary>
+		/// Closes the window given as the command parameter, or the one the command comes from, and removes it from the site's collections.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedDestroyWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if (window == null)
+				return;
+			if (!dockSite.IsOpen(window) || dockSite.Close(window)) {
+				if (window is DocumentWindow)
+					dockSite.documents.Remove((DocumentWindow)window);
+				else
+					dockSite.toolWindows.Remove((ToolWindow)window);
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the closed window given as the command parameter again: a document in the workspace, a tool window at its side.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || dockSite.IsOpen(window))
+				return;
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null) {
+				dockSite.documentHost.Items.Add(document);
+				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+			}
+			else {
+				dockSite.DockToolWindow((ToolWindow)window, DockPanel.GetDock(window));
+				window.Activate();
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Gets whether a window of the site is shown, in a container, the workspace or the auto-hide tab strip, rather than closed.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <returns><c>true</c> if the window is open; otherwise, <c>false</c>.</returns>
+		private bool IsOpen(DockingWindow window) {
+			ToolWindow toolWindow = window as ToolWindow;
+			return (ItemsControl.ItemsControlFromItemContainer(window) != null) || ((toolWindow != null) && (this.FindAutoHideTabItem(toolWindow) != null));
 		}
 
 		/// <summary>
@@ -433,8 +542,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="originalSource">The element the command comes from.</param>
 		/// <returns>The <see cref="ToolWindow"/>, or <c>null</c> if it is not one of the site's tool windows.</returns>
 		private ToolWindow GetCommandToolWindow(object parameter, object originalSource) {
-			ToolWindow toolWindow = (parameter as ToolWindow) ?? (DockSite.GetWindow(originalSource as DependencyObject) as ToolWindow);
-			return (((toolWindow != null) && toolWindows.Contains(toolWindow)) ? toolWindow : null);
+			return this.GetCommandWindow(parameter, originalSource) as ToolWindow;
+		}
+
+		/// <summary>
+		/// Gets the window given as the parameter of a command, or the one the command comes from.
+		/// </summary>
+		/// <param name="parameter">The command parameter.</param>
+		/// <param name="originalSource">The element the command comes from.</param>
+		/// <returns>The <see cref="DockingWindow"/>, or <c>null</c> if it is not one of the site's windows.</returns>
+		private DockingWindow GetCommandWindow(object parameter, object originalSource) {
+			DockingWindow window = (parameter as DockingWindow) ?? DockSite.GetWindow(originalSource as DependencyObject);
+			return ((documents.Contains(window as DocumentWindow) || toolWindows.Contains(window as ToolWindow)) ? window : null);
 		}
 
 		#endregion
@@ -498,6 +617,74 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			container.Items.Add(toolWindow);
 			container.SelectedItem = toolWindow;
 			DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
+		}
+
+		/// <summary>
+		/// Docks the rafted, auto-hidden or closed tool window of the command at its side, or brings one shown in the workspace back there.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeDockable(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if ((toolWindow == null) || dockSite.toolWindowContainers.Contains(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer))
+				return;
+			dockSite.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the tool window of the command in the workspace, among the documents.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeDocument(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if ((toolWindow == null) || dockSite.documentHost.Items.Contains(toolWindow))
+				return;
+			dockSite.DetachToolWindow(toolWindow);
+			dockSite.documentHost.Items.Add(toolWindow);
+			DockingWindow.SetState(toolWindow, DockingWindowState.Document);
+			toolWindow.Activate();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Moves the docked tool window of the command to a new container next to its own, laid across the top or bottom of the site
+		/// for a new horizontal container, or up the left or right side for a new vertical one; it keeps its side if that suits.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMoveToNewContainer(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			int index = dockSite.toolWindowContainers.IndexOf(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer);
+			if (index < 0)
+				return;
+			bool isHorizontal = (e.Command == DockingCommands.MoveToNewHorizontalContainer);
+			Dock side = DockPanel.GetDock(dockSite.toolWindowContainers[index]);
+			if (isHorizontal != ((side == Dock.Top) || (side == Dock.Bottom)))
+				side = (isHorizontal ? Dock.Bottom : Dock.Right);
+			dockSite.MoveToContainer(toolWindow, dockSite.AddToolWindowContainer(index + 1, side));
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Moves the docked tool window of the command to the next docked container, or to the previous one, taking on its side.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMoveToNextContainer(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			int index = dockSite.toolWindowContainers.IndexOf(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer);
+			int count = dockSite.toolWindowContainers.Count;
+			if ((index < 0) || (count < 2))
+				return;
+			index = (index + (e.Command == DockingCommands.MoveToNextContainer ? 1 : count - 1)) % count;
+			dockSite.MoveToContainer(toolWindow, dockSite.toolWindowContainers[index]);
+			e.Handled = true;
 		}
 
 		/// <summary>
@@ -608,6 +795,153 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dockSite.autoHidePopup.Visibility = Visibility.Visible;
 			}
 			e.Handled = true;
+		}
+
+		#endregion
+
+		#region Menus
+
+		/// <summary>
+		/// Creates a menu item that executes a command of the site for a window.
+		/// </summary>
+		/// <param name="command">The command.</param>
+		/// <param name="window">The window, the command parameter.</param>
+		/// <returns>The <see cref="MenuItem"/>.</returns>
+		private MenuItem CreateMenuItem(ICommand command, DockingWindow window) {
+			MenuItem item = new MenuItem();
+			item.Command = command;
+			item.CommandParameter = window;
+			item.CommandTarget = this;
+			return item;
+		}
+
+		/// <summary>
+		/// Opens a menu of the documents in the workspace; choosing one activates it.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenDocumentsMenu(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			if (dockSite.documentHost.Items.Count == 0)
+				return;
+			ContextMenu menu = new ContextMenu();
+			foreach (DockingWindow window in dockSite.documentHost.Items) {
+				MenuItem item = dockSite.CreateMenuItem(DockingCommands.ActivateWindow, window);
+				item.Header = Convert.ToString(window.Header);
+				menu.Items.Add(item);
+			}
+			dockSite.ShowContextMenu(dockSite.PrimaryDocument, menu);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Opens a menu of the commands that apply to the window given as the command parameter, or the one the command comes from.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenOptionsMenu(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || !dockSite.IsOpen(window))
+				return;
+
+			List<ICommand> commands = new List<ICommand>();
+			DockingWindowState state = DockingWindow.GetState(window);
+			if (window is ToolWindow) {
+				if (state != DockingWindowState.Undocked)
+					commands.Add(DockingCommands.MakeFloating);
+				if (state != DockingWindowState.Docked)
+					commands.Add(DockingCommands.MakeDockable);
+				if (state != DockingWindowState.Document) {
+					commands.Add(DockingCommands.MakeDocument);
+					commands.Add(DockingCommands.ToggleWindowAutoHideState);
+				}
+				if (state == DockingWindowState.Docked)
+					commands.AddRange(new ICommand[] { DockingCommands.MoveToNextContainer, DockingCommands.MoveToPreviousContainer, DockingCommands.MoveToNewHorizontalContainer, DockingCommands.MoveToNewVerticalContainer });
+			}
+			commands.Add(DockingCommands.CloseWindow);
+
+			ContextMenu menu = new ContextMenu();
+			foreach (ICommand command in commands)
+				menu.Items.Add(dockSite.CreateMenuItem(command, window));
+			dockSite.ShowContextMenu(window, menu);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowContextMenuOpening"/> event for a menu and opens the menu its handlers leave, unless they cancel it.
+		/// </summary>
+		/// <param name="window">The window the menu is for.</param>
+		/// <param name="menu">The menu.</param>
+		private void ShowContextMenu(DockingWindow window, ContextMenu menu) {
+			DockingWindowContextMenuEventArgs e = new DockingWindowContextMenuEventArgs(window, DockSite.WindowContextMenuOpeningEvent, this);
+			e.ContextMenu = menu;
+			this.RaiseEvent(e);
+			if (e.Cancel || (e.ContextMenu == null))
+				return;
+			e.ContextMenu.PlacementTarget = this;
+			e.ContextMenu.IsOpen = true;
+		}
+
+		#endregion
+
+		#region Standard MDI
+
+		/// <summary>
+		/// Maximizes, minimizes or restores the standard MDI window given as the command parameter, or the one the command comes from.
+		/// </summary>
+		/// <remarks>
+		/// A maximized window fills the workspace, a minimized one takes its smallest size at the bottom left of the workspace,
+		/// and restoring gives back the bounds it had before.
+		/// </remarks>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedSizeMdiWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			StandardMdiWindowControl control = (((window != null) && (VisualTreeHelper.GetChildrenCount(window) > 0)) ? VisualTreeHelper.GetChild(window, 0) as StandardMdiWindowControl : null);
+			if (control == null)
+				return;
+			e.Handled = true;
+
+			Rect bounds;
+			if (e.Command == WindowCommands.Restore) {
+				if (!dockSite.restoreBounds.TryGetValue(control, out bounds))
+					return;
+				dockSite.restoreBounds.Remove(control);
+				control.Width = bounds.Width;
+				control.Height = bounds.Height;
+				control.Left = bounds.Left;
+				control.Top = bounds.Top;
+				return;
+			}
+
+			if (!dockSite.restoreBounds.ContainsKey(control))
+				dockSite.restoreBounds.Add(control, new Rect(control.Left, control.Top, control.Width, control.Height));
+			if (e.Command == WindowCommands.Maximize) {
+				control.SetBinding(FrameworkElement.WidthProperty, DockSite.CreateSizeBinding("ActualWidth", dockSite.documentHost));
+				control.SetBinding(FrameworkElement.HeightProperty, DockSite.CreateSizeBinding("ActualHeight", dockSite.documentHost));
+				control.Left = 0;
+				control.Top = 0;
+			}
+			else {
+				control.Width = control.MinWidth;
+				control.Height = control.MinHeight;
+				control.Left = 0;
+				control.Top = Math.Max(0, dockSite.documentHost.ActualHeight - control.MinHeight);
+			}
+		}
+
+		/// <summary>
+		/// Creates a binding to a size of the workspace, which a maximized window follows.
+		/// </summary>
+		/// <param name="path">The name of the size property.</param>
+		/// <param name="source">The workspace.</param>
+		/// <returns>The <see cref="Binding"/>.</returns>
+		private static Binding CreateSizeBinding(string path, object source) {
+			Binding binding = new Binding(path);
+			binding.Source = source;
+			return binding;
 		}
 
 		#endregion
@@ -822,8 +1156,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (!switcherPopup.IsOpen) {
 				switcherWindows.Clear();
 				switcherWindows.AddRange(documentsInActivationOrder.ToArray());
-				foreach (ToolWindow toolWindow in toolWindows)
-					switcherWindows.Add(toolWindow);
+				foreach (ToolWindow toolWindow in toolWindows) {
+					if (this.IsOpen(toolWindow))
+						switcherWindows.Add(toolWindow);
+				}
 				if (switcherWindows.Count == 0)
 					return;
 				List<string> titles = new List<string>();
