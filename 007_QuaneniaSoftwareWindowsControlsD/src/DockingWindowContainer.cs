@@ -1,3 +1,5 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers;
@@ -8,6 +10,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// Represents a tab group that holds <see cref="DockingWindow"/> items and shows the selected one.
 	/// </summary>
 	public class DockingWindowContainer : TabControl {
+
+		/// <summary>
+		/// The <see cref="DockingWindowContainer"/> type constructor.
+		/// </summary>
+		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "Required for proper initialization.")]
+		static DockingWindowContainer() {
+			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(DockingWindowContainer), new FrameworkPropertyMetadata(typeof(DockingWindowContainer)));
+		}
 
 		/// <summary>
 		/// Gets the presenter of the selected window's content.
