@@ -340,6 +340,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 			else
 				this.DetachToolWindow((ToolWindow)window);
+			this.OnLayoutChanged();
 			return true;
 		}
 
@@ -408,6 +409,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (document != null) {
 				dockSite.documentHost.Items.Add(document);
 				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+				dockSite.OnLayoutChanged();
 			}
 			else {
 				dockSite.DockToolWindow((ToolWindow)window, DockPanel.GetDock(window));
@@ -530,6 +532,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (tabItem != null) {
 				autoHideTabStrip.Items.Remove(tabItem);
 				this.CloseAutoHidePopup(toolWindow);
+				toolWindow.ClearValue(DockSite.DockSiteProperty);
 			}
 			if ((raftingHost != null) && (raftingHost.RaftingWindow != null) && (DockSite.GetChildren(raftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true).Count == 0))
 				raftingHost.RaftingWindow.Close(DockingWindowCloseReason.RaftingWindowClosed);
@@ -617,6 +620,15 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			container.Items.Add(toolWindow);
 			container.SelectedItem = toolWindow;
 			DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
+			this.OnLayoutChanged();
+		}
+
+		/// <summary>
+		/// Raises the <see cref="DockHost.LayoutChanged"/> event of the site's dock host after a window has been docked, floated, auto-hidden,
+		/// closed, opened or moved.
+		/// </summary>
+		private void OnLayoutChanged() {
+			dockHost.RaiseEvent(new RoutedEventArgs(DockHost.LayoutChangedEvent, dockHost));
 		}
 
 		/// <summary>
@@ -647,6 +659,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			dockSite.documentHost.Items.Add(toolWindow);
 			DockingWindow.SetState(toolWindow, DockingWindowState.Document);
 			toolWindow.Activate();
+			dockSite.OnLayoutChanged();
 			e.Handled = true;
 		}
 
@@ -746,8 +759,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				tabItem = new AutoHideTabItem();
 				tabItem.Window = toolWindow;
 				tabItem.Content = Convert.ToString(toolWindow.Header);
+				// The tab takes no focus, so that pressing it leaves the focus in the flyout it closes
+				tabItem.Focusable = false;
 				dockSite.autoHideTabStrip.Items.Add(tabItem);
 				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
+				// Out of the tree, the window keeps its site, for Activate to open its flyout
+				DockSite.SetDockSite(toolWindow, dockSite);
+				dockSite.OnLayoutChanged();
 			}
 			else {
 				dockSite.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
@@ -781,20 +799,45 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dockSite.CloseAutoHidePopup(toolWindow);
 			}
 			else {
-				if (flyout != null)
-					((ContentPresenter)flyout.Child).Content = null;
-				ContentPresenter presenter = new ContentPresenter();
-				presenter.Content = toolWindow.Content;
-				flyout = new Border();
-				flyout.Tag = toolWindow;
-				flyout.Background = SystemColors.WindowBrush;
-				flyout.BorderBrush = SystemColors.ActiveBorderBrush;
-				flyout.BorderThickness = new Thickness(1);
-				flyout.Child = presenter;
-				dockSite.autoHidePopup.Child = flyout;
-				dockSite.autoHidePopup.Visibility = Visibility.Visible;
+				dockSite.OpenAutoHidePopup(toolWindow);
 			}
 			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the content of a window in the flyout if it is auto-hidden and not shown there already.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		internal void OpenAutoHidePopup(DockingWindow window) {
+			Border flyout = autoHidePopup.Child as Border;
+			if ((this.FindAutoHideTabItem(window as ToolWindow) == null) || ((flyout != null) && (flyout.Tag == window)))
+				return;
+			if (flyout != null)
+				((ContentPresenter)flyout.Child).Content = null;
+			ContentPresenter presenter = new ContentPresenter();
+			presenter.Content = window.Content;
+			flyout = new Border();
+			flyout.Tag = window;
+			flyout.Background = SystemColors.WindowBrush;
+			flyout.BorderBrush = SystemColors.ActiveBorderBrush;
+			flyout.BorderThickness = new Thickness(1);
+			flyout.Child = presenter;
+			flyout.IsKeyboardFocusWithinChanged += new DependencyPropertyChangedEventHandler(this.OnAutoHidePopupFocusWithinChanged);
+			autoHidePopup.Child = flyout;
+			autoHidePopup.Visibility = Visibility.Visible;
+			// Laid out at once, so that the content can take the keyboard focus
+			autoHidePopup.UpdateLayout();
+		}
+
+		/// <summary>
+		/// Hides the flyout when the keyboard focus leaves it.
+		/// </summary>
+		/// <param name="sender">The flyout.</param>
+		/// <param name="e">The event data.</param>
+		private void OnAutoHidePopupFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) {
+			Border flyout = (Border)sender;
+			if (!(bool)e.NewValue && (autoHidePopup.Child == flyout))
+				this.CloseAutoHidePopup((ToolWindow)flyout.Tag);
 		}
 
 		#endregion
@@ -993,6 +1036,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			raftingWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowEnterMove);
 			raftingWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowMoving);
 			raftingWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowExitMove);
+			this.OnLayoutChanged();
 			return raftingWindow;
 		}
 
@@ -1105,6 +1149,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ToolWindow toolWindow = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(ToolWindow)) as ToolWindow;
 			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null)) ? toolWindow : null);
 			dragStart = e.GetPosition(this);
+
+			// A press outside the flyout, its splitter and the auto-hide tabs hides the flyout
+			Border flyout = autoHidePopup.Child as Border;
+			if ((flyout != null) && !autoHidePopup.IsMouseOver && !autoHideTabStrip.IsMouseOver)
+				this.CloseAutoHidePopup((ToolWindow)flyout.Tag);
 		}
 
 		/// <summary>

@@ -36,9 +36,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Selects the window in its container and moves the keyboard focus into it.
+		/// Selects the window in its container, or opens its flyout if it is auto-hidden, and moves the keyboard focus into it.
 		/// </summary>
 		public void Activate() {
+			DockSite dockSite = DockSite.GetDockSite(this);
+			if (dockSite != null)
+				dockSite.OpenAutoHidePopup(this);
 			this.IsSelected = true;
 			UIElement content = this.Content as UIElement;
 			if ((content == null) || !content.Focus())

@@ -10,7 +10,7 @@ using QuaneniaSoftware.Windows.Controls.Docking.Serialization;
 namespace WpfExample {
 	
 	/// <summary>
-	/// A dock site with two tool windows and two documents, whose layout is written as XML.
+	/// A dock site with two tool windows at different sides and two documents, a menu of docking commands, and its layout written as XML.
 	/// </summary>
 	public partial class DockingSample : UserControl {
 		
