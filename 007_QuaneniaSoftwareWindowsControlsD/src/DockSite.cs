@@ -1145,9 +1145,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="e">The event data.</param>
 		protected override void OnPreviewMouseLeftButtonDown(MouseButtonEventArgs e) {
 			base.OnPreviewMouseLeftButtonDown(e);
-			// Only the tab is a visual descendant of the window; its content is shown by the container
+			// Only the tab is a visual descendant of the window; its content is shown by the container. A window shown among the
+			// documents is moved by its title bar instead
 			ToolWindow toolWindow = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(ToolWindow)) as ToolWindow;
-			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null)) ? toolWindow : null);
+			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null) && (DockingWindow.GetState(toolWindow) != DockingWindowState.Document)) ? toolWindow : null);
 			dragStart = e.GetPosition(this);
 
 			// A press outside the flyout, its splitter and the auto-hide tabs hides the flyout
