@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using QuaneniaSoftware.Windows.Controls.Docking.Preview;
@@ -16,8 +17,9 @@ using QuaneniaSoftware.Windows.Media;
 namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 	/// <summary>
-	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at its left side,
-	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as tabs in its workspace.
+	/// Represents the control that owns the docking windows: it shows its <see cref="ToolWindows"/> at the sides they are docked at,
+	/// auto-hidden ones in a flyout, and its <see cref="Documents"/> as standard MDI windows in its workspace, or as tabs
+	/// when <see cref="UseStandardMdi"/> is set to <c>false</c>.
 	/// </summary>
 	public class DockSite : FrameworkElement {
 
@@ -38,6 +40,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Identifies the <see cref="WindowClosing"/> routed event.
 		/// </summary>
 		public static readonly RoutedEvent WindowClosingEvent;
+		/// <summary>
+		/// Identifies the <see cref="WindowContextMenuOpening"/> routed event.
+		/// </summary>
+		public static readonly RoutedEvent WindowContextMenuOpeningEvent;
 		/// <summary>
 		/// Identifies the <see cref="WindowDragged"/> routed event.
 		/// </summary>
@@ -65,11 +71,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private ToolWindowDockedDropTarget dropTarget;
 		private Popup dropTargetPopup;
 		private DockPanel hostPanel;
+		private Dictionary<StandardMdiWindowControl, Rect> restoreBounds = new Dictionary<StandardMdiWindowControl, Rect>();
 		private DockPanel root;
 		private SwitcherGridListBox switcher;
 		private Popup switcherPopup;
 		private List<DockingWindow> switcherWindows = new List<DockingWindow>();
-		private DockingWindowContainer toolWindowContainer;
+		private List<DockingWindowContainer> toolWindowContainers = new List<DockingWindowContainer>();
 		private ToolWindowCollection toolWindows = new ToolWindowCollection();
 
 		/// <summary>
@@ -82,11 +89,27 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite.UniqueIdProperty = DockSite.UniqueIdPropertyKey.DependencyProperty;
 			DockSite.PrimaryDocumentChangedEvent = EventManager.RegisterRoutedEvent("PrimaryDocumentChanged", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowPropertyChangedRoutedEventArgs>), typeof(DockSite));
 			DockSite.WindowClosingEvent = EventManager.RegisterRoutedEvent("WindowClosing", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowEventArgs>), typeof(DockSite));
+			DockSite.WindowContextMenuOpeningEvent = EventManager.RegisterRoutedEvent("WindowContextMenuOpening", RoutingStrategy.Bubble, typeof(EventHandler<DockingWindowContextMenuEventArgs>), typeof(DockSite));
 			DockSite.WindowDraggedEvent = EventManager.RegisterRoutedEvent("WindowDragged", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 			DockSite.WindowDraggingEvent = EventManager.RegisterRoutedEvent("WindowDragging", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DockSite));
 
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Close, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Maximize, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Minimize, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(WindowCommands.Restore, new ExecutedRoutedEventHandler(DockSite.ExecutedSizeMdiWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedActivateWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.CloseWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedCloseWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.DestroyWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedDestroyWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenWindow, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenWindow)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDockable, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDockable)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeDocument, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeDocument)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MakeFloating, new ExecutedRoutedEventHandler(DockSite.ExecutedMakeFloating)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNextContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNextContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToPreviousContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNextContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewHorizontalContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNewContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewVerticalContainer, new ExecutedRoutedEventHandler(DockSite.ExecutedMoveToNewContainer)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenDocumentsMenu, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenDocumentsMenu)));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.OpenOptionsMenu, new ExecutedRoutedEventHandler(DockSite.ExecutedOpenOptionsMenu)));
 			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, new ExecutedRoutedEventHandler(DockSite.ExecutedToggleWindowAutoHideState)));
 			EventManager.RegisterClassHandler(typeof(DockSite), AutoHideTabItem.OpenEvent, new EventHandler<AutoHideTabItemEventArgs>(DockSite.OnAutoHideTabItemOpen));
 		}
@@ -97,12 +120,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public DockSite() {
 			DockSite.SetDockSite(this, this);
 
-			toolWindowContainer = new DockingWindowContainer();
-			toolWindowContainer.Width = 200;
-			DockPanel.SetDock(toolWindowContainer, Dock.Left);
-			documentHost = new TabbedMdiHost();
+			documentHost = new StandardMdiHost();
 			hostPanel = new DockPanel();
-			hostPanel.Children.Add(toolWindowContainer);
 			hostPanel.Children.Add(documentHost);
 
 			dockHost = new DockHost();
@@ -167,6 +186,15 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
+		/// Occurs before the documents menu or the options menu of a window opens; a handler may change or replace the menu, or cancel it.
+		/// </summary>
+		[Description("Occurs before the documents menu or the options menu of a window opens.")]
+		public event EventHandler<DockingWindowContextMenuEventArgs> WindowContextMenuOpening {
+			add { this.AddHandler(DockSite.WindowContextMenuOpeningEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowContextMenuOpeningEvent, value); }
+		}
+
+		/// <summary>
 		/// Occurs after a standard MDI window has been moved by dragging.
 		/// </summary>
 		[Description("Occurs after a standard MDI window has been moved by dragging.")]
@@ -222,8 +250,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the tool windows of the site, which are docked at its left side or auto-hidden.
+		/// Gets the tool windows of the site, which are docked at its sides, auto-hidden or rafted.
 		/// </summary>
+		/// <remarks>
+		/// A tool window is docked at the side its <see cref="DockPanel.DockProperty"/> names, the left one by default.
+		/// </remarks>
 		/// <value>The tool windows of the site.</value>
 		public ToolWindowCollection ToolWindows {
 			get { return toolWindows; }
@@ -232,17 +263,19 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Gets or sets whether the documents are shown as standard MDI windows, which the user moves and resizes, rather than as tabs.
 		/// </summary>
-		/// <value><c>true</c> for standard MDI; <c>false</c> for tabbed MDI.</value>
+		/// <value><c>true</c> for standard MDI, the default; <c>false</c> for tabbed MDI.</value>
 		public bool UseStandardMdi {
 			get { return documentHost is StandardMdiHost; }
 			set {
 				if (value == this.UseStandardMdi)
 					return;
+				object[] windows = new object[documentHost.Items.Count];
+				documentHost.Items.CopyTo(windows, 0);
 				documentHost.Items.Clear();
 				hostPanel.Children.Remove(documentHost);
 				documentHost = (value ? (Selector)new StandardMdiHost() : new TabbedMdiHost());
-				foreach (DocumentWindow document in documents)
-					documentHost.Items.Add(document);
+				foreach (object window in windows)
+					documentHost.Items.Add(window);
 				hostPanel.Children.Add(documentHost);
 			}
 		}
@@ -287,7 +320,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Closes a window, removing it from the site, unless a <see cref="WindowClosing"/> handler cancels it.
+		/// Closes a window unless a <see cref="WindowClosing"/> handler cancels it; the window stays in the site's collections,
+		/// hidden until it is opened again.
 		/// </summary>
 		/// <param name="window">The window.</param>
 		/// <returns><c>true</c> if the window was closed; otherwise, <c>false</c>.</returns>
@@ -296,25 +330,102 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.RaiseEvent(e);
 			if (e.Cancel)
 				return false;
-			if (window is DocumentWindow)
-				documents.Remove((DocumentWindow)window);
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null) {
+				DocumentWindow oldPrimary = this.PrimaryDocument;
+				documentHost.Items.Remove(document);
+				documentsInActivationOrder.Remove(document);
+				if (this.PrimaryDocument != oldPrimary)
+					this.RaiseEvent(new DockingWindowPropertyChangedRoutedEventArgs(DockSite.PrimaryDocumentChangedEvent, oldPrimary, this.PrimaryDocument, this));
+			}
 			else
-				toolWindows.Remove((ToolWindow)window);
+				this.DetachToolWindow((ToolWindow)window);
+			this.OnLayoutChanged();
 			return true;
 		}
 
 		/// <summary>
-		/// Closes the window the command comes from.
+		/// Activates the window given as the command parameter, or the one the command comes from, opening its flyout if it is auto-hidden.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedActivateWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || !dockSite.IsOpen(window))
+				return;
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null)
+				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+			else
+				window.Activate();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Closes the window given as the command parameter, or the one the command comes from.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
 		private static void ExecutedCloseWindow(object sender, ExecutedRoutedEventArgs e) {
 			DockSite dockSite = (DockSite)sender;
-			DockingWindow window = DockSite.GetWindow(e.OriginalSource as DependencyObject);
-			if ((window != null) && (dockSite.documents.Contains(window as DocumentWindow) || dockSite.toolWindows.Contains(window as ToolWindow))) {
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window != null) && dockSite.IsOpen(window)) {
 				dockSite.Close(window);
 				e.Handled = true;
 			}
+		}
+
+		/// <summary>
+		/// Closes the window given as the command parameter, or the one the command comes from, and removes it from the site's collections.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedDestroyWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if (window == null)
+				return;
+			if (!dockSite.IsOpen(window) || dockSite.Close(window)) {
+				if (window is DocumentWindow)
+					dockSite.documents.Remove((DocumentWindow)window);
+				else
+					dockSite.toolWindows.Remove((ToolWindow)window);
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the closed window given as the command parameter again: a document in the workspace, a tool window at its side.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || dockSite.IsOpen(window))
+				return;
+			DocumentWindow document = window as DocumentWindow;
+			if (document != null) {
+				dockSite.documentHost.Items.Add(document);
+				dockSite.ActivateDocument(document, dockSite.PrimaryDocument);
+				dockSite.OnLayoutChanged();
+			}
+			else {
+				dockSite.DockToolWindow((ToolWindow)window, DockPanel.GetDock(window));
+				window.Activate();
+			}
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Gets whether a window of the site is shown, in a container, the workspace or the auto-hide tab strip, rather than closed.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <returns><c>true</c> if the window is open; otherwise, <c>false</c>.</returns>
+		private bool IsOpen(DockingWindow window) {
+			ToolWindow toolWindow = window as ToolWindow;
+			return (ItemsControl.ItemsControlFromItemContainer(window) != null) || ((toolWindow != null) && (this.FindAutoHideTabItem(toolWindow) != null));
 		}
 
 		/// <summary>
@@ -377,19 +488,34 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					this.DetachToolWindow(toolWindow);
 			}
 			if (e.Action == NotifyCollectionChangedAction.Reset) {
-				toolWindowContainer.Items.Clear();
+				foreach (DockingWindowContainer container in toolWindowContainers)
+					container.Items.Clear();
+				toolWindowContainers.Clear();
+				hostPanel.Children.RemoveRange(0, hostPanel.Children.Count - 1);
 				autoHideTabStrip.Items.Clear();
 				autoHidePopup.Child = null;
 				autoHidePopup.Visibility = Visibility.Collapsed;
 			}
-			if (e.NewItems != null) {
+			// Tool windows read from XAML join the collection before their side is set, so they are docked once the site is initialized
+			if ((e.NewItems != null) && this.IsInitialized) {
 				foreach (ToolWindow toolWindow in e.NewItems)
-					toolWindowContainer.Items.Add(toolWindow);
+					this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 		}
 
 		/// <summary>
-		/// Removes a tool window from the container or auto-hide tab strip that shows it, closing a rafting window it leaves empty.
+		/// Docks the tool windows added before the site was initialized at their sides.
+		/// </summary>
+		/// <param name="e">The event data.</param>
+		protected override void OnInitialized(EventArgs e) {
+			base.OnInitialized(e);
+			foreach (ToolWindow toolWindow in toolWindows)
+				this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
+		}
+
+		/// <summary>
+		/// Removes a tool window from the container or auto-hide tab strip that shows it, removing a docked container
+		/// and closing a rafting window it leaves empty.
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
 		private void DetachToolWindow(ToolWindow toolWindow) {
@@ -397,10 +523,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(toolWindow);
 			if (owner != null)
 				owner.Items.Remove(toolWindow);
+			int index = toolWindowContainers.IndexOf(owner as DockingWindowContainer);
+			if ((index >= 0) && (owner.Items.Count == 0)) {
+				toolWindowContainers.RemoveAt(index);
+				hostPanel.Children.RemoveRange(2 * index, 2);
+			}
 			AutoHideTabItem tabItem = this.FindAutoHideTabItem(toolWindow);
 			if (tabItem != null) {
 				autoHideTabStrip.Items.Remove(tabItem);
 				this.CloseAutoHidePopup(toolWindow);
+				toolWindow.ClearValue(DockSite.DockSiteProperty);
 			}
 			if ((raftingHost != null) && (raftingHost.RaftingWindow != null) && (DockSite.GetChildren(raftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true).Count == 0))
 				raftingHost.RaftingWindow.Close(DockingWindowCloseReason.RaftingWindowClosed);
@@ -413,8 +545,184 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="originalSource">The element the command comes from.</param>
 		/// <returns>The <see cref="ToolWindow"/>, or <c>null</c> if it is not one of the site's tool windows.</returns>
 		private ToolWindow GetCommandToolWindow(object parameter, object originalSource) {
-			ToolWindow toolWindow = (parameter as ToolWindow) ?? (DockSite.GetWindow(originalSource as DependencyObject) as ToolWindow);
-			return (((toolWindow != null) && toolWindows.Contains(toolWindow)) ? toolWindow : null);
+			return this.GetCommandWindow(parameter, originalSource) as ToolWindow;
+		}
+
+		/// <summary>
+		/// Gets the window given as the parameter of a command, or the one the command comes from.
+		/// </summary>
+		/// <param name="parameter">The command parameter.</param>
+		/// <param name="originalSource">The element the command comes from.</param>
+		/// <returns>The <see cref="DockingWindow"/>, or <c>null</c> if it is not one of the site's windows.</returns>
+		private DockingWindow GetCommandWindow(object parameter, object originalSource) {
+			DockingWindow window = (parameter as DockingWindow) ?? DockSite.GetWindow(originalSource as DependencyObject);
+			return ((documents.Contains(window as DocumentWindow) || toolWindows.Contains(window as ToolWindow)) ? window : null);
+		}
+
+		#endregion
+
+		#region Containers
+
+		/// <summary>
+		/// Adds an empty container for tool windows docked at a side, with the splitter that resizes it, at an index of the docked containers.
+		/// </summary>
+		/// <param name="index">The index of the container among the docked containers; those after it lie nearer the workspace.</param>
+		/// <param name="side">The side the container is docked at.</param>
+		/// <returns>The <see cref="DockingWindowContainer"/>.</returns>
+		private DockingWindowContainer AddToolWindowContainer(int index, Dock side) {
+			bool isHorizontal = (side == Dock.Left) || (side == Dock.Right);
+			DockingWindowContainer container = new DockingWindowContainer();
+			if (isHorizontal)
+				container.Width = 200;
+			else
+				container.Height = 200;
+			DockPanel.SetDock(container, side);
+			Splitter splitter = new Splitter(isHorizontal ? Orientation.Horizontal : Orientation.Vertical);
+			if (isHorizontal)
+				splitter.Width = 4;
+			else
+				splitter.Height = 4;
+			DockPanel.SetDock(splitter, side);
+			splitter.DragCompleted += new DragCompletedEventHandler(this.OnSplitterDragCompleted);
+
+			// Each container is followed by its splitter, and the workspace comes last
+			toolWindowContainers.Insert(index, container);
+			hostPanel.Children.Insert(2 * index, splitter);
+			hostPanel.Children.Insert(2 * index, container);
+			return container;
+		}
+
+		/// <summary>
+		/// Docks a tool window at a side of the site, in the first container docked at that side, which is created if there is none.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <param name="side">The side.</param>
+		private void DockToolWindow(ToolWindow toolWindow, Dock side) {
+			foreach (DockingWindowContainer container in toolWindowContainers) {
+				if (DockPanel.GetDock(container) == side) {
+					this.MoveToContainer(toolWindow, container);
+					return;
+				}
+			}
+			this.MoveToContainer(toolWindow, this.AddToolWindowContainer(toolWindowContainers.Count, side));
+		}
+
+		/// <summary>
+		/// Moves a tool window into a docked container, as its selected tab, and notes the side of the container on the window.
+		/// </summary>
+		/// <param name="toolWindow">The tool window.</param>
+		/// <param name="container">The docked container.</param>
+		private void MoveToContainer(ToolWindow toolWindow, DockingWindowContainer container) {
+			if (ItemsControl.ItemsControlFromItemContainer(toolWindow) == container)
+				return;
+			this.DetachToolWindow(toolWindow);
+			DockPanel.SetDock(toolWindow, DockPanel.GetDock(container));
+			container.Items.Add(toolWindow);
+			container.SelectedItem = toolWindow;
+			DockingWindow.SetState(toolWindow, DockingWindowState.Docked);
+			this.OnLayoutChanged();
+		}
+
+		/// <summary>
+		/// Raises the <see cref="DockHost.LayoutChanged"/> event of the site's dock host after a window has been docked, floated, auto-hidden,
+		/// closed, opened or moved.
+		/// </summary>
+		private void OnLayoutChanged() {
+			dockHost.RaiseEvent(new RoutedEventArgs(DockHost.LayoutChangedEvent, dockHost));
+		}
+
+		/// <summary>
+		/// Docks the rafted, auto-hidden or closed tool window of the command at its side, or brings one shown in the workspace back there.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeDockable(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if ((toolWindow == null) || dockSite.toolWindowContainers.Contains(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer))
+				return;
+			dockSite.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the tool window of the command in the workspace, among the documents.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMakeDocument(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			if ((toolWindow == null) || dockSite.documentHost.Items.Contains(toolWindow))
+				return;
+			dockSite.DetachToolWindow(toolWindow);
+			dockSite.documentHost.Items.Add(toolWindow);
+			DockingWindow.SetState(toolWindow, DockingWindowState.Document);
+			toolWindow.Activate();
+			dockSite.OnLayoutChanged();
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Moves the docked tool window of the command to a new container next to its own, laid across the top or bottom of the site
+		/// for a new horizontal container, or up the left or right side for a new vertical one; it keeps its side if that suits.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMoveToNewContainer(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			int index = dockSite.toolWindowContainers.IndexOf(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer);
+			if (index < 0)
+				return;
+			bool isHorizontal = (e.Command == DockingCommands.MoveToNewHorizontalContainer);
+			Dock side = DockPanel.GetDock(dockSite.toolWindowContainers[index]);
+			if (isHorizontal != ((side == Dock.Top) || (side == Dock.Bottom)))
+				side = (isHorizontal ? Dock.Bottom : Dock.Right);
+			dockSite.MoveToContainer(toolWindow, dockSite.AddToolWindowContainer(index + 1, side));
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Moves the docked tool window of the command to the next docked container, or to the previous one, taking on its side.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedMoveToNextContainer(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			ToolWindow toolWindow = dockSite.GetCommandToolWindow(e.Parameter, e.OriginalSource);
+			int index = dockSite.toolWindowContainers.IndexOf(ItemsControl.ItemsControlFromItemContainer(toolWindow) as DockingWindowContainer);
+			int count = dockSite.toolWindowContainers.Count;
+			if ((index < 0) || (count < 2))
+				return;
+			index = (index + (e.Command == DockingCommands.MoveToNextContainer ? 1 : count - 1)) % count;
+			dockSite.MoveToContainer(toolWindow, dockSite.toolWindowContainers[index]);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Resizes the docked container before a splitter by the distance the splitter was dragged toward or away from the workspace.
+		/// </summary>
+		/// <param name="sender">The splitter.</param>
+		/// <param name="e">The event data.</param>
+		private void OnSplitterDragCompleted(object sender, DragCompletedEventArgs e) {
+			if (e.Canceled)
+				return;
+			FrameworkElement container = (FrameworkElement)hostPanel.Children[hostPanel.Children.IndexOf((UIElement)sender) - 1];
+			switch (DockPanel.GetDock(container)) {
+				case Dock.Left:
+					container.Width = Math.Max(container.MinWidth, container.ActualWidth + e.HorizontalChange);
+					break;
+				case Dock.Right:
+					container.Width = Math.Max(container.MinWidth, container.ActualWidth - e.HorizontalChange);
+					break;
+				case Dock.Top:
+					container.Height = Math.Max(container.MinHeight, container.ActualHeight + e.VerticalChange);
+					break;
+				default:
+					container.Height = Math.Max(container.MinHeight, container.ActualHeight - e.VerticalChange);
+					break;
+			}
 		}
 
 		#endregion
@@ -451,11 +759,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				tabItem = new AutoHideTabItem();
 				tabItem.Window = toolWindow;
 				tabItem.Content = Convert.ToString(toolWindow.Header);
+				// The tab takes no focus, so that pressing it leaves the focus in the flyout it closes
+				tabItem.Focusable = false;
 				dockSite.autoHideTabStrip.Items.Add(tabItem);
 				DockingWindow.SetState(toolWindow, DockingWindowState.AutoHide);
+				// Out of the tree, the window keeps its site, for Activate to open its flyout
+				DockSite.SetDockSite(toolWindow, dockSite);
+				dockSite.OnLayoutChanged();
 			}
 			else {
-				dockSite.toolWindowContainer.Items.Add(toolWindow);
+				dockSite.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 			e.Handled = true;
 		}
@@ -486,20 +799,192 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dockSite.CloseAutoHidePopup(toolWindow);
 			}
 			else {
-				if (flyout != null)
-					((ContentPresenter)flyout.Child).Content = null;
-				ContentPresenter presenter = new ContentPresenter();
-				presenter.Content = toolWindow.Content;
-				flyout = new Border();
-				flyout.Tag = toolWindow;
-				flyout.Background = SystemColors.WindowBrush;
-				flyout.BorderBrush = SystemColors.ActiveBorderBrush;
-				flyout.BorderThickness = new Thickness(1);
-				flyout.Child = presenter;
-				dockSite.autoHidePopup.Child = flyout;
-				dockSite.autoHidePopup.Visibility = Visibility.Visible;
+				dockSite.OpenAutoHidePopup(toolWindow);
 			}
 			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Shows the content of a window in the flyout if it is auto-hidden and not shown there already.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		internal void OpenAutoHidePopup(DockingWindow window) {
+			Border flyout = autoHidePopup.Child as Border;
+			if ((this.FindAutoHideTabItem(window as ToolWindow) == null) || ((flyout != null) && (flyout.Tag == window)))
+				return;
+			if (flyout != null)
+				((ContentPresenter)flyout.Child).Content = null;
+			ContentPresenter presenter = new ContentPresenter();
+			presenter.Content = window.Content;
+			flyout = new Border();
+			flyout.Tag = window;
+			flyout.Background = SystemColors.WindowBrush;
+			flyout.BorderBrush = SystemColors.ActiveBorderBrush;
+			flyout.BorderThickness = new Thickness(1);
+			flyout.Child = presenter;
+			flyout.IsKeyboardFocusWithinChanged += new DependencyPropertyChangedEventHandler(this.OnAutoHidePopupFocusWithinChanged);
+			autoHidePopup.Child = flyout;
+			autoHidePopup.Visibility = Visibility.Visible;
+			// Laid out at once, so that the content can take the keyboard focus
+			autoHidePopup.UpdateLayout();
+		}
+
+		/// <summary>
+		/// Hides the flyout when the keyboard focus leaves it.
+		/// </summary>
+		/// <param name="sender">The flyout.</param>
+		/// <param name="e">The event data.</param>
+		private void OnAutoHidePopupFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) {
+			Border flyout = (Border)sender;
+			if (!(bool)e.NewValue && (autoHidePopup.Child == flyout))
+				this.CloseAutoHidePopup((ToolWindow)flyout.Tag);
+		}
+
+		#endregion
+
+		#region Menus
+
+		/// <summary>
+		/// Creates a menu item that executes a command of the site for a window.
+		/// </summary>
+		/// <param name="command">The command.</param>
+		/// <param name="window">The window, the command parameter.</param>
+		/// <returns>The <see cref="MenuItem"/>.</returns>
+		private MenuItem CreateMenuItem(ICommand command, DockingWindow window) {
+			MenuItem item = new MenuItem();
+			item.Command = command;
+			item.CommandParameter = window;
+			item.CommandTarget = this;
+			return item;
+		}
+
+		/// <summary>
+		/// Opens a menu of the documents in the workspace; choosing one activates it.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenDocumentsMenu(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			if (dockSite.documentHost.Items.Count == 0)
+				return;
+			ContextMenu menu = new ContextMenu();
+			foreach (DockingWindow window in dockSite.documentHost.Items) {
+				MenuItem item = dockSite.CreateMenuItem(DockingCommands.ActivateWindow, window);
+				item.Header = Convert.ToString(window.Header);
+				menu.Items.Add(item);
+			}
+			dockSite.ShowContextMenu(dockSite.PrimaryDocument, menu);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Opens a menu of the commands that apply to the window given as the command parameter, or the one the command comes from.
+		/// </summary>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedOpenOptionsMenu(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window == null) || !dockSite.IsOpen(window))
+				return;
+
+			List<ICommand> commands = new List<ICommand>();
+			DockingWindowState state = DockingWindow.GetState(window);
+			if (window is ToolWindow) {
+				if (state != DockingWindowState.Undocked)
+					commands.Add(DockingCommands.MakeFloating);
+				if (state != DockingWindowState.Docked)
+					commands.Add(DockingCommands.MakeDockable);
+				if (state != DockingWindowState.Document) {
+					commands.Add(DockingCommands.MakeDocument);
+					commands.Add(DockingCommands.ToggleWindowAutoHideState);
+				}
+				if (state == DockingWindowState.Docked)
+					commands.AddRange(new ICommand[] { DockingCommands.MoveToNextContainer, DockingCommands.MoveToPreviousContainer, DockingCommands.MoveToNewHorizontalContainer, DockingCommands.MoveToNewVerticalContainer });
+			}
+			commands.Add(DockingCommands.CloseWindow);
+
+			ContextMenu menu = new ContextMenu();
+			foreach (ICommand command in commands)
+				menu.Items.Add(dockSite.CreateMenuItem(command, window));
+			dockSite.ShowContextMenu(window, menu);
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowContextMenuOpening"/> event for a menu and opens the menu its handlers leave, unless they cancel it.
+		/// </summary>
+		/// <param name="window">The window the menu is for.</param>
+		/// <param name="menu">The menu.</param>
+		private void ShowContextMenu(DockingWindow window, ContextMenu menu) {
+			DockingWindowContextMenuEventArgs e = new DockingWindowContextMenuEventArgs(window, DockSite.WindowContextMenuOpeningEvent, this);
+			e.ContextMenu = menu;
+			this.RaiseEvent(e);
+			if (e.Cancel || (e.ContextMenu == null))
+				return;
+			e.ContextMenu.PlacementTarget = this;
+			e.ContextMenu.IsOpen = true;
+		}
+
+		#endregion
+
+		#region Standard MDI
+
+		/// <summary>
+		/// Maximizes, minimizes or restores the standard MDI window given as the command parameter, or the one the command comes from.
+		/// </summary>
+		/// <remarks>
+		/// A maximized window fills the workspace, a minimized one takes its smallest size at the bottom left of the workspace,
+		/// and restoring gives back the bounds it had before.
+		/// </remarks>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="e">A <see cref="ExecutedRoutedEventArgs"/> that contains the event data.</param>
+		private static void ExecutedSizeMdiWindow(object sender, ExecutedRoutedEventArgs e) {
+			DockSite dockSite = (DockSite)sender;
+			DockingWindow window = dockSite.GetCommandWindow(e.Parameter, e.OriginalSource);
+			StandardMdiWindowControl control = (((window != null) && (VisualTreeHelper.GetChildrenCount(window) > 0)) ? VisualTreeHelper.GetChild(window, 0) as StandardMdiWindowControl : null);
+			if (control == null)
+				return;
+			e.Handled = true;
+
+			Rect bounds;
+			if (e.Command == WindowCommands.Restore) {
+				if (!dockSite.restoreBounds.TryGetValue(control, out bounds))
+					return;
+				dockSite.restoreBounds.Remove(control);
+				control.Width = bounds.Width;
+				control.Height = bounds.Height;
+				control.Left = bounds.Left;
+				control.Top = bounds.Top;
+				return;
+			}
+
+			if (!dockSite.restoreBounds.ContainsKey(control))
+				dockSite.restoreBounds.Add(control, new Rect(control.Left, control.Top, control.Width, control.Height));
+			if (e.Command == WindowCommands.Maximize) {
+				control.SetBinding(FrameworkElement.WidthProperty, DockSite.CreateSizeBinding("ActualWidth", dockSite.documentHost));
+				control.SetBinding(FrameworkElement.HeightProperty, DockSite.CreateSizeBinding("ActualHeight", dockSite.documentHost));
+				control.Left = 0;
+				control.Top = 0;
+			}
+			else {
+				control.Width = control.MinWidth;
+				control.Height = control.MinHeight;
+				control.Left = 0;
+				control.Top = Math.Max(0, dockSite.documentHost.ActualHeight - control.MinHeight);
+			}
+		}
+
+		/// <summary>
+		/// Creates a binding to a size of the workspace, which a maximized window follows.
+		/// </summary>
+		/// <param name="path">The name of the size property.</param>
+		/// <param name="source">The workspace.</param>
+		/// <returns>The <see cref="Binding"/>.</returns>
+		private static Binding CreateSizeBinding(string path, object source) {
+			Binding binding = new Binding(path);
+			binding.Source = source;
+			return binding;
 		}
 
 		#endregion
@@ -525,35 +1010,38 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		/// <summary>
 		/// Moves a tool window into a new rafting window, placed at the location the tool window last had when it was rafted,
-		/// or over the container it was docked in.
+		/// or over the container that showed it.
 		/// </summary>
 		/// <param name="toolWindow">The tool window.</param>
 		/// <returns>The <see cref="RaftingWindow"/>, not shown yet.</returns>
 		private RaftingWindow Float(ToolWindow toolWindow) {
-			Size size = new Size(Math.Max(toolWindowContainer.ActualWidth, 200), Math.Max(toolWindowContainer.ActualHeight, 200));
-			this.DetachToolWindow(toolWindow);
+			FrameworkElement owner = ItemsControl.ItemsControlFromItemContainer(toolWindow) as FrameworkElement;
+			Size size = (owner != null ? new Size(Math.Max(owner.ActualWidth, 200), Math.Max(owner.ActualHeight, 200)) : new Size(200, 200));
 
 			DockingWindowContainer container = new DockingWindowContainer();
-			container.Items.Add(toolWindow);
 			RaftingHost raftingHost = new RaftingHost();
 			raftingHost.DockSite = this;
 			raftingHost.Content = container;
 			RaftingWindow raftingWindow = new RaftingWindow(raftingHost);
 			raftingWindow.Owner = Window.GetWindow(this);
 			raftingWindow.Title = Convert.ToString(toolWindow.Header);
-			if (toolWindow.RaftingLocation.HasValue || !toolWindowContainer.IsVisible)
+			if (toolWindow.RaftingLocation.HasValue || (owner == null) || !owner.IsVisible)
 				raftingWindow.Setup(toolWindow.RaftingLocation, size);
 			else
-				raftingWindow.SetupByControl(toolWindowContainer, raftingHost);
+				raftingWindow.SetupByControl(owner, raftingHost);
+			// Placed before the tool window leaves its container, which goes when it is left empty
+			this.DetachToolWindow(toolWindow);
+			container.Items.Add(toolWindow);
 			raftingWindow.Closed += new EventHandler(this.OnRaftingWindowClosed);
 			raftingWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowEnterMove);
 			raftingWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowMoving);
 			raftingWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnRaftingWindowExitMove);
+			this.OnLayoutChanged();
 			return raftingWindow;
 		}
 
 		/// <summary>
-		/// Docks the tool windows of a rafting window the user has closed at the left side of the site again.
+		/// Docks the tool windows of a rafting window the user has closed at their sides of the site again.
 		/// </summary>
 		/// <param name="sender">The event source.</param>
 		/// <param name="e">The event data.</param>
@@ -564,7 +1052,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			foreach (ToolWindow toolWindow in DockSite.GetChildren(raftingWindow.RaftingHost, delegate(DependencyObject obj) { return obj is ToolWindow; }, true)) {
 				ItemsControl.ItemsControlFromItemContainer(toolWindow).Items.Remove(toolWindow);
 				if (toolWindows.Contains(toolWindow))
-					toolWindowContainer.Items.Add(toolWindow);
+					this.DockToolWindow(toolWindow, DockPanel.GetDock(toolWindow));
 			}
 		}
 
@@ -626,14 +1114,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			// Dock once the move loop of the rafting window has ended, since docking the last window closes it
 			this.Dispatcher.BeginInvoke(new Action(delegate {
-				bool isHorizontal = (direction == Direction.Left) || (direction == Direction.Right);
-				DockPanel.SetDock(toolWindowContainer, (Dock)Enum.Parse(typeof(Dock), direction.ToString()));
-				toolWindowContainer.Width = (isHorizontal ? 200 : double.NaN);
-				toolWindowContainer.Height = (isHorizontal ? double.NaN : 200);
-				foreach (ToolWindow toolWindow in raftedToolWindows) {
-					this.DetachToolWindow(toolWindow);
-					toolWindowContainer.Items.Add(toolWindow);
-				}
+				foreach (ToolWindow toolWindow in raftedToolWindows)
+					this.DockToolWindow(toolWindow, (Dock)Enum.Parse(typeof(Dock), direction.ToString()));
 			}));
 		}
 
@@ -663,10 +1145,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="e">The event data.</param>
 		protected override void OnPreviewMouseLeftButtonDown(MouseButtonEventArgs e) {
 			base.OnPreviewMouseLeftButtonDown(e);
-			// Only the tab is a visual descendant of the window; its content is shown by the container
+			// Only the tab is a visual descendant of the window; its content is shown by the container. A window shown among the
+			// documents is moved by its title bar instead
 			ToolWindow toolWindow = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(ToolWindow)) as ToolWindow;
-			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null)) ? toolWindow : null);
+			dragToolWindow = (((toolWindow != null) && toolWindows.Contains(toolWindow) && (RaftingHost.GetRaftingHost(toolWindow) == null) && (DockingWindow.GetState(toolWindow) != DockingWindowState.Document)) ? toolWindow : null);
 			dragStart = e.GetPosition(this);
+
+			// A press outside the flyout, its splitter and the auto-hide tabs hides the flyout
+			Border flyout = autoHidePopup.Child as Border;
+			if ((flyout != null) && !autoHidePopup.IsMouseOver && !autoHideTabStrip.IsMouseOver)
+				this.CloseAutoHidePopup((ToolWindow)flyout.Tag);
 		}
 
 		/// <summary>
@@ -718,8 +1206,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (!switcherPopup.IsOpen) {
 				switcherWindows.Clear();
 				switcherWindows.AddRange(documentsInActivationOrder.ToArray());
-				foreach (ToolWindow toolWindow in toolWindows)
-					switcherWindows.Add(toolWindow);
+				foreach (ToolWindow toolWindow in toolWindows) {
+					if (this.IsOpen(toolWindow))
+						switcherWindows.Add(toolWindow);
+				}
 				if (switcherWindows.Count == 0)
 					return;
 				List<string> titles = new List<string>();

@@ -10,7 +10,7 @@ using QuaneniaSoftware.Windows.Controls.Docking.Serialization;
 namespace WpfExample {
 	
 	/// <summary>
-	/// A dock site with two tool windows and two documents, whose layout is written as XML.
+	/// A dock site with two tool windows at different sides and two documents, a menu of docking commands, and its layout written as XML.
 	/// </summary>
 	public partial class DockingSample : UserControl {
 		
@@ -19,13 +19,6 @@ namespace WpfExample {
 		/// </summary>
 		public DockingSample() {
 			InitializeComponent();
-		}
-		
-		/// <summary>
-		/// Shows the documents as standard MDI windows or as tabs.
-		/// </summary>
-		private void OnStandardMdiClick(object sender, RoutedEventArgs e) {
-			Site.UseStandardMdi = (StandardMdi.IsChecked == true);
 		}
 		
 		/// <summary>
