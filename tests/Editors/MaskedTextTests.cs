@@ -23,6 +23,7 @@ namespace Tests.Editors
         [InlineData(NumberMask, "-1.5e-3", MaskMatchResult.Matched)]
         [InlineData(NumberMask, "1x", MaskMatchResult.None)]
         [InlineData(NumberMask, "1.5,", MaskMatchResult.None)]
+        [InlineData(@"\p{L}+", "ab", MaskMatchResult.Matched)]
         public void MatchResultFollowsTheMask(string mask, string text, MaskMatchResult expected)
         {
             Assert.Equal(expected, new MaskedText(mask).Apply(text, true).GetMatchResult());

@@ -270,7 +270,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			}
 			if ((c == '^') || (c == '$')) return null;
 			if (c == '\\') {
-				if ((index + 1 >= mask.Length) || ("123456789k".IndexOf(mask[index + 1]) >= 0)) return null;
+				// A backreference, an anchor or an escape of more than one character, such as \p{L} or \x41, is no single character
+				if ((index + 1 >= mask.Length) || ("123456789kpPxucbBAZzG".IndexOf(mask[index + 1]) >= 0)) return null;
 				char escaped = mask[index + 1];
 				atom = mask.Substring(index, 2);
 				if (!char.IsLetterOrDigit(escaped)) literal = escaped;
