@@ -572,11 +572,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		private void UpdateQuickAccessToolBarCommonItemEntries() {
 			this.quickAccessToolBarCommonItemEntries.Clear();
 			foreach (UIElement item in this.QuickAccessToolBarCommonItems) {
-				this.quickAccessToolBarCommonItemEntries.Add(new Controls.MenuItem() {
-					Label = RibbonControlService.GetLabel(item),
-					ImageSourceSmall = RibbonControlService.GetImageSourceSmall(item),
-					CommandTarget = this,
-				});
+				// Bound, as XAML adds an item to the collection before it sets the item's label and image
+				Controls.MenuItem entry = new Controls.MenuItem() { CommandTarget = this };
+				entry.SetBinding(RibbonControlService.LabelProperty, new Binding() { Source = item, Path = new PropertyPath(RibbonControlService.LabelProperty) });
+				entry.SetBinding(RibbonControlService.ImageSourceSmallProperty, new Binding() { Source = item, Path = new PropertyPath(RibbonControlService.ImageSourceSmallProperty) });
+				this.quickAccessToolBarCommonItemEntries.Add(entry);
 			}
 			this.UpdateQuickAccessToolBarCommonItemEntriesChecked();
 		}
