@@ -190,9 +190,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		public static readonly DependencyProperty ItemMinimizedTemplateSelectorProperty = DependencyProperty.Register("ItemMinimizedTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
-		/// Identifies the <see cref="MenuHorizontalOffset"/> dependency property.
+		/// Identifies the <see cref="MenuHorizontalOffset"/> dependency property, registered as attached so that the crumbs, which add themselves as its owners, inherit it.
 		/// </summary>
-		public static readonly DependencyProperty MenuHorizontalOffsetProperty = DependencyProperty.Register("MenuHorizontalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuHorizontalOffsetProperty = DependencyProperty.RegisterAttached("MenuHorizontalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerExpandedStyle"/> dependency property.
@@ -235,9 +235,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		public static readonly DependencyProperty MenuItemTemplateSelectorProperty = DependencyProperty.Register("MenuItemTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
-		/// Identifies the <see cref="MenuVerticalOffset"/> dependency property.
+		/// Identifies the <see cref="MenuVerticalOffset"/> dependency property, registered as attached so that the crumbs, which add themselves as its owners, inherit it.
 		/// </summary>
-		public static readonly DependencyProperty MenuVerticalOffsetProperty = DependencyProperty.Register("MenuVerticalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuVerticalOffsetProperty = DependencyProperty.RegisterAttached("MenuVerticalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="RootContainer"/> dependency property.
