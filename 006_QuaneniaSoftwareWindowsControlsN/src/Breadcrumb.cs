@@ -179,63 +179,65 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 
 		#region Public Properties
 
+		// The item and menu properties that the crumbs take with AddOwner are registered as attached, so that the crumbs inherit them
+
 		/// <summary>
 		/// Identifies the <see cref="ItemMinimizedTemplate"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty ItemMinimizedTemplateProperty = DependencyProperty.Register("ItemMinimizedTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty ItemMinimizedTemplateProperty = DependencyProperty.RegisterAttached("ItemMinimizedTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="ItemMinimizedTemplateSelector"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty ItemMinimizedTemplateSelectorProperty = DependencyProperty.Register("ItemMinimizedTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty ItemMinimizedTemplateSelectorProperty = DependencyProperty.RegisterAttached("ItemMinimizedTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
-		/// Identifies the <see cref="MenuHorizontalOffset"/> dependency property, registered as attached so that the crumbs, which add themselves as its owners, inherit it.
+		/// Identifies the <see cref="MenuHorizontalOffset"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty MenuHorizontalOffsetProperty = DependencyProperty.RegisterAttached("MenuHorizontalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerExpandedStyle"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemContainerExpandedStyleProperty = DependencyProperty.Register("MenuItemContainerExpandedStyle", typeof(Style), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemContainerExpandedStyleProperty = DependencyProperty.RegisterAttached("MenuItemContainerExpandedStyle", typeof(Style), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerExpandedStyleSelector"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemContainerExpandedStyleSelectorProperty = DependencyProperty.Register("MenuItemContainerExpandedStyleSelector", typeof(StyleSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemContainerExpandedStyleSelectorProperty = DependencyProperty.RegisterAttached("MenuItemContainerExpandedStyleSelector", typeof(StyleSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerStyle"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemContainerStyleProperty = DependencyProperty.Register("MenuItemContainerStyle", typeof(Style), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemContainerStyleProperty = DependencyProperty.RegisterAttached("MenuItemContainerStyle", typeof(Style), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemContainerStyleSelector"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemContainerStyleSelectorProperty = DependencyProperty.Register("MenuItemContainerStyleSelector", typeof(StyleSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemContainerStyleSelectorProperty = DependencyProperty.RegisterAttached("MenuItemContainerStyleSelector", typeof(StyleSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemExpandedTemplate"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemExpandedTemplateProperty = DependencyProperty.Register("MenuItemExpandedTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemExpandedTemplateProperty = DependencyProperty.RegisterAttached("MenuItemExpandedTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemExpandedTemplateSelector"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemExpandedTemplateSelectorProperty = DependencyProperty.Register("MenuItemExpandedTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemExpandedTemplateSelectorProperty = DependencyProperty.RegisterAttached("MenuItemExpandedTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemTemplate"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemTemplateProperty = DependencyProperty.Register("MenuItemTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemTemplateProperty = DependencyProperty.RegisterAttached("MenuItemTemplate", typeof(DataTemplate), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="MenuItemTemplateSelector"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty MenuItemTemplateSelectorProperty = DependencyProperty.Register("MenuItemTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty MenuItemTemplateSelectorProperty = DependencyProperty.RegisterAttached("MenuItemTemplateSelector", typeof(DataTemplateSelector), typeof(Breadcrumb), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
-		/// Identifies the <see cref="MenuVerticalOffset"/> dependency property, registered as attached so that the crumbs, which add themselves as its owners, inherit it.
+		/// Identifies the <see cref="MenuVerticalOffset"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty MenuVerticalOffsetProperty = DependencyProperty.RegisterAttached("MenuVerticalOffset", typeof(Double), typeof(Breadcrumb), new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.Inherits));
 
