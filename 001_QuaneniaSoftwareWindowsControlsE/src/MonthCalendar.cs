@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// <summary>
 		/// Identifies the <see cref="DayOfWeekFormat"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty DayOfWeekFormatProperty = DependencyProperty.Register("DayOfWeekFormat", typeof(CalendarDayOfWeekFormat), typeof(MonthCalendar), new FrameworkPropertyMetadata(CalendarDayOfWeekFormat.Shortest, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty DayOfWeekFormatProperty = DependencyProperty.RegisterAttached("DayOfWeekFormat", typeof(CalendarDayOfWeekFormat), typeof(MonthCalendar), new FrameworkPropertyMetadata(CalendarDayOfWeekFormat.Shortest, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="DisplayDate"/> dependency property.

@@ -16,12 +16,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// <summary>
 		/// Identifies the <see cref="IsAlphaComponentEditable"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty IsAlphaComponentEditableProperty = DependencyProperty.Register("IsAlphaComponentEditable", typeof(bool), typeof(BrushPartGroup), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty IsAlphaComponentEditableProperty = DependencyProperty.RegisterAttached("IsAlphaComponentEditable", typeof(bool), typeof(BrushPartGroup), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="IsAlphaComponentVisible"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty IsAlphaComponentVisibleProperty = DependencyProperty.Register("IsAlphaComponentVisible", typeof(bool), typeof(BrushPartGroup), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty IsAlphaComponentVisibleProperty = DependencyProperty.RegisterAttached("IsAlphaComponentVisible", typeof(bool), typeof(BrushPartGroup), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Gets or sets whether the alpha component of the color can be edited.

@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// <summary>
 		/// Identifies the <see cref="Format"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty FormatProperty = DependencyProperty.Register("Format", typeof(string), typeof(GuidPart), new FrameworkPropertyMetadata("D", FrameworkPropertyMetadataOptions.Inherits, OnFormatChanged));
+		public static readonly DependencyProperty FormatProperty = DependencyProperty.RegisterAttached("Format", typeof(string), typeof(GuidPart), new FrameworkPropertyMetadata("D", FrameworkPropertyMetadataOptions.Inherits, OnFormatChanged));
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="GuidPart"/> class.

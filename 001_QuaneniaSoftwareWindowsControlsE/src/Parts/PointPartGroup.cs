@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// <summary>
 		/// Identifies the <see cref="EditableParts"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty EditablePartsProperty = DependencyProperty.Register("EditableParts", typeof(PointEditableParts), typeof(PointPartGroup), new FrameworkPropertyMetadata(PointEditableParts.All, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty EditablePartsProperty = DependencyProperty.RegisterAttached("EditableParts", typeof(PointEditableParts), typeof(PointPartGroup), new FrameworkPropertyMetadata(PointEditableParts.All, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Gets or sets the components that can be edited.

@@ -19,17 +19,17 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// <summary>
 		/// Identifies the <see cref="EditableParts"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty EditablePartsProperty = DependencyProperty.Register("EditableParts", typeof(TimeSpanEditableParts), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata(TimeSpanEditableParts.All, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty EditablePartsProperty = DependencyProperty.RegisterAttached("EditableParts", typeof(TimeSpanEditableParts), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata(TimeSpanEditableParts.All, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="ExportFormat"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty ExportFormatProperty = DependencyProperty.Register("ExportFormat", typeof(string), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty ExportFormatProperty = DependencyProperty.RegisterAttached("ExportFormat", typeof(string), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="Format"/> dependency property, inherited from the edit box.
 		/// </summary>
-		public static readonly DependencyProperty FormatProperty = DependencyProperty.Register("Format", typeof(string), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata("hh:mm:ss", FrameworkPropertyMetadataOptions.Inherits, OnFormatChanged));
+		public static readonly DependencyProperty FormatProperty = DependencyProperty.RegisterAttached("Format", typeof(string), typeof(TimeSpanPartGroup), new FrameworkPropertyMetadata("hh:mm:ss", FrameworkPropertyMetadataOptions.Inherits, OnFormatChanged));
 
 		private static readonly Regex formatRegex = new Regex(@"d+|h+|m+|s+|[^dhms]+", RegexOptions.CultureInvariant);
 

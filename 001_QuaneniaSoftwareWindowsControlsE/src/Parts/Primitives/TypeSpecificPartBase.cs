@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		/// Identifies the <see cref="IsNullAllowed"/> dependency property, inherited from the part group and edit box.
 		/// </summary>
 		[SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
-		public static readonly DependencyProperty IsNullAllowedProperty = DependencyProperty.Register("IsNullAllowed", typeof(bool), typeof(TypeSpecificPartBase<T>), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty IsNullAllowedProperty = DependencyProperty.RegisterAttached("IsNullAllowed", typeof(bool), typeof(TypeSpecificPartBase<T>), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="Mask"/> dependency property.
@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		/// Identifies the <see cref="PartValueCommitTriggers"/> dependency property, inherited from the part group and edit box.
 		/// </summary>
 		[SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
-		public static readonly DependencyProperty PartValueCommitTriggersProperty = DependencyProperty.Register("PartValueCommitTriggers", typeof(PartValueCommitTriggers), typeof(TypeSpecificPartBase<T>), new FrameworkPropertyMetadata(PartValueCommitTriggers.All, FrameworkPropertyMetadataOptions.Inherits));
+		public static readonly DependencyProperty PartValueCommitTriggersProperty = DependencyProperty.RegisterAttached("PartValueCommitTriggers", typeof(PartValueCommitTriggers), typeof(TypeSpecificPartBase<T>), new FrameworkPropertyMetadata(PartValueCommitTriggers.All, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
 		/// Identifies the <see cref="StringValue"/> dependency property.
