@@ -37,18 +37,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.DataGrid.Primitives
 		}
 
 		/// <summary>
-		/// Copies a column property to a property of an element, or clears the element's property when the
-		/// column's property holds its default value.
+		/// Copies a column property to a property of an element, the column's default value included, so that
+		/// the element shows what the column's property says.
 		/// </summary>
 		/// <param name="sourceProperty">The column property.</param>
 		/// <param name="targetElement">The element.</param>
 		/// <param name="targetProperty">The element property.</param>
 		protected void ApplyValue(DependencyProperty sourceProperty, FrameworkElement targetElement, DependencyProperty targetProperty)
 		{
-			if (DependencyPropertyHelper.GetValueSource(this, sourceProperty).BaseValueSource == BaseValueSource.Default)
-				targetElement.ClearValue(targetProperty);
-			else
-				targetElement.SetValue(targetProperty, this.GetValue(sourceProperty));
+			targetElement.SetValue(targetProperty, this.GetValue(sourceProperty));
 		}
 
 		/// <summary>
