@@ -30,7 +30,7 @@ namespace ConsoleExample
 
             Console.WriteLine("SBAS: first client {0}@{1}:{2}, SSL {3} (mode {4}), passive {5}",
                 client.Username, client.Address, client.Port, client.UseSSL, client.SSLMode, client.PassiveMode);
-            Console.WriteLine("SBAS: copied client {0}@{1}:{2}, SSL {3} (mode {4}), passive {5} (Assign leaves it)",
+            Console.WriteLine("SBAS: copied client {0}@{1}:{2}, SSL {3} (mode {4}), passive {5}",
                 copy.Username, copy.Address, copy.Port, copy.UseSSL, copy.SSLMode, copy.PassiveMode);
         }
     }

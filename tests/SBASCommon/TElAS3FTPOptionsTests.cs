@@ -24,7 +24,7 @@ namespace Tests.SBASCommon
         }
 
         [Fact]
-        public void AssignCopiesSettingsButNotPassiveModeOrPassword()
+        public void AssignCopiesTheWritableSettings()
         {
             var source = new TElAS3FTPOptions(new TElSimpleFTPSClient());
             source.UserName = "bob";
@@ -42,8 +42,8 @@ namespace Tests.SBASCommon
             Assert.Equal("acct", target.AccountInfo);
             Assert.Equal(0, target.TransferType);
             Assert.False(target.UseSIZECmd);
-            Assert.False(target.PassiveMode);
-            Assert.Equal("mine", target.Password);
+            Assert.True(target.PassiveMode);
+            Assert.Equal("secret", target.Password);
         }
     }
 }

@@ -83,6 +83,8 @@ public class TElAS3FTPOptions : TSBDisposableBase
         FClient.ModeZ = Source.FClient.ModeZ;
         FClient.ModeZLevel = Source.FClient.ModeZLevel;
         FClient.Options = Source.FClient.Options;
+        FClient.PassiveMode = Source.FClient.PassiveMode;
+        FClient.Password = Source.FClient.Password;
         FClient.RemoteCodePage = Source.FClient.RemoteCodePage;
         FClient.TransferType = Source.FClient.TransferType;
         FClient.UseFEATCmd = Source.FClient.UseFEATCmd;
