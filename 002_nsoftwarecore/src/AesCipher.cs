@@ -36,12 +36,12 @@ namespace nsoftware.core {
 
     public override ICryptoTransform CreateDecryptor(byte[] rgbKey, byte[] rgbIV)
     {
-      return new ibr20g3(rgbKey, rgbIV, ModeValue, PaddingValue);
+      return new AesDecryptTransform(rgbKey, rgbIV, ModeValue, PaddingValue);
     }
     
     public override ICryptoTransform CreateEncryptor(byte[] rgbKey, byte[] rgbIV)
     {
-      return new ibr20fq(rgbKey, rgbIV, ModeValue, PaddingValue);
+      return new AesEncryptTransform(rgbKey, rgbIV, ModeValue, PaddingValue);
     }
   }
 }

@@ -3,19 +3,19 @@ using System.Security.Cryptography;
 
 namespace nsoftware.core {
 	/// <summary>
-	/// What the encrypting and decrypting transforms over a block cipher share: the working block
-	/// <c>e</c>, the chaining mode <c>g</c>, the chaining register that starts from the IV, and the
+	/// What the encrypting and decrypting transforms over a block cipher share: the working block,
+	/// the chaining mode, the chaining register that starts from the IV, and the
 	/// step by which ECB and CBC move on a whole block and CFB and OFB one feedback segment.
 	/// </summary>
 	internal abstract class CipherTransformBase {
 		/// <summary>The working block the cipher runs over.</summary>
-		protected byte[] e;
+		protected byte[] workingBlock;
 		/// <summary>The chaining mode.</summary>
-		protected CipherMode g;
+		protected CipherMode mode;
 		/// <summary>Whether several steps may be passed to TransformBlock at once.</summary>
-		protected bool ef;
+		protected bool canTransformMultipleBlocks;
 		/// <summary>Whether the transform starts over after TransformFinalBlock.</summary>
-		protected bool eg;
+		protected bool canReuseTransform;
 		/// <summary>The chaining register: the IV, then the last ciphertext block (CBC) or the feedback (CFB, OFB).</summary>
 		protected byte[] register;
 		/// <summary>Bytes of one step: a block, or in CFB and OFB a feedback segment.</summary>
@@ -25,8 +25,8 @@ namespace nsoftware.core {
 		byte[] iv;
 
 		internal CipherTransformBase(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) {
-			e = new byte[blockBytes];
-			g = mode;
+			workingBlock = new byte[blockBytes];
+			this.mode = mode;
 			this.iv = iv;
 			Restart();
 			unit = (mode == CipherMode.CFB || mode == CipherMode.OFB) ? feedbackBytes : blockBytes;
@@ -40,10 +40,10 @@ namespace nsoftware.core {
 		public int OutputBlockSize { get { return unit; } }
 
 		/// <summary>Whether several steps may be passed to TransformBlock at once.</summary>
-		public bool CanTransformMultipleBlocks { get { return ef; } }
+		public bool CanTransformMultipleBlocks { get { return canTransformMultipleBlocks; } }
 
 		/// <summary>Whether the transform starts over after TransformFinalBlock.</summary>
-		public bool CanReuseTransform { get { return eg; } }
+		public bool CanReuseTransform { get { return canReuseTransform; } }
 
 		/// <summary>Throws unless <paramref name="count"/> is a whole number of steps.</summary>
 		protected void CheckWhole(int count) {
@@ -58,7 +58,7 @@ namespace nsoftware.core {
 		}
 
 		/// <summary>
-		/// One CFB or OFB segment, once the cipher has run over the register in <c>e</c>: XORs the
+		/// One CFB or OFB segment, once the cipher has run over the register in <c>workingBlock</c>: XORs the
 		/// cipher output into the segment and shifts the register on by the ciphertext (CFB) or the
 		/// cipher output (OFB).
 		/// </summary>
@@ -66,9 +66,9 @@ namespace nsoftware.core {
 			Buffer.BlockCopy(register, unit, register, 0, register.Length - unit);
 			for (int i = 0; i < unit; i++) {
 				byte c = input[inOffset + i];
-				byte o = (byte)(c ^ e[i]);
+				byte o = (byte)(c ^ workingBlock[i]);
 				output[outOffset + i] = o;
-				register[register.Length - unit + i] = g == CipherMode.OFB ? e[i] : decrypting ? c : o;
+				register[register.Length - unit + i] = mode == CipherMode.OFB ? workingBlock[i] : decrypting ? c : o;
 			}
 		}
 	}

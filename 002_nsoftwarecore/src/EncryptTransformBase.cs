@@ -4,14 +4,14 @@ using System.Security.Cryptography;
 namespace nsoftware.core {
 	/// <summary>
 	/// Encrypting transform over a block cipher: chains the blocks in ECB, CBC, CFB or OFB mode and
-	/// pads the final block. The subclass encrypts the working block <c>e</c> in place in <c>cd()</c>.
+	/// pads the final block. The subclass encrypts the working block <c>workingBlock</c> in place in <c>EncryptWorkingBlock()</c>.
 	/// </summary>
-	internal abstract class ibr20ef : CipherTransformBase, ICryptoTransform {
-		internal ibr20ef(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) : base(iv, blockBytes, feedbackBytes, mode, padding) {
+	internal abstract class EncryptTransformBase : CipherTransformBase, ICryptoTransform {
+		internal EncryptTransformBase(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) : base(iv, blockBytes, feedbackBytes, mode, padding) {
 		}
 
-		/// <summary>Encrypts the working block <c>e</c> in place.</summary>
-		protected abstract void cd();
+		/// <summary>Encrypts the working block <c>workingBlock</c> in place.</summary>
+		protected abstract void EncryptWorkingBlock();
 
 		/// <summary>Encrypts whole steps of input.</summary>
 		public int TransformBlock(byte[] inputBuffer, int inputOffset, int inputCount, byte[] outputBuffer, int outputOffset) {
@@ -45,25 +45,25 @@ namespace nsoftware.core {
 		}
 
 		void Step(byte[] input, int inOffset, byte[] output, int outOffset) {
-			if (g == CipherMode.ECB || g == CipherMode.CBC) {
-				for (int i = 0; i < e.Length; i++) {
-					e[i] = g == CipherMode.CBC ? (byte)(input[inOffset + i] ^ register[i]) : input[inOffset + i];
+			if (mode == CipherMode.ECB || mode == CipherMode.CBC) {
+				for (int i = 0; i < workingBlock.Length; i++) {
+					workingBlock[i] = mode == CipherMode.CBC ? (byte)(input[inOffset + i] ^ register[i]) : input[inOffset + i];
 				}
-				cd();
-				Buffer.BlockCopy(e, 0, output, outOffset, e.Length);
-				if (g == CipherMode.CBC) {
-					Buffer.BlockCopy(e, 0, register, 0, e.Length);
+				EncryptWorkingBlock();
+				Buffer.BlockCopy(workingBlock, 0, output, outOffset, workingBlock.Length);
+				if (mode == CipherMode.CBC) {
+					Buffer.BlockCopy(workingBlock, 0, register, 0, workingBlock.Length);
 				}
 				return;
 			}
-			Buffer.BlockCopy(register, 0, e, 0, e.Length);
-			cd();
+			Buffer.BlockCopy(register, 0, workingBlock, 0, workingBlock.Length);
+			EncryptWorkingBlock();
 			Feedback(input, inOffset, output, outOffset, false);
 		}
 
 		/// <summary>Clears the working block.</summary>
 		public void Dispose() {
-			Array.Clear(e);
+			Array.Clear(workingBlock);
 		}
 	}
 }

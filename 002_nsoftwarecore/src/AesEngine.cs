@@ -3,11 +3,11 @@ namespace nsoftware.core {
 	/// The AES block cipher (FIPS-197) on one 16-byte block at a time, with the key schedules held as
 	/// 32-bit words (first byte in the high bits).
 	/// </summary>
-	internal class ibr20go {
+	internal class AesEngine {
 		static readonly byte[] sbox = new byte[256];
 		static readonly byte[] invSbox = new byte[256];
 
-		static ibr20go() {
+		static AesEngine() {
 			// p walks the multiplicative group of GF(2^8) by powers of 3 while q walks it by powers of
 			// 3^-1, so q is always the inverse of p; the S-box is the affine map of that inverse.
 			byte p = 1, q = 1;
@@ -54,7 +54,7 @@ namespace nsoftware.core {
 		/// Expands a 16, 24 or 32-byte key into the encryption schedule and into the decryption
 		/// schedule (the same round keys, last round first), and returns the number of rounds.
 		/// </summary>
-		internal static int a(byte[] key, uint[] encSchedule, uint[] decSchedule) {
+		internal static int ExpandKey(byte[] key, uint[] encSchedule, uint[] decSchedule) {
 			int nk = key.Length / 4;
 			int rounds = nk + 6;
 			int words = 4 * (rounds + 1);
@@ -112,7 +112,7 @@ namespace nsoftware.core {
 		}
 
 		/// <summary>Encrypts one 16-byte block in place with the encryption schedule.</summary>
-		internal static void b(byte[] block, uint[] schedule, int rounds) {
+		internal static void EncryptBlock(byte[] block, uint[] schedule, int rounds) {
 			AddRoundKey(block, schedule, 0);
 			for (int round = 1; round < rounds; round++) {
 				SubShift(block, sbox, false);
@@ -124,7 +124,7 @@ namespace nsoftware.core {
 		}
 
 		/// <summary>Decrypts one 16-byte block in place with the decryption schedule.</summary>
-		internal static void a(byte[] block, uint[] schedule, int rounds) {
+		internal static void DecryptBlock(byte[] block, uint[] schedule, int rounds) {
 			AddRoundKey(block, schedule, 0);
 			for (int round = 1; round < rounds; round++) {
 				SubShift(block, invSbox, true);

@@ -4,19 +4,19 @@ using System.Security.Cryptography;
 namespace nsoftware.core {
 	/// <summary>
 	/// Decrypting transform over a block cipher: undoes ECB, CBC, CFB or OFB chaining and strips the
-	/// padding from the final block. The subclass runs the cipher over the working block <c>e</c> in
-	/// place in <c>c9()</c>.
+	/// padding from the final block. The subclass runs the cipher over the working block <c>workingBlock</c> in
+	/// place in <c>RunCipher()</c>.
 	/// </summary>
-	internal abstract class ibr20co : CipherTransformBase, ICryptoTransform {
+	internal abstract class DecryptTransformBase : CipherTransformBase, ICryptoTransform {
 		// While padding is to be stripped, the last block seen is held back until it is known
 		// whether it is the final one.
 		byte[] held;
 
-		internal ibr20co(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) : base(iv, blockBytes, feedbackBytes, mode, padding) {
+		internal DecryptTransformBase(byte[] iv, int blockBytes, int feedbackBytes, CipherMode mode, PaddingMode padding) : base(iv, blockBytes, feedbackBytes, mode, padding) {
 		}
 
-		/// <summary>Runs the block cipher over the working block <c>e</c> in place.</summary>
-		protected abstract void c9();
+		/// <summary>Runs the block cipher over the working block <c>workingBlock</c> in place.</summary>
+		protected abstract void RunCipher();
 
 		bool Depadding {
 			get { return padding != PaddingMode.None && padding != PaddingMode.Zeros; }
@@ -69,28 +69,28 @@ namespace nsoftware.core {
 		void Decrypt(byte[] input, int inOffset, int count, byte[] output, int outOffset) {
 			for (int n = 0; n < count; n += unit) {
 				int i0 = inOffset + n, o0 = outOffset + n;
-				if (g == CipherMode.ECB || g == CipherMode.CBC) {
-					Buffer.BlockCopy(input, i0, e, 0, e.Length);
-					byte[] cipherText = g == CipherMode.CBC ? (byte[])e.Clone() : null;
-					c9();
-					for (int i = 0; i < e.Length; i++) {
-						output[o0 + i] = g == CipherMode.CBC ? (byte)(e[i] ^ register[i]) : e[i];
+				if (mode == CipherMode.ECB || mode == CipherMode.CBC) {
+					Buffer.BlockCopy(input, i0, workingBlock, 0, workingBlock.Length);
+					byte[] cipherText = mode == CipherMode.CBC ? (byte[])workingBlock.Clone() : null;
+					RunCipher();
+					for (int i = 0; i < workingBlock.Length; i++) {
+						output[o0 + i] = mode == CipherMode.CBC ? (byte)(workingBlock[i] ^ register[i]) : workingBlock[i];
 					}
-					if (g == CipherMode.CBC) {
+					if (mode == CipherMode.CBC) {
 						register = cipherText;
 					}
 					continue;
 				}
 				// CFB and OFB run the cipher forward over the register.
-				Buffer.BlockCopy(register, 0, e, 0, e.Length);
-				c9();
+				Buffer.BlockCopy(register, 0, workingBlock, 0, workingBlock.Length);
+				RunCipher();
 				Feedback(input, i0, output, o0, true);
 			}
 		}
 
 		/// <summary>Clears the working block and any held-back block.</summary>
 		public void Dispose() {
-			Array.Clear(e);
+			Array.Clear(workingBlock);
 			held = null;
 		}
 	}
