@@ -32,7 +32,7 @@ namespace Tests.Core
             try
             {
                 File.WriteAllBytes(path, new byte[] { 10, 20, 30 });
-                var stream = new FileInputStream(new ibr20g(path));
+                var stream = new FileInputStream(new FilePath(path));
                 byte[] buffer = new byte[8];
 
                 Assert.Equal(3, stream.read(buffer, 0, 8));

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace nsoftware.core.j2cs {
 
-	internal class ByteArrayInputStream : ibr20l
+	internal class ByteArrayInputStream : InputStream
 	{
 			internal ByteArrayInputStream(System.Byte[] data) : base(new System.IO.MemoryStream(data)) {
 			}

@@ -3,16 +3,16 @@ using System.IO;
 
 namespace nsoftware.core.j2cs {
 
-	internal class FileInputStream : ibr20l
+	internal class FileInputStream : InputStream
 	{
-			internal FileInputStream(ibr20g file) : this(file.f()) {
+			internal FileInputStream(FilePath file) : this(file.GetPath()) {
 			}
 
 			internal FileInputStream(string path) {
 				try {
 					// Opens read-only and lets other readers share the file while refusing
 					// writers.
-					dr = ibr20g.a(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+					stream = FilePath.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 				}
 				catch(System.Exception ex) {
 					// Any failure opening the file surfaces as IOException, keeping the original

@@ -5,11 +5,11 @@ namespace nsoftware.core.j2cs {
 	internal class StringBytes
 	{
 		public static System.Byte[] GetBytes(string text) {
-			return ibr20by.f(text);
+			return Utf8Text.GetBytes(text);
 		}
 
 		public static string GetString(System.Byte[] data) {
-			return ibr20by.c(data);
+			return Utf8Text.GetString(data);
 		}
 	}
 }

@@ -5,20 +5,20 @@ namespace nsoftware.core {
 	/// <summary>
 	/// Java-style input stream over a <see cref="Stream"/>: reads give -1 at the end of the data.
 	/// </summary>
-	internal class ibr20l {
+	internal class InputStream {
 		/// <summary>The stream read from.</summary>
-		protected Stream dr;
+		protected Stream stream;
 
-		internal ibr20l() {
+		internal InputStream() {
 		}
 
-		internal ibr20l(Stream stream) {
-			dr = stream;
+		internal InputStream(Stream stream) {
+			this.stream = stream;
 		}
 
 		/// <summary>Reads one byte, or gives -1 at the end of the data.</summary>
 		public virtual int read() {
-			return dr.ReadByte();
+			return stream.ReadByte();
 		}
 
 		/// <summary>Reads up to <paramref name="len"/> bytes into <paramref name="b"/> and gives how many were read, or -1 at the end of the data.</summary>
@@ -26,25 +26,25 @@ namespace nsoftware.core {
 			if (len == 0) {
 				return 0;
 			}
-			int n = dr.Read(b, off, len);
+			int n = stream.Read(b, off, len);
 			return n == 0 ? -1 : n;
 		}
 
 		/// <summary>Skips up to <paramref name="n"/> bytes and gives how many were skipped.</summary>
 		public virtual long skip(long n) {
-			long skipped = Math.Max(0, Math.Min(n, dr.Length - dr.Position));
-			dr.Position += skipped;
+			long skipped = Math.Max(0, Math.Min(n, stream.Length - stream.Position));
+			stream.Position += skipped;
 			return skipped;
 		}
 
 		/// <summary>Gives how many bytes are left to read.</summary>
 		public virtual int available() {
-			return (int)Math.Min(int.MaxValue, dr.Length - dr.Position);
+			return (int)Math.Min(int.MaxValue, stream.Length - stream.Position);
 		}
 
 		/// <summary>Closes the underlying stream.</summary>
 		public virtual void close() {
-			dr.Close();
+			stream.Close();
 		}
 	}
 }
