@@ -1,19 +1,19 @@
 namespace nsoftware.core {
 	internal class ExtendedKeyComponents : KeyComponents {
 		
-		private ibr20cz component1 = null;
-		private ibr20cz component3 = null;
-		private ibr20cz component4 = null;
-		private ibr20cz component5 = null;
-		private ibr20cz component6 = null;
-		private ibr20cz component7 = null;
+		private KeyComponent component1 = null;
+		private KeyComponent component3 = null;
+		private KeyComponent component4 = null;
+		private KeyComponent component5 = null;
+		private KeyComponent component6 = null;
+		private KeyComponent component7 = null;
 		
 		/// <summary>
 		/// value0 and value2 go to the base as primary and secondary, so GetPrimary returns value0
 		/// and GetSecondary returns value2; no component2 field exists here.
 		/// </summary>
-		public ExtendedKeyComponents(ibr20cz value0, ibr20cz value1, ibr20cz value2, ibr20cz value3, ibr20cz value4, 
-		               ibr20cz value5, ibr20cz value6, ibr20cz value7) : 
+		public ExtendedKeyComponents(KeyComponent value0, KeyComponent value1, KeyComponent value2, KeyComponent value3, KeyComponent value4, 
+		               KeyComponent value5, KeyComponent value6, KeyComponent value7) : 
 				base(value0, value2)
 		{
 			// The remaining six values are kept in argument order, each readable through the
@@ -26,22 +26,22 @@ namespace nsoftware.core {
 			component7 = value7;
 		}
 			
-		public ibr20cz GetComponent1() {
+		public KeyComponent GetComponent1() {
 	    	return  component1;
     	}
-    	public ibr20cz GetComponent3() {
+    	public KeyComponent GetComponent3() {
 	    	return  component3;
     	}
-    	public ibr20cz GetComponent4() {
+    	public KeyComponent GetComponent4() {
 	    	return  component4;
     	}
-    	public ibr20cz GetComponent5() {
+    	public KeyComponent GetComponent5() {
 	    	return  component5;
     	}
-    	public ibr20cz GetComponent6() {
+    	public KeyComponent GetComponent6() {
 	    	return  component6;
     	}
-    	public ibr20cz GetComponent7() {
+    	public KeyComponent GetComponent7() {
 	    	return  component7;
     	}
 	}

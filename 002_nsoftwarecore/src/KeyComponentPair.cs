@@ -3,20 +3,20 @@ namespace nsoftware.core {
 	/// Immutable pair of components; null arguments are accepted and returned unchanged by the
 	/// getters.
 	/// </summary>
-	internal class KeyComponentPair : ibr20ad {
+	internal class KeyComponentPair : IKeyComponentSet {
 		
-		private ibr20cz first = null;
-		private ibr20cz second = null;
+		private KeyComponent first = null;
+		private KeyComponent second = null;
 		
-		public KeyComponentPair(ibr20cz firstComponent, ibr20cz secondComponent) 
+		public KeyComponentPair(KeyComponent firstComponent, KeyComponent secondComponent) 
 		{
 			first = firstComponent;
 			second = secondComponent;
 		}
-		public ibr20cz GetFirst() {
+		public KeyComponent GetFirst() {
 	    	return  first;
     	}
-		public ibr20cz GetSecond() {
+		public KeyComponent GetSecond() {
 	    	return  second;
     	}
 	}

@@ -1,21 +1,21 @@
 namespace nsoftware.core {
-	internal class KeyComponents : ibr20ad {
+	internal class KeyComponents : IKeyComponentSet {
 		
-		private ibr20cz primary = null;
-		private ibr20cz secondary = null;
+		private KeyComponent primary = null;
+		private KeyComponent secondary = null;
 		
 		/// <summary>
 		/// Stores both components as given with no checks, so either may be null.
 		/// </summary>
-		public KeyComponents(ibr20cz primaryComponent, ibr20cz secondaryComponent) 
+		public KeyComponents(KeyComponent primaryComponent, KeyComponent secondaryComponent) 
 		{
 			primary = primaryComponent;
 			secondary = secondaryComponent;
 		}
-		public ibr20cz GetPrimary() {
+		public KeyComponent GetPrimary() {
 	    	return  primary;
     	}
-		public ibr20cz GetSecondary() {
+		public KeyComponent GetSecondary() {
 	    	return  secondary;
     	}
 	}

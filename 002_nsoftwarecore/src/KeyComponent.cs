@@ -1,5 +1,5 @@
 namespace nsoftware.core {
 	/// <summary>One key component value.</summary>
-	internal class ibr20cz {
+	internal class KeyComponent {
 	}
 }

@@ -1,5 +1,5 @@
 namespace nsoftware.core {
 	/// <summary>A set of key components (a pair, or a primary and secondary with extras).</summary>
-	internal interface ibr20ad {
+	internal interface IKeyComponentSet {
 	}
 }
