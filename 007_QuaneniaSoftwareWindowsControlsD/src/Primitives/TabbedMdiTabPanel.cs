@@ -3,7 +3,7 @@
 namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
     /// <undoc />
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-    public class TabbedMdiTabPanel : System.Windows.Controls.Panel, global::d3 {
+    public class TabbedMdiTabPanel : System.Windows.Controls.Panel, global::ITabBoundsProvider {
         public static readonly System.Windows.DependencyProperty SelectedTabProperty;
         
         private int firstVisibleIndex;
@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
             TabbedMdiHost.TabPlacementProperty.OverrideMetadata(typeof(TabbedMdiTabPanel), new System.Windows.FrameworkPropertyMetadata(TabPlacement.Top, System.Windows.FrameworkPropertyMetadataOptions.AffectsArrange));
         }
         
-        System.Windows.Rect[] global::d3.b() {
+        System.Windows.Rect[] global::ITabBoundsProvider.GetTabBounds() {
             System.Windows.Rect[] rectangleArray = new System.Windows.Rect[InternalChildren.Count];
             
             for (int index = 0; index < InternalChildren.Count; index++) {
@@ -252,16 +252,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
         /// The <see cref="T:System.Windows.Media.Visual"/> at the specified index.
         /// </returns>
         protected override System.Windows.Media.Visual GetVisualChild(int index) {
-            int num = InternalChildren.Count - 1 - index;
+            int reversedIndex = InternalChildren.Count - 1 - index;
             int selectedIndex = InternalChildren.IndexOf(SelectedTab);
             if (selectedIndex >= 0) {
-                if (num == 0) {
+                if (reversedIndex == 0) {
                     return SelectedTab;
                 }
-                if (num <= selectedIndex) {
-                    return InternalChildren[num - 1];
+                if (reversedIndex <= selectedIndex) {
+                    return InternalChildren[reversedIndex - 1];
                 }
-                return InternalChildren[num];
+                return InternalChildren[reversedIndex];
             }
 
             return base.GetVisualChild(index);
