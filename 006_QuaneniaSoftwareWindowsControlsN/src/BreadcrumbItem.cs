@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 	public class BreadcrumbItem : HeaderedItemsControl, IBreadcrumbCommon {
 		
 		// Constants
-		private const Char cd = '\\';
+		private const Char PathSeparator = '\\';
 		
 		/// <summary>
 		/// Identifies the <see cref="NavigateButtonClick"/> routed event.
@@ -236,7 +236,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		internal static String GetFullPath(BreadcrumbItem item) {
 			if (item == null) return null;
 			BreadcrumbItem parentBreadcrumbItem = item.Parent as BreadcrumbItem;
-			if (parentBreadcrumbItem != null) return String.Concat(GetFullPath(parentBreadcrumbItem), cd, item.PathEntry);
+			if (parentBreadcrumbItem != null) return String.Concat(GetFullPath(parentBreadcrumbItem), PathSeparator, item.PathEntry);
 			return item.PathEntry;
 		}
 
@@ -276,7 +276,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 			if (String.IsNullOrEmpty(path)) return null;
 			BreadcrumbItem parentBreadcrumbItem = sourceItem;
 			if (parentBreadcrumbItem == null) return null;
-			String[] entries = path.Split(new Char[] { cd }, StringSplitOptions.RemoveEmptyEntries);
+			String[] entries = path.Split(new Char[] { PathSeparator }, StringSplitOptions.RemoveEmptyEntries);
 			List<Object> result = null;
 			if (entries.Length == 0) return null;
 			if (String.Compare(parentBreadcrumbItem.PathEntry, entries[0], StringComparison.CurrentCultureIgnoreCase) == 0) {
