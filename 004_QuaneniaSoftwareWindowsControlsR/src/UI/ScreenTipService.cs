@@ -444,7 +444,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			DependencyObject lastMouseOverWithScreenTip = LastMouseOverWithScreenTip;
 			if (lastMouseOverWithScreenTip == null) return;
 
-			bool flag = true;
+			bool open = true;
 			IInputElement element = lastMouseOverWithScreenTip as IInputElement;
 			if (element != null) {
 				System.Windows.Controls.Button button = element as System.Windows.Controls.Button;
@@ -457,9 +457,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 				RoutedEventArgs newEvent = new RoutedEventArgs(ScreenTipOpeningEvent, this);
 				element.RaiseEvent(newEvent);
-				flag = !newEvent.Handled;
+				open = !newEvent.Handled;
 			}
-			if (!flag) return;
+			if (!open) return;
 
 			currentScreenTip = CreateScreenTip(lastMouseOverWithScreenTip);
 			if (currentScreenTip != null) {
