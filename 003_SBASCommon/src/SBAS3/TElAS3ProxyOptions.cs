@@ -33,7 +33,7 @@ public class TElAS3ProxyOptions : TSBDisposableBase
     /// <summary>
     /// Widening ushort to int always fits, so values set through this property stay in 0..65535.
     /// </summary>
-    internal void SetPort(ushort Value) {FClient.ProxySettings.Port = (int)(Value);}
+    internal void SetPort(ushort Value) {FClient.ProxySettings.Port = Value;}
     internal void SetProxyType(short Value) {FClient.ProxySettings.ProxyType = Value;}
     internal void SetUserName(string Value) {FClient.ProxySettings.Username = Value;}
     #endregion

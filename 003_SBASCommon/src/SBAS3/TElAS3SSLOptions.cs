@@ -44,10 +44,10 @@ using SBAS3Messages;
     public bool Active { get { return GetActive(); } }
     internal bool GetActive() { return FClient.Active; }
     internal TElCustomCertStorage GetCertStorage() { return FClient.CertStorage; }
-    internal bool GetCipherSuite(Int16 Index) { return FClient.get_CipherSuites((short)Index); }
-    internal Int32 GetCipherSuitePriority(Int16 Index) { return FClient.get_CipherSuitePriorities((short)Index); }
+    internal bool GetCipherSuite(Int16 Index) { return FClient.get_CipherSuites(Index); }
+    internal Int32 GetCipherSuitePriority(Int16 Index) { return FClient.get_CipherSuitePriorities(Index); }
     internal TElMemoryCertStorage GetClientCertStorage() { return FClient.ClientCertStorage; }
-    internal bool GetCompressionAlgorithm(Int16 Index) { return FClient.get_CompressionAlgorithms((short)Index); }
+    internal bool GetCompressionAlgorithm(Int16 Index) { return FClient.get_CompressionAlgorithms(Index); }
     internal Int16 GetCurrentCipherSuite() { return FClient.CipherSuite; }
     internal Int16 GetCurrentCompression() { return FClient.CompressionAlgorithm; }
     internal Int16 GetCurrentVersion() { return FClient.Version; }
@@ -58,10 +58,10 @@ using SBAS3Messages;
     internal TElCustomSSLExtensions GetServerExtensions() { return FClient.PeerExtensions; }
     internal Int16 GetVersions() { return FClient.Versions; }
     internal void SetCertStorage(TElCustomCertStorage Value) { FClient.CertStorage = Value; }
-    internal void SetCipherSuite(Int16 Index, bool Value) { FClient.set_CipherSuites((short)Index, Value); }
-    internal void SetCipherSuitePriority(Int16 Index, Int32 Value) { FClient.set_CipherSuitePriorities((short)Index, Value); }
+    internal void SetCipherSuite(Int16 Index, bool Value) { FClient.set_CipherSuites(Index, Value); }
+    internal void SetCipherSuitePriority(Int16 Index, Int32 Value) { FClient.set_CipherSuitePriorities(Index, Value); }
     internal void SetClientCertStorage(TElMemoryCertStorage Value) { FClient.ClientCertStorage = Value; }
-    internal void SetCompressionAlgorithm(Int16 Index, bool Value) { FClient.set_CompressionAlgorithms((short)Index, Value); }
+    internal void SetCompressionAlgorithm(Int16 Index, bool Value) { FClient.set_CompressionAlgorithms(Index, Value); }
     internal void SetEnabled(bool Value) { FClient.UseSSL = Value; }
     internal void SetMode(Int16 Value) { FClient.SSLMode = Value; }
     internal void SetResumeSessions(bool Value) { FClient.UseSSLSessionResumption = Value; }

@@ -50,7 +50,7 @@ public class TElAS3SocketOptions : TSBDisposableBase
     /// ushort always fits in int. Only values set on the client directly can fall outside the port
     /// range.
     /// </summary>
-    internal void SetPort(ushort Value) {FClient.Port = (int)(Value);}
+    internal void SetPort(ushort Value) {FClient.Port = Value;}
     internal void SetTimeout(int Value) {FClient.SocketTimeout = Value;}
     internal void SetTransferTimeout(int Value) {FClient.TransferTimeout = Value;}
     internal void SetUseIPv6(bool Value) {FClient.UseIPv6 = Value;}
