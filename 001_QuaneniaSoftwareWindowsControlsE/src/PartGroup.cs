@@ -207,7 +207,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2109:ReviewVisibleEventHandlers")]
 		protected virtual void OnCanExecuteCommand(object sender, CanExecuteRoutedEventArgs e) {
-			if ((EditCommands.MoveLeft == e.Command) || (EditCommands.MoveRight == e.Command)) {
+			if ((EditCommands.MoveLeft == e.Command) || (EditCommands.MoveRight == e.Command) || (EditCommands.MoveToLineStart == e.Command) || (EditCommands.MoveToLineEnd == e.Command)) {
 				e.CanExecute = true;
 				e.Handled = true;
 			}
@@ -238,6 +238,24 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				IFocusableElement focusableElement = nextFocusable as IFocusableElement;
 				if (focusableElement != null) focusableElement.FocusFromLeft();
 				else nextFocusable?.Focus();
+				
+				e.Handled = true;
+			}
+			else if (EditCommands.MoveToLineStart == e.Command) {
+				UIElement firstFocusable = VisualTreeHelperExtended.GetFirstFocusableDescendant(this);
+				
+				IFocusableElement focusableElement = firstFocusable as IFocusableElement;
+				if (focusableElement != null) focusableElement.FocusFromLeft();
+				else firstFocusable?.Focus();
+				
+				e.Handled = true;
+			}
+			else if (EditCommands.MoveToLineEnd == e.Command) {
+				UIElement lastFocusable = VisualTreeHelperExtended.GetPreviousFocusable(this, this);
+				
+				IFocusableElement focusableElement = lastFocusable as IFocusableElement;
+				if (focusableElement != null) focusableElement.FocusFromRight();
+				else lastFocusable?.Focus();
 				
 				e.Handled = true;
 			}

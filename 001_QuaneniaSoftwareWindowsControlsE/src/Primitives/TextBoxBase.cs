@@ -276,7 +276,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 				e.CanExecute = (!this.IsReadOnly) && Clipboard.ContainsText();
 
 			// Leave only a move or Select All that cannot run here to the elements above: a part group moves between parts or selects itself
-			if (e.CanExecute || ((e.Command != EditCommands.MoveLeft) && (e.Command != EditCommands.MoveRight) && (e.Command != EditCommands.SelectAll))) e.Handled = true;
+			if (e.CanExecute || ((e.Command != EditCommands.MoveLeft) && (e.Command != EditCommands.MoveRight) && (e.Command != EditCommands.MoveToLineStart) && (e.Command != EditCommands.MoveToLineEnd) && (e.Command != EditCommands.SelectAll))) e.Handled = true;
 		}
 
 		/// <summary>
