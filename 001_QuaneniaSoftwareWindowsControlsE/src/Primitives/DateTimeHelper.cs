@@ -417,17 +417,17 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			DateTime targetValue = target.Value;
 
 			//Get new year
-			int year = (source != null) ? source.Value.Year : 0;
+			int year = (source != null) ? source.Value.Year : 1;
 			if ((DateTimeEditableParts.Year & editableParts) == DateTimeEditableParts.Year)
 				year = targetValue.Year;
 
 			//Get new month
-			int month = (source != null) ? source.Value.Month : 0;
+			int month = (source != null) ? source.Value.Month : 1;
 			if ((DateTimeEditableParts.Month & editableParts) == DateTimeEditableParts.Month)
 				month = targetValue.Month;
 
 			//Get new day
-			int day = (source != null) ? source.Value.Day : 0;
+			int day = (source != null) ? source.Value.Day : 1;
 			if ((DateTimeEditableParts.Day & editableParts) == DateTimeEditableParts.Day)
 				day = targetValue.Day;
 
