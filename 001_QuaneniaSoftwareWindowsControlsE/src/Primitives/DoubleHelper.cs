@@ -25,9 +25,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
   @"
   ^                  # Start of the string
   \s*                # Optional whitespace
-  (?<number>[\-+0-9. ,]*)[0-9]    # One digit required
+  (?<number>[A-Za-z])# The format specifier letter
   \s*                # Optional whitespace
-  (?<modifier>[%$ ])?# One of the modifier values is allowed
+  (?<modifier>[0-9]{1,2})?# The optional precision digits
   \s*                # Optional whitespace
   $                  # End of the string
 ", 
@@ -58,7 +58,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 			processMode = DoubleProcessMode.None;
 
 			// Process the value
-			Match match = myRegex.Match(text);
+			Match match = myRegex.Match(text ?? string.Empty);
 			if (match.Success)
 			{
 				Group firstValue = match.Groups["number"];
@@ -262,8 +262,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 
 			if (number != 0)
 			{
-				decimalPart = string.Format(CultureInfo.InvariantCulture, "{0}{1}",
-					decimalPart, number, FormatStringHelper.Escape(NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+				decimalPart = string.Format(CultureInfo.InvariantCulture, "{0}{2}{1}",
+					decimalPart, new string('0', number), FormatStringHelper.Escape(NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
 			}
 
 			return decimalPart;
@@ -280,8 +280,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 
 			if (number != 0)
 			{
-				decimalPart = string.Format(CultureInfo.InvariantCulture, "{0}{1}",
-					decimalPart, number, FormatStringHelper.Escape(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+				decimalPart = string.Format(CultureInfo.InvariantCulture, "{0}{2}{1}",
+					decimalPart, new string('0', number), FormatStringHelper.Escape(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
 			}
 
 			return decimalPart;

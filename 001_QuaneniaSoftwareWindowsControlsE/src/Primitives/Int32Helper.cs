@@ -99,7 +99,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			validatedString = null;
 			processMode = Int32ProcessMode.Specified;
 
-			Match match = formatRegex.Match(format);
+			Match match = formatRegex.Match(format ?? string.Empty);
 			if (!match.Success)
 				return;
 
