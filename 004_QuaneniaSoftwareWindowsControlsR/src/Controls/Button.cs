@@ -19,9 +19,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// Invokes when the <see cref="Context"/> property value and/or <see cref="VariantSize"/> changes.
 		/// </summary>
 		private void ApplyCustomStyle() {
-			if (!DesignerProperties.GetIsInDesignMode(this)) return;
+			if (DesignerProperties.GetIsInDesignMode(this)) return;
 			switch (this.Context) {
-				case ControlContext.MenuItem:
+				case ControlContext.QuickAccessToolBarItem:
 					Ribbon.ApplyPropertyValue(this, Button.StyleProperty, (Style)this.FindResource(new ComponentResourceKey(typeof(Ribbon), (this.VariantSize == VariantSize.Large) ? "ButtonLargeQuickAccessToolBarItemStyleKey" : "ButtonQuickAccessToolBarItemStyleKey")));
 					break;
 				case ControlContext.StatusBarItem:

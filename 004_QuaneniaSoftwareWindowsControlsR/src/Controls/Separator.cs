@@ -39,7 +39,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		}
 		
 		private void UpdateStyleBasedOnContext() {
-			if (!DesignerProperties.GetIsInDesignMode(this))
+			if (DesignerProperties.GetIsInDesignMode(this))
 				return;
 
 			switch (this.Context) {

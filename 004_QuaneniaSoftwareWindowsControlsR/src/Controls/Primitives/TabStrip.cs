@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 			{
 				// Force a measure and update the layout
 				Tab tab = (Tab)this.Items[tabItemIndex];
-				tab.Measure(new Size(1000 * tabItemIndex, Double.PositiveInfinity));
+				tab.Measure(new Size(Double.PositiveInfinity, Double.PositiveInfinity));
 				tab.UpdateLayout();
 
 				// Track the first contextual tab
