@@ -28,6 +28,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
         
         private int visibilityIndex;
         
+        private int visibilityIndexOffset;
+        
         private int visibleItemsCount;
         
         /// <summary>
@@ -68,6 +70,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
                     return;
                 }
                 this.visibilityIndex = value;
+                this.visibilityIndexOffset = 0;
                 this.InvalidateMeasure();
             }
         }
@@ -154,11 +157,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
                             / ((double)(this.rows)))))), owner.MaxColumns), 1);
             this.visibleItemsCount = Math.Min((this.columns * this.rows), count);
             this.extra = Math.Max((count - this.visibleItemsCount), 0);
-            this.visibilityIndex = Math.Min(this.extra, Math.Max(0, this.visibilityIndex));
+            this.visibilityIndex = Math.Min(this.extra, Math.Max(0, (this.visibilityIndex - this.visibilityIndexOffset)));
             owner.CanScrollUp = (this.visibilityIndex > 0);
             owner.CanScrollDown = (this.visibilityIndex < this.extra);
+            this.visibilityIndexOffset = 0;
             if (owner.CanScrollUp)
             {
+                this.visibilityIndexOffset = 1;
                 this.visibilityIndex = (this.visibilityIndex + 1);
                 this.visibleItemsCount = (this.visibleItemsCount - 1);
             }
