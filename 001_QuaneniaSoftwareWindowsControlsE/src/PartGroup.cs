@@ -221,8 +221,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2109:ReviewVisibleEventHandlers")]
 		protected virtual void OnExecutedCommand(object sender, ExecutedRoutedEventArgs e) {
-			if (EditCommands.MoveLeft == e.Command) {
-				UIElement originalElement = e.OriginalSource as UIElement;
+			// Home and End walk from the group itself, which gives its first or last part
+			if ((EditCommands.MoveLeft == e.Command) || (EditCommands.MoveToLineEnd == e.Command)) {
+				UIElement originalElement = (EditCommands.MoveLeft == e.Command ? e.OriginalSource as UIElement : this);
 				UIElement previousFocusable = VisualTreeHelperExtended.GetPreviousFocusable(originalElement, this);
 				
 				IFocusableElement focusableElement = previousFocusable as IFocusableElement;
@@ -231,31 +232,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				
 				e.Handled = true;
 			}
-			else if (EditCommands.MoveRight == e.Command) {
-				UIElement originalElement = e.OriginalSource as UIElement;
+			else if ((EditCommands.MoveRight == e.Command) || (EditCommands.MoveToLineStart == e.Command)) {
+				UIElement originalElement = (EditCommands.MoveRight == e.Command ? e.OriginalSource as UIElement : this);
 				UIElement nextFocusable = VisualTreeHelperExtended.GetNextFocusable(originalElement, this);
 				
 				IFocusableElement focusableElement = nextFocusable as IFocusableElement;
 				if (focusableElement != null) focusableElement.FocusFromLeft();
 				else nextFocusable?.Focus();
-				
-				e.Handled = true;
-			}
-			else if (EditCommands.MoveToLineStart == e.Command) {
-				UIElement firstFocusable = VisualTreeHelperExtended.GetFirstFocusableDescendant(this);
-				
-				IFocusableElement focusableElement = firstFocusable as IFocusableElement;
-				if (focusableElement != null) focusableElement.FocusFromLeft();
-				else firstFocusable?.Focus();
-				
-				e.Handled = true;
-			}
-			else if (EditCommands.MoveToLineEnd == e.Command) {
-				UIElement lastFocusable = VisualTreeHelperExtended.GetPreviousFocusable(this, this);
-				
-				IFocusableElement focusableElement = lastFocusable as IFocusableElement;
-				if (focusableElement != null) focusableElement.FocusFromRight();
-				else lastFocusable?.Focus();
 				
 				e.Handled = true;
 			}
